@@ -1,0 +1,13 @@
+using System;
+
+namespace ProductionOrders.Orders.Entity
+{
+    public class ClE_LinkedOrder
+    {
+        public string Number { get; set; }
+        public string Customer { get; set; }
+        public DateTime Date { get; set; }
+        public int Quantity { get; set; }
+        public string Measure { get; set; }
+    }
+}

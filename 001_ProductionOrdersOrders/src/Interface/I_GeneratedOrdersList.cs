@@ -1,0 +1,13 @@
+using ProductionOrders.Orders.Entity;
+using System.Collections.Generic;
+
+using elmeTia.Controls.BaseForms.Interface;
+using elmeTia.Controls.ViewForm.Interface;
+
+namespace ProductionOrders.Orders.Interface
+{
+    interface I_GeneratedOrdersList : I_BaseForm, I_DialogWindow, I_ViewFormInfo
+    {
+        List<ClE_GeneratedOrderDetails> DataSourceGeneratedOrdersList { get; set; }
+    }
+}

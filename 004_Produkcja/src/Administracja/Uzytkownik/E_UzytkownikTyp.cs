@@ -1,0 +1,9 @@
+namespace Produkcja.Administracja.Uzytkownik
+{
+    public enum E_UzytkownikTyp
+    {
+        SystemMag = 1,
+        Program,
+        Pracownik,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Produkcja.Dokument
+{
+    public enum E_DokumentRodzaj
+    {
+        Brak,
+        Kompletacja,
+        Dekompletacja,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Produkcja.Print.Base.Interface
+{
+    public interface I_PrintManager
+    {
+        void PrintOrdersReport(int vrpProductionOrderId);
+    }
+}

@@ -1,0 +1,8 @@
+namespace Produkcja.Produkt
+{
+    public enum E_ProduktKontrola
+    {
+        Symbol = 3,
+        Towar = 4,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Produkcja.Produkt
+{
+    public enum E_ProduktRodzaj
+    {
+        Brak,
+        Produkt,
+        Polprodukt,
+        Wariant,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Produkcja.Slownik
+{
+    public enum E_DocumentReceiveType
+    {
+        PW,
+        PZ,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Produkcja.Slownik
+{
+    public enum E_SlownikKontrola
+    {
+        Usuwanie = 1,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Produkcja.Slownik.Stawka
+{
+    public enum E_TypCzasu
+    {
+        Brak,
+        Planowany,
+        Rzeczywisty,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Produkcja.Slownik.TechnologiaParametr
+{
+    public enum E_ParametrRodzaj
+    {
+        Produkt = 1,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Produkcja.Technologia
+{
+    public enum E_TechnologiaOperacjaWyborTyp
+    {
+        Brak,
+        Nowa,
+        Poprzednia,
+        Nastepna,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Produkcja.Technologia
+{
+    public enum E_TechnologiaStatus
+    {
+        Brak,
+        Przygotowanie,
+        Aktywna,
+        Archiwalna,
+        Anulowana,
+    }
+}

@@ -1,0 +1,207 @@
+using System;
+
+namespace Produkcja.Technologia.Skladnik
+{
+    public class Cl_Skladnik : Cl_Obiekt
+    {
+        private int vrcSkObTyp;
+
+        private string vrcSkladnikRodzajNazwa;
+
+
+        protected Int16 vrcIloscTyp;
+
+        protected decimal vrcIlosc;
+        protected decimal vrcWagaProc;
+
+        protected int vrcMgId;
+        protected int vrcPoziomCen;
+        protected int vrcTwId;
+
+        protected Produkcja.Slownik.Cl_Rodzaj vrcRodzaj;
+
+        private E_SkladnikRodzaj vrcSkladnikWybierany;
+
+        public Cl_Skladnik()
+        {
+        }
+
+        public Cl_Skladnik(int vrpSkId, int vrpSkObTyp) : this(vrpSkId, vrpSkObTyp, E_SkladnikRodzaj.Brak)
+        {
+        }
+
+        public Cl_Skladnik(int vrpSkId, int vrpSkObTyp, E_SkladnikRodzaj vrpSkladnikWybierany)
+        {
+            vrcSkladnikWybierany = vrpSkladnikWybierany;
+            vrcId = vrpSkId;
+            vrcSkObTyp = vrpSkObTyp;
+            Inicjuj();
+
+            if (vrcId > 0)
+            {
+                Wypelnij();
+            }
+        }
+
+        private void Wypelnij()
+        {
+            Cl_Skladnik vrlSkladnik = UtworzSkladnik();
+
+            vrcSymbol = vrlSkladnik.Symbol;
+            vrcNazwa = vrlSkladnik.Nazwa;
+
+            Jm = vrlSkladnik.Jm;
+            XjmID = vrlSkladnik.XjmID;
+
+            Waga = vrlSkladnik.Waga;
+            XjmIDWag = vrlSkladnik.XjmIDWag;
+
+            JmWag = vrlSkladnik.JmWag;
+
+            vrcTwId = vrlSkladnik.TowarID;
+
+            vrcObiektTyp = (E_ObiektTyp)vrcSkObTyp;
+            vrcRodzaj = new Slownik.Cl_Rodzaj(vrcSkObTyp, E_ObiektTyp.Skladnik);
+        }
+
+        private void Inicjuj()
+        {
+            vrcIloscTyp = 1;
+            vrcWagaProc = 0;
+        }
+
+        private Cl_Skladnik UtworzSkladnik()
+        {
+            Cl_Skladnik vrlSkladnik = null;
+            int vrlSwitch=0; 
+
+
+            if (vrcSkladnikWybierany == E_SkladnikRodzaj.Brak)
+            {
+                vrlSwitch = vrcSkObTyp;
+                vrcObiektTyp = (E_ObiektTyp)vrcSkObTyp;
+            }
+            else
+            {
+                vrlSwitch = (int)vrcSkladnikWybierany;
+                vrcObiektTyp = (E_ObiektTyp)vrcSkladnikWybierany;
+            }
+            switch ((E_SkladnikRodzaj)vrlSwitch)
+            {
+                case E_SkladnikRodzaj.Towar:
+                    {
+                        if (vrcSkObTyp == (int)E_SkladnikRodzaj.Towar)
+                        {
+                            vrlSkladnik = new Towar.Cl_Towar(vrcId, (E_SkladnikRodzaj)vrcSkObTyp);    
+                        }
+                        vrcSkladnikRodzajNazwa = "Materiał";
+                        break;
+                    }
+                case E_SkladnikRodzaj.Produkt:
+                    {
+                        vrlSkladnik = new Produkt.Cl_Produkt(vrcId);
+                        vrcSkladnikRodzajNazwa = "Produkt";
+                        break;
+                    }
+            }
+
+            return vrlSkladnik;
+        }
+
+        public E_ObiektTyp ObiektTyp
+        {
+            get { return vrcObiektTyp; }
+            set { vrcObiektTyp = value; }
+        }
+
+        public int MagazynID
+        {
+            get { return vrcMgId; }
+            set { vrcMgId = value; }
+        }
+
+        public Int16 IloscTyp
+        {
+            get { return vrcIloscTyp; }
+            set { vrcIloscTyp = value; }
+        }
+
+        public decimal Ilosc
+        {
+            get { return vrcIlosc; }
+            set { vrcIlosc = value; }
+        }
+
+        public decimal WagaProcent
+        {
+            get { return vrcWagaProc; }
+            set { vrcWagaProc = value; }
+        }
+
+        public int PoziomCen
+        {
+            get { return vrcPoziomCen; }
+            set { vrcPoziomCen = value; }
+        }
+
+        public int TowarID
+        {
+            get { return vrcTwId; }
+            set { vrcTwId = value; }
+        }
+
+        public Produkcja.Slownik.Cl_Rodzaj Rodzaj
+        {
+            get
+            {
+                if (vrcSkladnikWybierany == E_SkladnikRodzaj.Brak)
+                {
+                    return vrcRodzaj;
+                }
+                else
+                {
+                    return new Slownik.Cl_Rodzaj((int)vrcSkladnikWybierany, E_ObiektTyp.Skladnik); ;
+                }
+             }
+            set { vrcRodzaj = value; }
+        }
+
+        public E_SkladnikRodzaj SkladnikRodzaj
+        {
+            get 
+            {
+                if (vrcSkladnikWybierany == E_SkladnikRodzaj.Brak)
+                {
+                    return (E_SkladnikRodzaj)vrcSkObTyp;
+                }
+                else
+                {
+                    return vrcSkladnikWybierany;
+                }
+            }
+            set { vrcSkObTyp = (int)value; }
+        }
+
+        public string SkladnikRodzajNazwa
+        {
+            get { return vrcSkladnikRodzajNazwa; }
+        }
+
+
+        public decimal Wysokosc { get; set; }
+
+        public decimal Szerokosc { get; set; }
+
+        public decimal Glebokosc { get; set; }
+
+        public int XjmID { get; set; }
+
+        public string Jm { get; set; }
+
+        public decimal Waga { get; set; }
+
+        public int XjmIDWag { get; set; }
+
+        public string JmWag { get; set; }
+    }
+}

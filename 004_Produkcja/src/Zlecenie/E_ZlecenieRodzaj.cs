@@ -1,0 +1,9 @@
+namespace Produkcja.Zlecenie
+{
+    public enum E_ZlecenieRodzaj
+    {
+        Brak,
+        Kompletacja,
+        Dekompletacja,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Produkcja.Zlecenie
+{
+    public enum E_ZlecenieStatus
+    {
+        Przyjete = 1,
+        Zatwierdzone,
+        Realizacja,
+        Zakonczone,
+        Anulowane,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Produkcja.Zlecenie.Realizacja
+{
+    public enum E_OperacjaRealizacjaStatus
+    {
+        PrzedRealizacja = 1,
+        Rozpoczeta,
+        Zakonczona,
+        Wstrzymana,
+        Anulowana,
+    }
+}

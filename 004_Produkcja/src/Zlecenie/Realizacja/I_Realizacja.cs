@@ -1,0 +1,7 @@
+namespace Produkcja.Zlecenie.Realizacja
+{
+    internal interface I_Realizacja
+    {
+        decimal IloscWyp { get; set; }
+    }
+}

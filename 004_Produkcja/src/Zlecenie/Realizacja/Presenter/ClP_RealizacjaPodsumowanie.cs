@@ -1,0 +1,19 @@
+using elmeTia.Controls.BaseForms.Interface;
+using elmeTia.Controls.BaseForms.Presenter;
+using elmeTia.Utilities;
+using ProductionCommon;
+
+namespace Produkcja.Zlecenie.Realizacja.Presenter
+{
+    public class ClP_RealizacjaPodsumowanie : ClP_BaseForm
+    {
+        public ClP_RealizacjaPodsumowanie(I_BaseForm vrpView) : base(vrpView)
+        {
+        }
+
+        protected override I_Common GetCommon()
+        {
+            return Cl_Common.Common;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Produkcja.Zlecenie.Realizacja.Skladnik
+{
+    public enum E_SkladnikStatus
+    {
+        Aktywny = 1,
+        Nieaktywny,
+    }
+}
