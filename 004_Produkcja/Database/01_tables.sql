@@ -481,4 +481,4 @@ INSERT IGNORE INTO xst_status (xst_id, xst_obtyp, xst_nazwa) VALUES
 
 INSERT IGNORE INTO xpr_priorytet (xpr_id, xpr_nazwa) VALUES (0, 'Normalny'), (1, 'Niski'), (2, 'Wysoki'), (3, 'Pilny');
 
-INSERT IGNORE INTO xjm_jednmiary (xjm_id, xjm_nazwa) VALUES (1, 'szt.'), (2, 'kg'), (3, 'm'), (4, 'l'), (5, 'mb'), (6, 'kpl.');
+INSERT IGNORE INTO xjm_jednmiary (xjm_id, xjm_nazwa) VALUES (1, 'szt'), (2, 'kg'), (3, 'm'), (4, 'l'), (5, 'mb'), (6, 'kpl'), (7, 'op');
