@@ -5,13 +5,12 @@ using System.Runtime.InteropServices;
 
 namespace InsERT
 {
-    [TypeIdentifier]
     [Guid("B87D03F2-9801-483C-AF9E-B00C2532226E")]
     [DefaultMember("Identyfikator"), ComImport]
-    public interface SuDokument : _Obiekt
+    public partial interface SuDokument : _Obiekt
     {
         [DispId(0)]
-        object Identyfikator { [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+        dynamic Identyfikator { [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] [return: MarshalAs(UnmanagedType.Struct)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(61439)]
         void Wyswietl([In, Optional, DefaultParameterValue(false)] bool bTylkoPokaz);
     }

@@ -4,10 +4,9 @@ using System.Runtime.InteropServices;
 
 namespace InsERT
 {
-    [TypeIdentifier]
     [Guid("D0253C29-C18B-466C-91FC-B0D29BF38ADB")]
     [ComImport]
-    public interface SuDokumentyManager : _GTA
+    public partial interface SuDokumentyManager : _GTA
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(103)]
         [return: MarshalAs(UnmanagedType.Interface)]

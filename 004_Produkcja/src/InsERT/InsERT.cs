@@ -10,11 +10,10 @@ namespace InsERT
     [ComImport]
     [DefaultMember("Identyfikator")]
     [Guid("C5499641-2D26-471A-9552-02888107DCB8")]
-    [TypeIdentifier]
     public interface Towar : _Obiekt
     {
         [DispId(0)]
-        object Identyfikator
+        dynamic Identyfikator
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -31,7 +30,7 @@ namespace InsERT
         void Zapisz();
 
         [DispId(101)]
-        object Symbol
+        dynamic Symbol
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(101)]
@@ -45,7 +44,7 @@ namespace InsERT
         }
 
         [DispId(102)]
-        object Rodzaj
+        dynamic Rodzaj
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(102)]
@@ -54,7 +53,7 @@ namespace InsERT
         }
 
         [DispId(103)]
-        object Nazwa
+        dynamic Nazwa
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(103)]
@@ -68,7 +67,7 @@ namespace InsERT
         }
 
         [DispId(108)]
-        object CenaKartotekowa
+        dynamic CenaKartotekowa
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(108)]
@@ -82,7 +81,7 @@ namespace InsERT
         }
 
         [DispId(127)]
-        object StanMin
+        dynamic StanMin
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(127)]
@@ -96,7 +95,7 @@ namespace InsERT
         }
 
         [DispId(138)]
-        object Pole1
+        dynamic Pole1
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(138)]
@@ -110,7 +109,7 @@ namespace InsERT
         }
 
         [DispId(139)]
-        object Pole2
+        dynamic Pole2
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(139)]
@@ -124,7 +123,7 @@ namespace InsERT
         }
 
         [DispId(140)]
-        object Pole3
+        dynamic Pole3
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(140)]
@@ -138,7 +137,7 @@ namespace InsERT
         }
 
         [DispId(141)]
-        object Pole4
+        dynamic Pole4
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(141)]
@@ -152,7 +151,7 @@ namespace InsERT
         }
 
         [DispId(142)]
-        object Pole5
+        dynamic Pole5
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(142)]
@@ -166,7 +165,7 @@ namespace InsERT
         }
 
         [DispId(143)]
-        object Pole6
+        dynamic Pole6
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(143)]
@@ -180,7 +179,7 @@ namespace InsERT
         }
 
         [DispId(144)]
-        object Pole7
+        dynamic Pole7
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(144)]
@@ -194,7 +193,7 @@ namespace InsERT
         }
 
         [DispId(145)]
-        object Pole8
+        dynamic Pole8
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(145)]
@@ -226,7 +225,7 @@ namespace InsERT
         }
 
         [DispId(164)]
-        object Wysokosc
+        dynamic Wysokosc
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(164)]
@@ -240,7 +239,7 @@ namespace InsERT
         }
 
         [DispId(165)]
-        object Szerokosc
+        dynamic Szerokosc
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(165)]
@@ -254,7 +253,7 @@ namespace InsERT
         }
 
         [DispId(166)]
-        object Glebokosc
+        dynamic Glebokosc
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(166)]
@@ -269,7 +268,6 @@ namespace InsERT
     }
 
     [ComImport]
-    [TypeIdentifier]
     [Guid("96B9E19D-6BC9-4715-9D2A-A2D01B6458CF")]
     public interface TowaryManager : _GTA
     {
@@ -302,11 +300,10 @@ namespace InsERT
     [ComImport]
     [Guid("FB9FAC97-02FF-4E45-977E-B00A1F6B2860")]
     [DefaultMember("Netto")]
-    [TypeIdentifier]
     public interface TwCena : _GTA
     {
         [DispId(0)]
-        object Netto
+        dynamic Netto
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -320,7 +317,7 @@ namespace InsERT
         }
 
         [DispId(104)]
-        object Narzut
+        dynamic Narzut
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(104)]
@@ -335,13 +332,12 @@ namespace InsERT
     }
 
     [ComImport]
-    [TypeIdentifier]
     [Guid("B2C3A7F1-A7A6-4EC5-98A9-46D22FCF3EEB")]
     public interface TwCeny : _Kolekcja
     {
         [IndexerName("Element")]
         [DispId(0)]
-        object this[[In] int idx]
+        dynamic this[[In] int idx]
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -360,17 +356,16 @@ namespace InsERT
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(61437)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        object Wczytaj([In] [MarshalAs(UnmanagedType.Struct)] object Id);
+        dynamic Wczytaj([In] [MarshalAs(UnmanagedType.Struct)] object Id);
     }
 
     [ComImport]
     [Guid("37F07B97-6102-40C6-B9DF-0AE2C1FF16BB")]
     [DefaultMember("Element")]
-    [TypeIdentifier]
     public interface TwMiary : _Kolekcja
     {
         [DispId(100)]
-        object Podstawowa
+        dynamic Podstawowa
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(100)]
@@ -387,11 +382,10 @@ namespace InsERT
     [ComImport]
     [DefaultMember("Identyfikator")]
     [Guid("FD0AA627-E4BA-44BB-A107-CC2CB802CCF4")]
-    [TypeIdentifier]
     public interface Uzytkownik : _Obiekt
     {
         [DispId(0)]
-        object Identyfikator
+        dynamic Identyfikator
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(0)]
@@ -400,7 +394,7 @@ namespace InsERT
         }
 
         [DispId(101)]
-        object Imie
+        dynamic Imie
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(101)]
@@ -414,7 +408,7 @@ namespace InsERT
         }
 
         [DispId(102)]
-        object Nazwisko
+        dynamic Nazwisko
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(102)]
@@ -431,11 +425,10 @@ namespace InsERT
     [ComImport]
     [DefaultMember("Identyfikator")]
     [Guid("BA076A35-78AF-4343-8511-14AEEAB126F9")]
-    [TypeIdentifier]
     public interface _Obiekt : _GTA
     {
         [DispId(0)]
-        object Identyfikator
+        dynamic Identyfikator
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(0)]
