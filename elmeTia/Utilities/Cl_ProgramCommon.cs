@@ -1,9 +1,10 @@
+using System;
 using elmeTia.Utilities.Session;
 
 namespace elmeTia.Utilities
 {
     /// <summary>I_Common of a running program: its licence (program id) and its session in the database.</summary>
-    public class Cl_ProgramCommon : I_Common
+    public class Cl_ProgramCommon : I_Common, IDisposable
     {
         private readonly Cl_License vrcLicense;
         private readonly Cl_Session vrcSession;
@@ -17,6 +18,9 @@ namespace elmeTia.Utilities
 
         public I_License CurrentLicense => vrcLicense;
         public I_Session Session => vrcSession;
+
+        /// <summary>Ends the session (its edit locks are released).</summary>
+        public void Dispose() { vrcSession.Dispose(); }
     }
 
     public class Cl_License : I_License
