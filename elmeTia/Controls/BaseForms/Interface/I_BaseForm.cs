@@ -1,0 +1,7 @@
+namespace elmeTia.Controls.BaseForms.Interface
+{
+    /// <summary>A view (form) that a presenter works with.</summary>
+    public interface I_BaseForm
+    {
+    }
+}
