@@ -131,6 +131,7 @@ namespace DevExpress.XtraGrid.Views.Base
             vrcGrid.CurrentCellChanged += Grid_CurrentCellChanged;
             vrcGrid.SelectionChanged += Grid_SelectionChanged;
             vrcGrid.CellClick += Grid_CellClick;
+            vrcGrid.CellContentClick += Grid_CellContentClick;
             vrcGrid.CellDoubleClick += Grid_CellDoubleClick;
             vrcGrid.RowsAdded += Grid_RowsChanged;
             vrcGrid.RowsRemoved += Grid_RowsChanged;
@@ -151,6 +152,7 @@ namespace DevExpress.XtraGrid.Views.Base
             vrcGrid.CurrentCellChanged -= Grid_CurrentCellChanged;
             vrcGrid.SelectionChanged -= Grid_SelectionChanged;
             vrcGrid.CellClick -= Grid_CellClick;
+            vrcGrid.CellContentClick -= Grid_CellContentClick;
             vrcGrid.CellDoubleClick -= Grid_CellDoubleClick;
             vrcGrid.RowsAdded -= Grid_RowsChanged;
             vrcGrid.RowsRemoved -= Grid_RowsChanged;
@@ -169,7 +171,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 object vrlSource = vrcGrid.DataSource;
                 string vrlMember = vrcGrid.DataMember;
                 HookSource(vrlSource);
-                vrcProperties = vrlSource == null ? null : ListBindingHelper.GetListItemProperties(vrlSource, vrlMember, null);
+                vrcProperties = vrlSource == null ? null : GetItemProperties(ResolveList(vrlSource, vrlMember));
                 if (Columns.Count == 0 && vrcProperties != null && vrlSource != null && !(vrlSource is BindingSource && ((BindingSource)vrlSource).DataSource is Type))
                     PopulateColumns();
                 BuildColumns();
@@ -194,6 +196,31 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!vrlProperty.IsBrowsable || typeof(IList).IsAssignableFrom(vrlProperty.PropertyType) && vrlProperty.PropertyType != typeof(byte[])) continue;
                 Columns.Add(new GridColumn { FieldName = vrlProperty.Name, Caption = vrlProperty.DisplayName, Name = "col" + vrlProperty.Name, VisibleIndex = vrlIndex++ });
             }
+        }
+
+        /// <summary>The list a source stands for (Mono has no ListBindingHelper.GetList with a member).</summary>
+        private static IList ResolveList(object vrpSource, string vrpMember)
+        {
+            if (vrpSource is BindingSource) return (IList)vrpSource;
+            DataSet vrlDataSet = vrpSource as DataSet;
+            if (vrlDataSet != null)
+                return !string.IsNullOrEmpty(vrpMember) && vrlDataSet.Tables.Contains(vrpMember) ? vrlDataSet.Tables[vrpMember].DefaultView : null;
+            IListSource vrlListSource = vrpSource as IListSource;
+            if (vrlListSource != null) return vrlListSource.GetList();
+            return vrpSource as IList;
+        }
+
+        /// <summary>Fields of the list's items.</summary>
+        private static PropertyDescriptorCollection GetItemProperties(IList vrpList)
+        {
+            if (vrpList == null) return null;
+            ITypedList vrlTyped = vrpList as ITypedList;
+            if (vrlTyped != null) return vrlTyped.GetItemProperties(null);
+            foreach (Type vrlInterface in vrpList.GetType().GetInterfaces())
+                if (vrlInterface.IsGenericType && vrlInterface.GetGenericTypeDefinition() == typeof(IList<>))
+                    return TypeDescriptor.GetProperties(vrlInterface.GetGenericArguments()[0]);
+            if (vrpList.Count > 0 && vrpList[0] != null) return TypeDescriptor.GetProperties(vrpList[0]);
+            return null;
         }
 
         private void HookSource(object vrpSource)
@@ -249,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Base
             else
                 vrlGridColumn = new DataGridViewTextBoxColumn();
             if (vrlItem is RepositoryItemMemoEdit) vrlGridColumn.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            if (vrlType != null && vrlType != typeof(bool) && (vrlType.IsPrimitive || vrlType == typeof(decimal)))
+            if (vrlGridColumn is DataGridViewTextBoxColumn && vrlType != null && vrlType != typeof(bool) && (vrlType.IsPrimitive || vrlType == typeof(decimal)))
                 vrlGridColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             vrlGridColumn.DataPropertyName = vrlProperty == null ? "" : vrlProperty.Name;
             vrlGridColumn.Name = string.IsNullOrEmpty(vrpColumn.Name) ? vrpColumn.FieldName : vrpColumn.Name;
@@ -374,8 +401,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (vrcSource == null) return null;
                 if (vrcBindingSource != null) return vrcBindingSource;
-                try { return ListBindingHelper.GetList(vrcSource, vrcGrid == null ? "" : vrcGrid.DataMember) as IList; }
-                catch (Exception) { return null; }
+                return ResolveList(vrcSource, vrcGrid == null ? "" : vrcGrid.DataMember);
             }
         }
 
@@ -737,11 +763,23 @@ namespace DevExpress.XtraGrid.Views.Base
         // Check boxes: the click is posted at once, unless the repository item's EditValueChanging refuses it.
         private void Grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            if (vrcGrid == null || !vrcGrid.IsCurrentCellDirty || !(vrcGrid.CurrentCell is DataGridViewCheckBoxCell)) return;
+            if (vrcGrid != null && vrcGrid.IsCurrentCellDirty) PostCheck();
+        }
+
+        // Mono's check box cell toggles on a content click without telling the grid the cell is dirty.
+        private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (vrcGrid != null && vrcGrid.IsCurrentCellInEditMode && vrcGrid.CurrentCellAddress.Y == e.RowIndex && vrcGrid.CurrentCellAddress.X == e.ColumnIndex) PostCheck();
+        }
+
+        private void PostCheck()
+        {
+            if (vrcInPost || !(vrcGrid.CurrentCell is DataGridViewCheckBoxCell)) return;
             GridColumn vrlColumn = ColumnAt(vrcGrid.CurrentCell.ColumnIndex);
             if (vrlColumn == null) return;
             object vrlOldValue = vrcGrid.CurrentCell.Value;
             object vrlNewValue = vrcGrid.CurrentCell.EditedFormattedValue;
+            if (Equals(vrlOldValue is bool ? vrlOldValue : false, vrlNewValue)) return;
             if (vrlColumn.ColumnEdit != null)
             {
                 ChangingEventArgs vrlArgs = new ChangingEventArgs(vrlOldValue == DBNull.Value ? null : vrlOldValue, vrlNewValue);
@@ -754,7 +792,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     return;
                 }
             }
-            vrcGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            vrcGrid.EndEdit();
         }
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
