@@ -287,8 +287,11 @@ namespace DevExpress.XtraEditors
                     Padding = Padding.Empty,
                     Enabled = vrlButton.Enabled && !Properties.ReadOnly,
                     Tag = vrlButton,
-                    FlatStyle = FlatStyle.System
+                    FlatStyle = FlatStyle.Flat,
+                    Font = new Font(Font.FontFamily, 7f),
+                    TextAlign = ContentAlignment.MiddleCenter
                 };
+                vrlControl.FlatAppearance.BorderColor = SystemColors.ControlDark;
                 if (vrlButton.ImageOptions.Image != null) vrlControl.Image = vrlButton.ImageOptions.Image;
                 else vrlControl.Text = ButtonText(vrlButton);
                 if (!string.IsNullOrEmpty(vrlButton.ToolTip)) ToolTipController.DefaultController.SetToolTip(vrlControl, vrlButton.ToolTip);
@@ -381,7 +384,7 @@ namespace DevExpress.XtraEditors
         private object Round(decimal vrpValue)
         {
             int vrlPrecision = Properties.Precision;
-            return vrlPrecision >= 0 && vrlPrecision < 28 ? Math.Round(vrpValue, vrlPrecision) : vrpValue;
+            return vrlPrecision >= 0 && vrlPrecision < 28 ? Math.Round(vrpValue, vrlPrecision, MidpointRounding.AwayFromZero) : vrpValue;
         }
 
         /// <summary>Reads a number written in the current culture, or with '.' or ',' as the decimal point; null when it is no number.</summary>
