@@ -58,14 +58,14 @@ namespace Produkcja.Tests
         {
             Cl_Parameters vrlParametry = new Cl_Parameters(Cl_Connection.ConnectionString, cngProgramTestowy);
             vrlParametry.Load();
-            string vrlNazwa = "pa_Test" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Assert.Equal(0, vrlParametry.GetIntegerParameter(vrlNazwa));
-            Assert.False(vrlParametry.GetBooleanParameter(vrlNazwa));
-            Assert.Null(ClM_Parameter.LoadParameter(Cl_Connection.ConnectionString, cngProgramTestowy, vrlNazwa).Value);
+            Assert.Equal(0, vrlParametry.GetIntegerParameter("pa_Brak"));
+            Assert.False(vrlParametry.GetBooleanParameter("pa_Brak"));
+            Assert.Null(ClM_Parameter.LoadParameter(Cl_Connection.ConnectionString, cngProgramTestowy, "pa_Brak").Value);
 
-            vrlParametry[vrlNazwa] = 3;
+            int vrlWartosc = new Random().Next(1, 1000);
+            vrlParametry["pa_TestNowy"] = vrlWartosc;
             vrlParametry.Save();
-            Assert.Equal(3, ClM_Parameter.LoadParameter(Cl_Connection.ConnectionString, cngProgramTestowy, vrlNazwa).Value);
+            Assert.Equal(vrlWartosc, ClM_Parameter.LoadParameter(Cl_Connection.ConnectionString, cngProgramTestowy, "pa_TestNowy").Value);
         }
 
         [Fact]
