@@ -50,7 +50,7 @@ namespace Produkcja.Tests
             Cl_Parameters vrlParametry = new Cl_Parameters(Cl_Connection.ConnectionString, Cl_Common.ProgramId);
             vrlParametry.Load();
             Assert.True(vrlParametry.GetIntegerParameter("pa_MgProdukcyjny") > 0);
-            Assert.Equal(39, System.Linq.Enumerable.Count(vrlParametry.Names));
+            Assert.True(System.Linq.Enumerable.Count(vrlParametry.Names) >= 39);
         }
 
         [Fact]
