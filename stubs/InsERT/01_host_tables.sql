@@ -130,7 +130,8 @@ CREATE TABLE IF NOT EXISTS adr__Ewid (
 );
 
 -- Documents. dok_Typ: 9 MM, 10 PZ, 12 PW, 13 RW, 15 ZD, 16 ZK.
--- dok_MagId: the warehouse; dok_OdbiorcaId: the customer (ZK, PZ, ZD) or, on an MM, the target warehouse.
+-- dok_MagId: the warehouse; dok_OdbiorcaId: the customer (ZK, PZ, ZD) or, on an MM, the target warehouse;
+-- dok_PlatnikId: the document's contractor (Sfera's KontrahentId), also put in dok_OdbiorcaId when no receiver is given.
 -- dok_Status: 0 saved, 1 wywołany, 2 odłożony (SubiektDokumentStatusEnum).
 CREATE TABLE IF NOT EXISTS dok__Dokument (
   dok_Id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -111,8 +111,8 @@ namespace InsERT.Host
         private int ZapiszNaglowek(SqlConnection vrpConnection, SqlTransaction vrpTransaction, out string vrpNumerPelny)
         {
             DateTime vrlData = Convert.ToDateTime(DataWystawienia);
-            object vrlOdbiorca = Wartosc(OdbiorcaId);
-            object vrlKontrahent = Wartosc(KontrahentId);
+            object vrlOdbiorca = Wartosc((object)OdbiorcaId);
+            object vrlKontrahent = Wartosc((object)KontrahentId);
             if (vrlOdbiorca == DBNull.Value && Typ != TypMM) { vrlOdbiorca = vrlKontrahent; }
             decimal vrlWartosc = vrcPozycje.Lista.Sum(p => p.IloscWJm * p.CenaNetto);
 
@@ -133,7 +133,7 @@ namespace InsERT.Host
             object[] vrlParametry =
             {
                 "@id", vrcId, "@typ", Typ, "@nr", vrlNr, "@nrpel", vrpNumerPelny, "@data", vrlData, "@mag", MagazynId,
-                "@odb", vrlOdbiorca, "@pl", vrlKontrahent, "@kat", Wartosc(KategoriaId), "@uwagi", Convert.ToString(Uwagi),
+                "@odb", vrlOdbiorca, "@pl", vrlKontrahent, "@kat", Wartosc((object)KategoriaId), "@uwagi", Convert.ToString(Uwagi),
                 "@wyst", Convert.ToString(Wystawil), "@status", (int)StatusDokumentu, "@wart", vrlWartosc
             };
             if (vrcId > 0)
@@ -312,16 +312,16 @@ namespace InsERT.Host
             if (Typ == TypMM)
             {
                 vrlPola.Add(new Cl_Pole("Magazyn docelowy", Cl_Baza.Tekst(vrlBaza.Wartosc(
-                    "SELECT CONCAT(mag_Symbol, ' - ', mag_Nazwa) FROM sl_Magazyn WHERE mag_Id = @id", "@id", Wartosc(OdbiorcaId)))));
+                    "SELECT CONCAT(mag_Symbol, ' - ', mag_Nazwa) FROM sl_Magazyn WHERE mag_Id = @id", "@id", Wartosc((object)OdbiorcaId)))));
             }
             else
             {
-                object vrlKontrahent = Wartosc(KontrahentId) != DBNull.Value ? Wartosc(KontrahentId) : Wartosc(OdbiorcaId);
+                object vrlKontrahent = Wartosc((object)KontrahentId) != DBNull.Value ? Wartosc((object)KontrahentId) : Wartosc((object)OdbiorcaId);
                 vrlPola.Add(new Cl_Pole("Kontrahent", Cl_Baza.Tekst(vrlBaza.Wartosc(
                     "SELECT CONCAT(kh_Symbol, ' - ', adr_Nazwa) FROM kh__Kontrahent JOIN adr__Ewid ON adr_IdObiektu = kh_Id AND adr_TypAdresu = 1 WHERE kh_Id = @id",
                     "@id", vrlKontrahent))));
             }
-            vrlPola.Add(new Cl_Pole("Kategoria", Cl_Baza.Tekst(vrlBaza.Wartosc("SELECT kat_Nazwa FROM sl_Kategoria WHERE kat_Id = @id", "@id", Wartosc(KategoriaId)))));
+            vrlPola.Add(new Cl_Pole("Kategoria", Cl_Baza.Tekst(vrlBaza.Wartosc("SELECT kat_Nazwa FROM sl_Kategoria WHERE kat_Id = @id", "@id", Wartosc((object)KategoriaId)))));
             vrlPola.Add(new Cl_Pole("Uwagi", Convert.ToString(Uwagi)));
             vrlPola.Add(new Cl_Pole("Wystawił", Convert.ToString(Wystawil)));
             vrlPola.Add(new Cl_Pole("Status", StatusDokumentu == SubiektDokumentStatusEnum.gtaSubiektDokumentStatusOdlozony ? "odłożony" : "wykonany"));
