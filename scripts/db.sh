@@ -38,7 +38,7 @@ start() {
     done
   fi
   local standin="$ROOT/stubs/SqlServer/bin/Debug/SqlServerStandIn.dll"
-  if [ -f "$standin" ] && ! [ -f "$OUT/standin.pid" ]; then
+  if [ -f "$standin" ] && ! { [ -f "$OUT/standin.pid" ] && kill -0 "$(cat "$OUT/standin.pid")" 2>/dev/null; }; then
     dotnet "$standin" --port "$TDS_PORT" \
       --mariadb "Server=127.0.0.1;Port=$PORT;User ID=produkcja;Password=produkcja;Database=$DB;AllowUserVariables=true" \
       >"$OUT/standin.log" 2>&1 &
