@@ -34,7 +34,7 @@ namespace elmeTia.Controls.Summary.View
                 lstInfo.Items.Add(vrlItem);
             }
 
-            Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 36, Width = ClientSize.Width };
             Button btnZamknij = new Button { Text = "Zamknij", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             btnZamknij.SetBounds(ClientSize.Width - 83, 6, 75, 23);
             pnlButtons.Controls.Add(btnZamknij);

@@ -10,7 +10,7 @@ namespace elmeTia.Controls.BaseForms.Utilities.ErrorProvider
     public class Cl_ErrorProvider : I_BaseErrorProvider<Control>
     {
         private readonly List<Tuple<Control, Func<bool>, string>> vrcRules = new List<Tuple<Control, Func<bool>, string>>();
-        private readonly DXErrorProvider vrcErrorProvider = new DXErrorProvider();
+        private readonly DXErrorProvider vrcErrorProvider = new DXErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         public Control FirstInvalid { get; private set; }
 
