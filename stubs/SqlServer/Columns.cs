@@ -13,8 +13,9 @@ namespace SqlServerStandIn
             bool nullable = c.AllowDBNull ?? true;
             TdsType Fixed(byte notNull, byte n, int length) =>
                 nullable ? new TdsType { Type = n, Length = length } : new TdsType { Type = notNull, Length = length, Nullable = false };
+            int size = c.ColumnSize ?? int.MaxValue;
             TdsType Variable(byte type, int max) =>
-                new TdsType { Type = type, Length = (c.ColumnSize ?? int.MaxValue) <= max ? max * (type == 0xE7 ? 2 : 1) : 0xFFFF, Nullable = nullable };
+                new TdsType { Type = type, Length = size <= max ? System.Math.Max(size, 1) * (type == 0xE7 ? 2 : 1) : 0xFFFF, Nullable = nullable };
             switch (c.ProviderType)
             {
                 case MySqlDbType.Bool:

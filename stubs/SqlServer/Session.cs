@@ -114,7 +114,7 @@ namespace SqlServerStandIn
                 tds.Write(o.ToArray());
                 return false;
             }
-            o.EnvChange(1, loginDatabase, "master");
+            o.EnvChange(1, loginDatabase != "" ? loginDatabase : db.Database, "master");
             o.EnvChange(7, TdsType.DefaultCollation, Array.Empty<byte>());
             o.EnvChange(2, "us_english", "");
             o.Token(0xAD, w =>
@@ -137,6 +137,7 @@ namespace SqlServerStandIn
             db = new MySqlConnection(connectionString);
             db.Open();
             if (loginDatabase != "") db.ChangeDatabase(loginDatabase);
+            Exec("SET SESSION TRANSACTION ISOLATION LEVEL READ COMMITTED"); // SQL Server's default
             transaction = 0;
         }
 
