@@ -53,6 +53,7 @@ namespace SqlServerStandIn
                     var o = new TdsWriter();
                     try
                     {
+                        if (db != null && db.State != ConnectionState.Open) Connect(); // MariaDB dropped it
                         if ((m.Status & 0x18) != 0 && m.Type != 0x06) Reset(o, (m.Status & 0x10) != 0);
                         switch (m.Type)
                         {
@@ -144,7 +145,6 @@ namespace SqlServerStandIn
         // A pooled connection taken again: roll back what was left open, back to the login's database.
         void Reset(TdsWriter o, bool keepTransaction)
         {
-            if (db.State != ConnectionState.Open) Connect();
             if (transaction != 0 && !keepTransaction) { Exec("ROLLBACK"); transaction = 0; }
             if (loginDatabase != "" && !string.Equals(db.Database, loginDatabase, StringComparison.OrdinalIgnoreCase)) db.ChangeDatabase(loginDatabase);
             o.EnvChange(18, Array.Empty<byte>(), Array.Empty<byte>());
