@@ -1,6 +1,6 @@
 using System;
-using System.Configuration;
 using System.Windows.Forms;
+using ProductionCommon;
 
 namespace Produkcja.Start
 {
@@ -11,8 +11,10 @@ namespace Produkcja.Start
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            string vrlPolaczenie = ConfigurationManager.ConnectionStrings["Produkcja"].ConnectionString;
-            Application.Run(new Form { Text = "Produkcja" });
+            Cl_Start.Inicjuj();
+            using (Cl_Common.Common as IDisposable)
+            using (Form vrlOkno = Cl_Start.UtworzOknoGlowne())
+                Application.Run(vrlOkno);
         }
     }
 }

@@ -1,16 +1,26 @@
-using System.Configuration;
-using System.Data.SqlClient;
+using System.Linq;
+using elmeTia.Utilities;
+using ProductionCommon;
+using Produkcja.Start;
 using Xunit;
 
 namespace Produkcja.Tests
 {
+    [Collection("Program")]
     public class StartTests
     {
         [Fact]
-        public void Polaczenie_z_App_config_wskazuje_ten_komputer()
+        public void Start_wczytuje_uzytkownika_i_parametry_z_bazy_i_otwiera_okno_glowne()
         {
-            var vrlBudowniczy = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["Produkcja"].ConnectionString);
-            Assert.StartsWith("127.0.0.1", vrlBudowniczy.DataSource);
+            Assert.Equal("admin", Cl_ProgramProperties.SystemUser.Login);
+            Assert.True(Cl_ProgramProperties.SystemUser.Id > 0);
+            Assert.True(Cl_Common.Parameters.GetIntegerParameter("pa_MgProdukcyjny") > 0);
+            Assert.True(Cl_Common.Common.Session.SessionId > 0);
+            using (var vrlOkno = Cl_Start.UtworzOknoGlowne())
+            {
+                vrlOkno.Show();
+                Assert.Equal("Produkcja", vrlOkno.Text);
+            }
         }
     }
 }
