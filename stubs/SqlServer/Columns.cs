@@ -6,7 +6,7 @@ namespace SqlServerStandIn
     static class Columns
     {
         // NOT NULL columns go as fixed-length types (int, bit, float, datetime), nullable ones as their N forms.
-        // BIGINT (and COUNT(*)) stays bigint; BOOLEAN/TINYINT(1) and BIT(1) are bit; TINYINT is tinyint (0..255);
+        // BIGINT (and COUNT(*)) stays bigint, BIGINT UNSIGNED is decimal(20,0); BOOLEAN/TINYINT(1) and BIT(1) are bit; TINYINT is tinyint (0..255);
         // DATE/DATETIME/TIMESTAMP are datetime; text of every kind is nvarchar, binary of every kind varbinary.
         public static TdsType TypeOf(MySqlDbColumn c)
         {
@@ -35,8 +35,9 @@ namespace SqlServerStandIn
                     return Fixed(0x38, 0x26, 4);
                 case MySqlDbType.UInt32:
                 case MySqlDbType.Int64:
-                case MySqlDbType.UInt64:
                     return Fixed(0x7F, 0x26, 8);
+                case MySqlDbType.UInt64:
+                    return new TdsType { Type = 0x6A, Length = 13, Precision = 20, Nullable = nullable };
                 case MySqlDbType.Float:
                     return Fixed(0x3B, 0x6D, 4);
                 case MySqlDbType.Double:
