@@ -70,7 +70,7 @@ namespace SqlServerStandIn
                     {
                         Console.Error.WriteLine(e);
                         o = new TdsWriter();
-                        o.Error(50000, 1, 16, e.Message, null);
+                        o.Error(e is OverflowException ? 8115 : 50000, 1, 16, "SQL Server stand-in: " + e.Message, null);
                         o.Done(DONE, ERROR, 0, 0);
                     }
                     tds.Write(o.ToArray());
@@ -179,7 +179,7 @@ namespace SqlServerStandIn
             var r = new TdsReader(data);
             r.SkipAllHeaders();
             int nameLength = r.UShort();
-            string name = nameLength == 0xFFFF ? (r.UShort() == 10 ? "sp_executesql" : "unsupported") : r.Unicode(nameLength);
+            string name = nameLength == 0xFFFF ? (r.UShort() is var id && id == 10 ? "sp_executesql" : $"procedure id {id}") : r.Unicode(nameLength);
             r.UShort(); // option flags
             var parameters = new List<Parameter>();
             while (!r.End)
