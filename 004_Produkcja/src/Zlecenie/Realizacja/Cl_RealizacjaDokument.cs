@@ -47,6 +47,7 @@ namespace Produkcja.Zlecenie.Realizacja
         private decimal vrcProduktIlosc;
         private decimal vrcCenaMagazynowa;
         private List<ClE_DocumentPosition> vrcAvaliablePositions;
+        private Cl_Sphere vrcSphere;
 
         #endregion
 
@@ -259,7 +260,7 @@ namespace Produkcja.Zlecenie.Realizacja
                 vrlPW = false;
             }
 
-            if (ZlecenieRodzaj == E_ZlecenieRodzaj.Nieokreslone)
+            if (ZlecenieRodzaj == E_ZlecenieRodzaj.Brak)
             {
                 throw new ArgumentException("Należy określić czy rodzajem zlecenia jest kompletacja czy dekompletacja");
             }

@@ -11,6 +11,7 @@ namespace Produkcja.Zlecenie.Realizacja
     using Produkcja.Zlecenie.Realizacja.Presenter;
     using System;
     using System.Data;
+    using System.Linq;
     using System.Windows.Forms;
     using static DS_Realizacja;
 

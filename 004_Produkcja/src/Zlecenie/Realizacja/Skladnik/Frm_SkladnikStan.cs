@@ -59,7 +59,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik
         public void Wypelnij()
         {
             SuBrak vrlBrak = null;
-            Towar vrlTowar = null;
+            InsERT.Towar vrlTowar = null;
             SuPozycja vrlPozycja = null;
             using (Cl_Sphere vrlSphere = new Cl_Sphere(Cl_ProgramProperties.SystemType))
             {

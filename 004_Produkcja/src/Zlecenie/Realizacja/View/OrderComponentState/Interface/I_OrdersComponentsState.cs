@@ -1,0 +1,8 @@
+using elmeTia.Controls.BaseForms.Interface;
+
+namespace Produkcja.Zlecenie.Realizacja.View.OrderComponentState.Interface
+{
+    public interface I_OrdersComponentsState : I_BaseForm
+    {
+    }
+}
