@@ -80,7 +80,7 @@ namespace Produkcja.Slownik.Stawka
             this.labelControl23 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl24 = new DevExpress.XtraEditors.LabelControl();
             this.spstwObiektStawkaListaBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dS_Slownik = new Produkcja.DS_Slownik();
+            this.dS_Slownik = new Produkcja.Slownik.DS_Slownik();
             this.frmObrazki = new DevExpress.Utils.ImageCollection(this.components);
             this.frmObrazekPrzycisk = new DevExpress.Utils.ImageCollection(this.components);
             this.epvError = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);

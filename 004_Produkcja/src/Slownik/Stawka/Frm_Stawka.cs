@@ -297,7 +297,7 @@ namespace Produkcja.Slownik.Stawka
                                 if (vrcStawka.Equals(vrrStare))
                                     vrrOldID = vrcStawka.Zapisz(false);
                                 else
-                                    vrrOldID = vrcStawka.Zapisz();
+                                    vrrOldID = vrcStawka.Zapisz(true);
                             }
 
                             sp_stw_ObiektStawkaListaTableAdapter.Fill(dS_Stawka.sp_stw_ObiektStawkaLista, 0, vrcStawka.ID, 0, 0, true, false);
@@ -364,7 +364,7 @@ namespace Produkcja.Slownik.Stawka
 
                         }
                         else
-                            vrrOldID = vrcStawka.Zapisz();
+                            vrrOldID = vrcStawka.Zapisz(true);
                         return vrrOldID;
                     }
                 }
