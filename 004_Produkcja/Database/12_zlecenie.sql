@@ -103,4 +103,63 @@ BEGIN
     SET ze_id = LAST_INSERT_ID();
   END IF;
 END //
+-- Print of a production order (Produkcja.Reporting.Manager.ClM_Orders for ProductionStandardPrint's Rpt_Orders):
+-- its elements, the materials of their realisations (the main product row left out) and its customer.
+CREATE OR REPLACE PROCEDURE sp_rpt_ZlecenieWydruk(IN zp_id int)
+BEGIN
+  SELECT z.zp_id, z.zp_nrpel, z.zp_data, z.zp_terminpos, IFNULL(p.pd_symbol, '') AS pd_symbol, IFNULL(p.pd_nazwa, '') AS pd_nazwa,
+         IFNULL(r.re_ilosc, e.ze_ilosc) AS ze_ilosc, e.ze_jm, IFNULL(t.tc_nrpel, '') AS tc_nrpel, IFNULL(t.tc_nazwa, '') AS tc_nazwa,
+         IFNULL(k.xor_nazwa, '') AS xor_nazwa, IFNULL(s.xst_nazwa, '') AS xst_nazwa, e.ze_opis
+  FROM zp_zlecenie z
+  JOIN ze_zlecenieelement e ON e.ze_zp_id = z.zp_id
+  LEFT JOIN re_realizacja r ON r.re_obid = e.ze_id AND r.re_obtyp = 24
+  LEFT JOIN pd_produkt p ON p.pd_id = e.ze_pd_id
+  LEFT JOIN tc_technologia t ON t.tc_id = IFNULL(r.re_tc_id, e.ze_tc_id)
+  LEFT JOIN xst_status s ON s.xst_obtyp = 21 AND s.xst_id = IFNULL(r.re_xst_id, e.ze_xst_id)
+  LEFT JOIN xor_obiektrodzaj k ON k.xor_obtyp = 24 AND k.xor_id = e.ze_xor_id
+  WHERE z.zp_id = zp_id
+  ORDER BY e.ze_id;
+END //
+
+CREATE OR REPLACE PROCEDURE sp_rpt_ZlecenieSkladnikWydruk(IN zp_id int)
+BEGIN
+  SELECT IFNULL(IF(c.rs_obtyp = 5, p.pd_symbol, t.tw_Symbol), '') AS sk_symbol,
+         IFNULL(IF(c.rs_obtyp = 5, p.pd_nazwa, t.tw_Nazwa), '') AS sk_nazwa, SUM(c.rs_ilosc) AS rs_ilosc, c.rs_jm
+  FROM ze_zlecenieelement e
+  JOIN re_realizacja r ON r.re_obid = e.ze_id AND r.re_obtyp = 24
+  JOIN ro_realizacjaoperacja o ON o.ro_re_id = r.re_id
+  JOIN rs_realizacjaskladnik c ON c.rs_ro_id = o.ro_id AND c.rs_glowny = 0 AND c.rs_wykorzystywany = 1
+  LEFT JOIN pd_produkt p ON c.rs_obtyp = 5 AND p.pd_id = c.rs_obid
+  LEFT JOIN tw__Towar t ON c.rs_obtyp <> 5 AND t.tw_Id = c.rs_obid
+  WHERE e.ze_zp_id = zp_id
+  GROUP BY c.rs_obtyp, c.rs_obid, c.rs_jm, sk_symbol, sk_nazwa
+  ORDER BY sk_symbol;
+END //
+
+CREATE OR REPLACE PROCEDURE sp_rpt_ZlecenieKontrahentWydruk(IN zp_id int)
+BEGIN
+  SELECT a.adr_Nazwa, IFNULL(a.adr_NIP, '') AS adr_NIP,
+         TRIM(CONCAT(IFNULL(a.adr_Ulica, ''), ', ', IFNULL(a.adr_Kod, ''), ' ', IFNULL(a.adr_Miejscowosc, ''))) AS adr_Adres
+  FROM zp_zlecenie z
+  JOIN adr__Ewid a ON a.adr_IdObiektu = z.zp_kh_id AND a.adr_TypAdresu = 1
+  WHERE z.zp_id = zp_id;
+END //
+
+-- Print of a warehouse document generated for a realisation (rd_id; ProductionStandardPrint's Rpt_DokumentWygenerowany):
+-- its positions with the document's number and date and the order's number.
+CREATE OR REPLACE PROCEDURE sp_rpt_DokumentWygenerowanyWydruk(IN rd_id int)
+BEGIN
+  SELECT d.dok_NrPelny, d.dok_DataWyst, IFNULL(m.mag_Nazwa, '') AS mag_Nazwa, IFNULL(z.zp_nrpel, '') AS zp_nrpel,
+         o.ob_Lp, IFNULL(t.tw_Symbol, '') AS tw_Symbol, IFNULL(t.tw_Nazwa, '') AS tw_Nazwa, o.ob_Ilosc, o.ob_Jm, o.ob_CenaNetto, o.ob_WartNetto
+  FROM rd_realizacjadokument x
+  JOIN dok__Dokument d ON d.dok_Id = x.rd_do_id
+  JOIN dok_Pozycja o ON o.ob_DokHanId = d.dok_Id
+  LEFT JOIN tw__Towar t ON t.tw_Id = o.ob_TowId
+  LEFT JOIN sl_Magazyn m ON m.mag_Id = d.dok_MagId
+  LEFT JOIN re_realizacja r ON r.re_id = x.rd_re_id
+  LEFT JOIN ze_zlecenieelement e ON r.re_obtyp = 24 AND e.ze_id = r.re_obid
+  LEFT JOIN zp_zlecenie z ON z.zp_id = e.ze_zp_id
+  WHERE x.rd_id = rd_id
+  ORDER BY o.ob_Lp;
+END //
 DELIMITER ;

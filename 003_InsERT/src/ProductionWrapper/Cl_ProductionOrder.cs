@@ -33,7 +33,7 @@ namespace ProductionWrapper
         public static I_ProductionOrder CreateProductionOrder()
         {
             Cl_Zlecenie vrlZlecenie = new Cl_Zlecenie(E_ZlecenieTyp.Realizacja);
-            vrlZlecenie.Element.Rodzaj = new Cl_Rodzaj(1, E_ObiektTyp.NKProdukcja);
+            vrlZlecenie.Element.Rodzaj = new Cl_Rodzaj(1, E_ObiektTyp.ZlecenieElement);
             return vrlZlecenie;
 
         }
@@ -56,7 +56,7 @@ namespace ProductionWrapper
           
 
             DS_Technologia.sp_tch_OperacjaSkladnikListaDataTable vrlDT = new DS_Technologia.sp_tch_OperacjaSkladnikListaDataTable();
-            DS_TechnologiaTableAdapters.sp_tch_OperacjaSkladnikListaTableAdapter vrlAdapter = new Produkcja.Technologia.DS_TechnologiaTableAdapters.sp_tch_OperacjaSkladnikListaTableAdapter();
+            Produkcja.Technologia.DS_TechnologiaTableAdapters.sp_tch_OperacjaSkladnikListaTableAdapter vrlAdapter = new Produkcja.Technologia.DS_TechnologiaTableAdapters.sp_tch_OperacjaSkladnikListaTableAdapter();
             vrlAdapter.Connection.ConnectionString = Cl_Connection.ConnectionString;
             vrlAdapter.Fill(vrlDT, 0, vrpRealisation.TechnologiaID);
 
@@ -96,7 +96,7 @@ namespace ProductionWrapper
                         int vrlXjmId = 0;
                         string vrlJm = string.Empty;
 
-                        if (vrpRealisation.ObTyp == E_ObiektTyp.RealizacjaZlecenia)
+                        if (vrpRealisation.ObTyp == E_ObiektTyp.ZlecenieElement)
                         {
                             var vrlOrderElement = new Cl_ZlecenieElement(vrpRealisation.Obid);
                             vrlIlosc = vrlOrderElement.Ilosc;
@@ -136,7 +136,7 @@ namespace ProductionWrapper
                    
                         decimal vrlCenaNetto = 0;
                         decimal vrlCenaOdwolanias = 0;
-                        if (vrlRow.sk_obtyp == (byte)E_ObiektTyp.Towar)
+                        if (vrlRow.sk_obtyp == (byte)E_ObiektTyp.TowarMaterial)
                         {
                             Cl_MeasureHelper vrlHelper = new Cl_MeasureHelper();
                             decimal vrlRatio = vrlHelper.GetMeasureRatio(vrlRow.sk_id, vrlRow.ops_jm);
@@ -186,7 +186,7 @@ namespace ProductionWrapper
 
         public static void FillRealisationOperation(int vrpRealisationId)
         {
-            Cl_Realizacja vrlRealisation = new Cl_Realizacja(vrpRealisationId, 0, E_ObiektTyp.RealizacjaZlecenia);
+            Cl_Realizacja vrlRealisation = new Cl_Realizacja(vrpRealisationId, 0, E_ObiektTyp.ZlecenieElement);
             FillOperation(vrlRealisation);
             FillComponents(vrlRealisation);
             using (SqlConnection vrlConnection = new SqlConnection(Cl_Connection.Connection.ConnectionString))

@@ -5,5 +5,6 @@ namespace Produkcja.Zlecenie
         Brak,
         Pojedyncze,
         Zbiorcze,
+        Realizacja,
     }
 }

@@ -1,0 +1,46 @@
+using System.Drawing;
+using System.Windows.Forms;
+using elmeTia.Controls.BaseForms.Presenter;
+using elmeTia.Controls.BaseForms.View;
+using Produkcja.Zlecenie.Presenter;
+
+namespace Produkcja.Zlecenie
+{
+    /// <summary>
+    /// Element of a production order (product, technology, unit, quantity, description): hosts UC_ZlecenieElement and
+    /// closes with OK when the control accepts its data (UC_ZlecenieElement.Zatwierdz).
+    /// </summary>
+    public class Frm_ZlecenieElement : Frm_BaseForm
+    {
+        private readonly UC_ZlecenieElement vrcElement;
+
+        public Frm_ZlecenieElement(Cl_ZlecenieElement vrpElement)
+        {
+            vrcElement = new UC_ZlecenieElement(vrpElement);
+            vrcElement.Location = new Point(0, 0);
+            vrcElement.Dock = DockStyle.Top;
+            this.SuspendLayout();
+            this.Text = "Element zlecenia";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ClientSize = new Size(vrcElement.Width, vrcElement.Height + 40);
+            this.btnSave.Location = new Point(this.ClientSize.Width - 162, this.ClientSize.Height - 32);
+            this.btnCancel.Location = new Point(this.ClientSize.Width - 81, this.ClientSize.Height - 32);
+            this.btnSave.Visible = vrpElement.Edytowalny;
+            this.Controls.Add(vrcElement);
+            this.ResumeLayout(false);
+        }
+
+        protected override bool OnSaving()
+        {
+            return vrcElement.Zatwierdz();
+        }
+
+        protected override ClP_BaseForm CreatePresenter()
+        {
+            return new ClP_ZlecenieElement(this);
+        }
+    }
+}
