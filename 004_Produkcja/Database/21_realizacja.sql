@@ -147,3 +147,7 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+-- Statuses of a realisation component (E_ObiektTyp.Skladnik = 15) for the status dialog of "Aktywność"
+-- (E_RealizacjaStatus.Gotowa = 1 active, Wycofana = 2 withdrawn).
+INSERT IGNORE INTO xst_status (xst_id, xst_obtyp, xst_nazwa) VALUES (1, 15, 'Aktywny'), (2, 15, 'Wycofany');

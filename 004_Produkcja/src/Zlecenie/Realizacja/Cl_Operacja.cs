@@ -291,7 +291,7 @@ namespace Produkcja.Zlecenie.Realizacja
                     result = false;
                     Cl_Common.Messages.Error("Operacja została już wstrzymana.", E_WhitespaceCharacterType.AFTER);
                 }
-                else if (vrpXstAkt == (int)E_ZlecenieRealizacjaStatus.Anulowana)
+                else if (vrpXstAkt == (int)E_OperacjaRealizacjaStatus.Anulowana)
                 {
                     result = false;
                     Cl_Common.Messages.Error("Nie można wstrzymać anulowanej operacji.", E_WhitespaceCharacterType.AFTER);

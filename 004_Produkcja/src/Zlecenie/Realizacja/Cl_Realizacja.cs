@@ -29,6 +29,15 @@ namespace Produkcja.Zlecenie.Realizacja
         private Cl_Zlecenie vrcZlecenie;
 
         /// <summary>
+        /// Konstruktor nowej realizacji
+        /// </summary>
+        public Cl_Realizacja()
+        {
+            vrcObiektTyp = E_ObiektTyp.ZlecenieRealizacja;
+            Inicjuj();
+        }
+
+        /// <summary>
         /// Konstruktor
         /// </summary>
         /// <param name="vrpId">Zlecenie ID</param>
@@ -79,7 +88,7 @@ namespace Produkcja.Zlecenie.Realizacja
 
                 if (!sqlDT[0].Isre_uz_idupdNull())
                 {
-                    vrcUzIdIns = sqlDT[0].re_uz_idins;
+                    vrcUzIdUpd = sqlDT[0].re_uz_idupd;
                     vrcUzNazwaUpd = sqlDT[0].re_uznazwaupd;
                     vrcDataUpd = sqlDT[0].re_dataupd;
                 }

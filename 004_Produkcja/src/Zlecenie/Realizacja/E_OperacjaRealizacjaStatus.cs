@@ -7,5 +7,6 @@ namespace Produkcja.Zlecenie.Realizacja
         Zakonczona,
         Wstrzymana,
         Anulowana,
+        Zatwierdzone = PrzedRealizacja,
     }
 }

@@ -11,5 +11,10 @@ namespace Produkcja.Zlecenie.Realizacja
         Wydana,
         Wstrzymana,
         Anulowana,
+        // statusy składnika (aktywny / wycofany) i operacji nie pozwalające na edycję składnika
+        Gotowa = 1,
+        Wycofana = 2,
+        Zawieszona = 3,
+        Zrealizowana = 5,
     }
 }

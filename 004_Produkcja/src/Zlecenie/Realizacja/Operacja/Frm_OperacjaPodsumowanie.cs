@@ -5,7 +5,7 @@ using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using elmeTia.Utilities;
 using Produkcja.Slownik.Status;
-using Produkcja.Zlecenie.Realizacja.Operacja.Presenter;
+using Produkcja.Zlecenie.Realizacja.Presenter;
 using ProductionCommon;
 using System;
 using System.Data;
@@ -282,11 +282,11 @@ namespace Produkcja.Zlecenie.Realizacja.Operacja
         #region Presenter
         protected override ClP_BaseForm CreatePresenter()
         {
-            return new ClP_OperacjaPodsumowania(this);
+            return new ClP_RealizacjaPodsumowanie(this);
         }
-        private ClP_OperacjaPodsumowania Presenter
+        private ClP_RealizacjaPodsumowanie Presenter
         {
-            get { return PresenterBase as ClP_OperacjaPodsumowania; }
+            get { return PresenterBase as ClP_RealizacjaPodsumowanie; }
         }
         #endregion Presenter
     }

@@ -3,7 +3,6 @@ using elmeTia.Controls.BaseForms.Presenter;
 using InsERT;
 using ProductionCommon;
 using elmeTia.Utilities.Sphere;
-using Produkcja.Zlecenie.Dostawa;
 
 namespace Produkcja.Zlecenie.Realizacja.Skladnik.Presenter
 {
