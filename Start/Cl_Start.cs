@@ -48,6 +48,8 @@ namespace Produkcja.Start
         public static Frm_ModulesForm UtworzOknoGlowne()
         {
             Frm_ModulesForm vrlOkno = new Frm_ModulesForm();
+            vrlOkno.DodajPozycjeMenu("Słowniki", "Typy obiektów", Produkcja.Slownik.Frm_SlownikLista.PokazTypy);
+            vrlOkno.DodajPozycjeMenu("Słowniki", "Stawki", Produkcja.Slownik.Frm_SlownikLista.PokazStawki);
             return vrlOkno;
         }
     }

@@ -147,3 +147,12 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+-- List of the rates (the rates dictionary window opened from the main window).
+DELIMITER //
+CREATE OR REPLACE PROCEDURE sp_stw_StawkaLista()
+BEGIN
+  SELECT s.sw_id, s.sw_symbol, s.sw_nazwa, s.sw_wartosc, s.sw_typ, s.sw_dataod, s.sw_aktywny
+  FROM sw_stawka s ORDER BY s.sw_symbol;
+END //
+DELIMITER ;

@@ -163,7 +163,8 @@ namespace Produkcja.Plik
 
         public int Usun(int vrpId)
         {
-            vrcPlikDT.FindByid(vrpId).pl_status = 3;
+            DS_Plik.sp_plk_PlikListaRow vrlRow = vrcPlikDT.FindByid(vrpId);
+            if (vrlRow.pl_status == 1) vrcPlikDT.Removesp_plk_PlikListaRow(vrlRow); else vrlRow.pl_status = 3;
             return 0;
         }
 
@@ -216,10 +217,11 @@ namespace Produkcja.Plik
             {                    
                 vrlSqlCommand.CommandType = CommandType.StoredProcedure;
 
-                foreach (DS_Plik.sp_plk_PlikListaRow vrlRow in vrcPlikDT)
+                foreach (DS_Plik.sp_plk_PlikListaRow vrlRow in vrcPlikDT.Select("pl_status not in (0)"))
                 {
                     if (vrlRow.pl_status != 0)  // Net do zapisania
                     {
+                        vrlSqlCommand.CommandText = "sp_plk_PlikZapisz";
                         
                         vrlRow.pop_obid = vrcObId;
                         vrlRow.pop_obtyp = (int)vrcObiektTyp;
@@ -300,6 +302,8 @@ namespace Produkcja.Plik
 
                         if(vrlRow.pl_status != 3)
                             vrlRow.pl_status = 0;
+                        else
+                            vrcPlikDT.Removesp_plk_PlikListaRow(vrlRow);
                     }
                 }
             }

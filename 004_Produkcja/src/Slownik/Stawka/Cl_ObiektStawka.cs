@@ -189,9 +189,9 @@ namespace Produkcja.Slownik.Stawka
         {
             SqlCommand vrlCommand;
             SqlConnection vrlConnection;
-            using (TransactionScope vrlTransaction = new TransactionScope())
+            using (vrlConnection = new SqlConnection(Cl_Connection.Connection.ConnectionString))
             {
-                using (vrlConnection = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+                using (TransactionScope vrlTransaction = new TransactionScope())
                 {
                     vrlConnection.Open();
                     using (vrlCommand = new SqlCommand("sp_stw_StawkaTechnologiaZapisz", vrlConnection))
@@ -224,8 +224,8 @@ namespace Produkcja.Slownik.Stawka
 
                         vrlCommand.ExecuteNonQuery();
                     }
+                    vrlTransaction.Complete();
                 }
-                vrlTransaction.Complete();
             
             }
             return vrcId;
@@ -240,9 +240,9 @@ namespace Produkcja.Slownik.Stawka
         {
             SqlCommand vrlCommand;
             SqlConnection vrlConnection;
-            using (TransactionScope vrlTransaction = new TransactionScope())
+            using (vrlConnection = new SqlConnection(Cl_Connection.Connection.ConnectionString))
             {
-                using (vrlConnection = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+                using (TransactionScope vrlTransaction = new TransactionScope())
                 {
                     vrlConnection.Open();
                     using (vrlCommand = new SqlCommand("sp_stw_ObiektStawkaZapisz", vrlConnection))
@@ -314,8 +314,8 @@ namespace Produkcja.Slownik.Stawka
                         vrlCommand.ExecuteNonQuery();
                         vrcId = (int)vrlCommand.Parameters["@sos_id"].Value;
                     }
+                    vrlTransaction.Complete();
                 }
-                vrlTransaction.Complete();
             }
             return vrcId;
         }

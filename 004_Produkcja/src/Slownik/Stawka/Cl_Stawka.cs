@@ -364,10 +364,10 @@ namespace Produkcja.Slownik.Stawka
         /// </summary>
         private int Zapisz(bool vrpUsun, bool vrpHistoria)
         {
-            using (var vrlScope = new TransactionScope())
-            {
-                using (SqlConnection vrlConn =
+            using (SqlConnection vrlConn =
                     new SqlConnection(Cl_Connection.Connection.ConnectionString))
+            {
+                using (var vrlScope = new TransactionScope())
                 {
                     vrlConn.Open();
                     using (var vrlCmd = new SqlCommand("sp_stw_StawkaZapisz", vrlConn) { CommandType = System.Data.CommandType.StoredProcedure })
@@ -436,9 +436,8 @@ namespace Produkcja.Slownik.Stawka
 
                         vrcId = (int)vrlCmd.Parameters["@sw_id"].Value;
                     }
+                    vrlScope.Complete();
                 }
-                
-                vrlScope.Complete();
             }
 
             return vrcId;

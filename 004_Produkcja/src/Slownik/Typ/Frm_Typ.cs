@@ -133,7 +133,7 @@ namespace Produkcja.Slownik.Typ
             //Jeżeli jest tylko jeden Typ w słowniku- ustaw jako domyślny, zablokuj kontorlki
             if (dS_Slownik.sp_slw_ObiektTypPobierz.Count == 1)
             {
-                frintRodzaj.EditValue = dS_Slownik.sp_slw_ObiektTypPobierz[0].xot_id;
+                frintRodzaj.EditValue = dS_Slownik.sp_slw_ObiektTypPobierz[0].xot_obtyp;
                 frintRodzaj.Properties.ReadOnly = true;
             }
 
