@@ -6,8 +6,13 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE sp_tch_TechnologiaLista(IN tc_pd_id int, IN tc_xst_id int, IN tc_kh_id int, IN tc_xor_idzlec int)
 BEGIN
   SELECT t.tc_id, t.tc_pd_id, t.tc_nazwa, t.tc_nrpel, t.tc_wersja, t.tc_domyslna, t.tc_kh_id, t.tc_xst_id,
-         IFNULL(s.xst_nazwa, '') AS xst_nazwa, t.tc_xor_idzlec, t.tc_jm
+         IFNULL(s.xst_nazwa, '') AS xst_nazwa, t.tc_xor_idzlec, t.tc_jm,
+         IFNULL(p.pd_symbol, '') AS pd_symbol, IFNULL(p.pd_nazwa, '') AS pd_nazwa, IFNULL(r.xor_nazwa, '') AS xor_nazwa,
+         IFNULL(k.kh_Symbol, '') AS kh_symbol
   FROM tc_technologia t LEFT JOIN xst_status s ON s.xst_obtyp = 3 AND s.xst_id = t.tc_xst_id
+  LEFT JOIN pd_produkt p ON p.pd_id = t.tc_pd_id
+  LEFT JOIN xor_obiektrodzaj r ON r.xor_obtyp = 3 AND r.xor_id = t.tc_xor_idzlec
+  LEFT JOIN kh__Kontrahent k ON k.kh_Id = t.tc_kh_id
   WHERE (IFNULL(tc_pd_id, 0) = 0 OR t.tc_pd_id = tc_pd_id)
     AND (IFNULL(tc_xst_id, 0) = 0 OR t.tc_xst_id = tc_xst_id)
     AND (IFNULL(tc_kh_id, 0) = 0 OR t.tc_kh_id IN (0, tc_kh_id))

@@ -390,9 +390,9 @@ namespace Produkcja.Technologia
 
         private int Zapisz(bool vrpUsun)
         {
-            using (System.Transactions.TransactionScope clT = new System.Transactions.TransactionScope())
+            using (SqlConnection clSqlConnection = new SqlConnection())
             {
-                using (SqlConnection clSqlConnection = new SqlConnection())
+                using (System.Transactions.TransactionScope clT = new System.Transactions.TransactionScope())
                 {
                     clSqlConnection.ConnectionString = elmeTia.Utilities.Cl_Connection.Connection.ConnectionString;
                     clSqlConnection.Open();
@@ -518,14 +518,13 @@ namespace Produkcja.Technologia
 
                         vrcZalacznik.ObId = vrcId;
                         vrcZalacznik.Zapisz(clSqlConnection);
-
-                        WypelnijStatus(vrcStatus.ID);
                     }
+                    clT.Complete();
                 }
 
-                clT.Complete();
             }
 
+            WypelnijStatus(vrcStatus.ID);
             return vrcId;
         }
 

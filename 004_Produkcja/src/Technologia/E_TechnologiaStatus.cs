@@ -3,7 +3,7 @@ namespace Produkcja.Technologia
     public enum E_TechnologiaStatus
     {
         Brak,
-        Przygotowanie,
+        Przygotowana,
         Aktywna,
         Archiwalna,
         Anulowana,

@@ -1,12 +1,214 @@
-using Insert_dodatki;
 using Produkcja.Slownik;
+using System;
 using System.Data;
 using System.Windows.Forms;
 
 namespace Produkcja.Technologia.Skladnik
 {
-    public partial class Cl_Skladnik
+    public class Cl_Skladnik : Cl_Obiekt
     {
+        private int vrcSkObTyp;
+
+        private string vrcSkladnikRodzajNazwa;
+
+
+        protected Int16 vrcIloscTyp;
+
+        protected decimal vrcIlosc;
+        protected decimal vrcWagaProc;
+
+        protected int vrcMgId;
+        protected int vrcPoziomCen;
+        protected int vrcTwId;
+
+        protected Produkcja.Slownik.Cl_Rodzaj vrcRodzaj;
+
+        private E_SkladnikRodzaj vrcSkladnikWybierany;
+
+        public Cl_Skladnik()
+        {
+            vrcObiektTyp = E_ObiektTyp.TowarMaterial;
+        }
+
+        public Cl_Skladnik(int vrpSkId, int vrpSkObTyp) : this(vrpSkId, vrpSkObTyp, E_SkladnikRodzaj.Brak)
+        {
+        }
+
+        public Cl_Skladnik(int vrpSkId, int vrpSkObTyp, E_SkladnikRodzaj vrpSkladnikWybierany)
+        {
+            vrcSkladnikWybierany = vrpSkladnikWybierany;
+            vrcId = vrpSkId;
+            vrcSkObTyp = vrpSkObTyp;
+            Inicjuj();
+
+            if (vrcId > 0)
+            {
+                Wypelnij();
+            }
+        }
+
+        private void Wypelnij()
+        {
+            Cl_Skladnik vrlSkladnik = UtworzSkladnik();
+            if (vrlSkladnik == null) return;
+
+            vrcSymbol = vrlSkladnik.Symbol;
+            vrcNazwa = vrlSkladnik.Nazwa;
+
+            Jm = vrlSkladnik.Jm;
+            XjmID = vrlSkladnik.XjmID;
+
+            Waga = vrlSkladnik.Waga;
+            XjmIDWag = vrlSkladnik.XjmIDWag;
+
+            JmWag = vrlSkladnik.JmWag;
+
+            vrcTwId = vrlSkladnik.TowarID;
+
+            vrcObiektTyp = (E_ObiektTyp)vrcSkObTyp;
+            vrcRodzaj = new Slownik.Cl_Rodzaj(vrcSkObTyp, E_ObiektTyp.Skladnik);
+        }
+
+        private void Inicjuj()
+        {
+            vrcIloscTyp = 1;
+            vrcWagaProc = 0;
+        }
+
+        private Cl_Skladnik UtworzSkladnik()
+        {
+            Cl_Skladnik vrlSkladnik = null;
+            int vrlSwitch=0; 
+
+
+            if (vrcSkladnikWybierany == E_SkladnikRodzaj.Brak)
+            {
+                vrlSwitch = vrcSkObTyp;
+                vrcObiektTyp = (E_ObiektTyp)vrcSkObTyp;
+            }
+            else
+            {
+                vrlSwitch = (int)vrcSkladnikWybierany;
+                vrcObiektTyp = (E_ObiektTyp)vrcSkladnikWybierany;
+            }
+            switch ((E_SkladnikRodzaj)vrlSwitch)
+            {
+                case E_SkladnikRodzaj.TowarSurowiec:
+                    {
+                        if (vrcSkObTyp == (int)E_SkladnikRodzaj.TowarSurowiec)
+                        {
+                            vrlSkladnik = new Towar.Cl_Towar(vrcId, (E_SkladnikRodzaj)vrcSkObTyp);    
+                        }
+                        vrcSkladnikRodzajNazwa = "Materiał";
+                        break;
+                    }
+                case E_SkladnikRodzaj.Produkt:
+                    {
+                        vrlSkladnik = new Produkt.Cl_Produkt(vrcId);
+                        vrcSkladnikRodzajNazwa = "Produkt";
+                        break;
+                    }
+            }
+
+            return vrlSkladnik;
+        }
+
+        public new E_ObiektTyp ObiektTyp
+        {
+            get { return vrcObiektTyp; }
+            set { vrcObiektTyp = value; }
+        }
+
+        public int MagazynID
+        {
+            get { return vrcMgId; }
+            set { vrcMgId = value; }
+        }
+
+        public Int16 IloscTyp
+        {
+            get { return vrcIloscTyp; }
+            set { vrcIloscTyp = value; }
+        }
+
+        public decimal Ilosc
+        {
+            get { return vrcIlosc; }
+            set { vrcIlosc = value; }
+        }
+
+        public decimal WagaProcent
+        {
+            get { return vrcWagaProc; }
+            set { vrcWagaProc = value; }
+        }
+
+        public int PoziomCen
+        {
+            get { return vrcPoziomCen; }
+            set { vrcPoziomCen = value; }
+        }
+
+        public int TowarID
+        {
+            get { return vrcTwId; }
+            set { vrcTwId = value; }
+        }
+
+        public Produkcja.Slownik.Cl_Rodzaj Rodzaj
+        {
+            get
+            {
+                if (vrcSkladnikWybierany == E_SkladnikRodzaj.Brak)
+                {
+                    return vrcRodzaj;
+                }
+                else
+                {
+                    return new Slownik.Cl_Rodzaj((int)vrcSkladnikWybierany, E_ObiektTyp.Skladnik); ;
+                }
+             }
+            set { vrcRodzaj = value; }
+        }
+
+        public E_SkladnikRodzaj SkladnikRodzaj
+        {
+            get 
+            {
+                if (vrcSkladnikWybierany == E_SkladnikRodzaj.Brak)
+                {
+                    return (E_SkladnikRodzaj)vrcSkObTyp;
+                }
+                else
+                {
+                    return vrcSkladnikWybierany;
+                }
+            }
+            set { vrcSkObTyp = (int)value; }
+        }
+
+        public string SkladnikRodzajNazwa
+        {
+            get { return vrcSkladnikRodzajNazwa; }
+        }
+
+
+        public decimal Wysokosc { get; set; }
+
+        public decimal Szerokosc { get; set; }
+
+        public decimal Glebokosc { get; set; }
+
+        public int XjmID { get; set; }
+
+        public string Jm { get; set; }
+
+        public decimal Waga { get; set; }
+
+        public int XjmIDWag { get; set; }
+
+        public string JmWag { get; set; }
+
         private DataTable vrcDetailBindTableSource;
         private DataTable vrcMasterBindTableSource;
         private DataTable vrcNarzedzieBindTableSource;
@@ -17,10 +219,6 @@ namespace Produkcja.Technologia.Skladnik
         // id kartoteki towaru
         private int vrcSkId;
 
-        // rodzaj
-        protected Cl_Rodzaj vrcRodzaj;
-        private E_SkladnikRodzaj vrcSkladnikRodzaj;
-        private decimal vrcIlosc;
         private decimal vrcWspPrzeliczeniaNaProdukt;
         private int vrcDostawaId;
 
@@ -33,27 +231,13 @@ namespace Produkcja.Technologia.Skladnik
         private string vrcSkDoDysponowania;
         private string vrcSkIloscWProdukcji;
         private int vrcZamowienieNode;
-        private decimal vrcSzerokosc;
 
         private int cl_GUID;
-        protected int vrcTwId;
-
-        protected string vrcSymbol;
-        protected string vrcNazwa;
-        private string jm;
-        private decimal glebokosc;
-        private decimal wysokosc;
-        private decimal waga;
         private int vrcUti;
         private string vrcSymbolProdukt;
         private string vrcNazwaProdukt;
         private string vrcSymbolPodProduktu;
         private string vrcNazwaPodProduktu;
-
-        public Cl_Skladnik()
-        {
-            vrcObiektTyp = E_ObiektTyp.TowarSkladnikMaterial;
-        }
 
         // składnik jest wykorzystywany w czynnościach
         public Cl_Skladnik(int poId, int vrpSkId, E_ObiektTyp vrpSkladnikRodzaj)
@@ -65,17 +249,6 @@ namespace Produkcja.Technologia.Skladnik
             vrcObiektTyp = vrpSkladnikRodzaj;
         }
 
-        public Cl_Skladnik(int vrpPoID, int vrpSkID, E_SkladnikRodzaj vrpSkladnikRodzaj)
-        {
-            vrcRodzaj = new Cl_Rodzaj(E_ObiektTyp.Brak);
-
-            vrcSkRoId = vrpPoID;
-            vrcId = vrpSkID;
-            SkladnikRodzaj = vrpSkladnikRodzaj;
-        }
-
-        public string Nazwa { get => vrcNazwa; set => vrcNazwa = value; }
-        public string Symbol { get => vrcSymbol; set => vrcSymbol = value; }
         public int SkId { get => vrcSkId; set => vrcSkId = value; }
         public DataTable VrcDetailBindTableSource { get => vrcDetailBindTableSource; set => vrcDetailBindTableSource = value; }
         public DataTable VrcMasterBindTableSource { get => vrcMasterBindTableSource; set => vrcMasterBindTableSource = value; }
@@ -91,18 +264,6 @@ namespace Produkcja.Technologia.Skladnik
         {
             get => vrcSkTekst;
             set => vrcSkTekst = value;
-        }
-
-        public Cl_Rodzaj Rodzaj
-        {
-            get => vrcRodzaj;
-            set => vrcRodzaj = value;
-        }
-
-        public E_SkladnikRodzaj SkladnikRodzaj
-        {
-            get => vrcSkladnikRodzaj;
-            set => vrcSkladnikRodzaj = value;
         }
 
         public int IdKategorii
@@ -135,12 +296,6 @@ namespace Produkcja.Technologia.Skladnik
             set => vrcSkIloscWProdukcji = value;
         }
 
-        public decimal Ilosc
-        {
-            get => vrcIlosc;
-            set => vrcIlosc = value;
-        }
-
         public decimal WspPrzeliczeniaNaProdukt
         {
             get => vrcWspPrzeliczeniaNaProdukt;
@@ -159,13 +314,8 @@ namespace Produkcja.Technologia.Skladnik
             set => vrcDostawaId = value;
         }
 
-        public string Jm { get => jm; set => jm = value; }
         public int Cl_GUID { get => cl_GUID; set => cl_GUID = value; }
         public int TwId { get => vrcTwId; set => vrcTwId = value; }
-        public decimal Szerokosc { get => vrcSzerokosc; set => vrcSzerokosc = value; }
-        public decimal Glebokosc { get => glebokosc; set => glebokosc = value; }
-        public decimal Wysokosc { get => wysokosc; set => wysokosc = value; }
-        public decimal Waga { get => waga; set => waga = value; }
 
         public int Uti
         {

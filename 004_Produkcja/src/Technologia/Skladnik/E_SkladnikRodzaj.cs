@@ -11,5 +11,6 @@ namespace Produkcja.Technologia.Skladnik
         OperacjaSkladnik = 1,
         ProduktStrukura = 20,
         Parametr = 23,
+        Uslugi = 26,
     }
 }

@@ -20,7 +20,7 @@ namespace Produkcja.Technologia.Skladnik
         private int vrcMgIdPolp;
         private int vrcMgIdProd;
         private int vrcMgIdOdp;
-        private decimal vrcPrzelicznik;
+        private decimal vrcPrzelicznik = 1;
         private Boolean vrcEdycja;
         private Boolean vrcNowy;
         //dla zdarzen - tylko chwilowy stan
@@ -268,7 +268,7 @@ namespace Produkcja.Technologia.Skladnik
                     vrpSkladnik.ops_jm = "";
                 }
 
-                vrpSkladnik.ops_xor_id = 18;
+                vrpSkladnik.ops_xor_id = (int)vrcSkladnik.ObiektTyp;
                 vrpSkladnik.sk_obtypnaz = dS_Slownik.sp_slw_ObiektRodzajPobierz.FindByxor_id(vrpSkladnik.ops_xor_id).xor_nazwa;
                 vrpSkladnik.ops_zamienniki = Zamienniki;
                 vrpSkladnik.ops_obidzam = ObidZam;
@@ -329,7 +329,7 @@ namespace Produkcja.Technologia.Skladnik
             frintPoziomCen.Properties.Buttons[1].Visible = false;
 
             btnCancel.Text = "Zamknij";
-            btnSave.Visible = false;
+            simpleButton1.Visible = false;
         }
 
         public void ZablokujDoEdycji()
@@ -412,7 +412,7 @@ namespace Produkcja.Technologia.Skladnik
 
             if (frintJm.EditValue != null)
             {
-                vrlPrzelicznik = dS_Slownik.sp_slw_JednMiaryLista.FindByxjm_id((int)frintJm.EditValue).xjm_przelicznik;
+                vrlPrzelicznik = dS_Slownik.sp_slw_JednMiaryLista.FindByxjm_id((int)frintJm.EditValue)?.xjm_przelicznik ?? 1;
             }
 
             if (vrlPrzelicznik > 0)

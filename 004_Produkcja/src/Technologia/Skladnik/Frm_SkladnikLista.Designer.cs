@@ -39,7 +39,7 @@ namespace Produkcja.Technologia.Skladnik
             this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.spsklSkladnikListaBindingSourceSurowiec = new System.Windows.Forms.BindingSource(this.components);
             this.sptchOperacjaSkladnikListaBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dS_Technologia = new Produkcja.Technologia.Skladnik.DS_Technologia();
+            this.dS_Technologia = new Produkcja.Technologia.DS_Technologia();
             this.sp_skl_SkladnikListaTableAdapter = new Produkcja.Technologia.Skladnik.DS_SkladnikTableAdapters.sp_skl_SkladnikListaTableAdapter();
             this.sp_skl_SkladnikMaterialListaTableAdapter = new Produkcja.Technologia.Skladnik.DS_SkladnikTableAdapters.sp_skl_SkladnikMaterialListaTableAdapter();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();

@@ -58,6 +58,7 @@ namespace Produkcja.Technologia.Skladnik
             PrzypiszCiagPolaczenia();
 
             frmZakladki.TabPages.Remove(tabWszystkie);
+            vrcZakladkaTyp = E_SkladnikRodzaj.TowarSurowiec;
         }
 
         #endregion Konstruktor
@@ -144,6 +145,7 @@ namespace Produkcja.Technologia.Skladnik
 
         private void ZmniejszForme()
         {
+            if (vrcSurowiec || !groupControl1.Visible) return;
             this.Height = this.Height - groupControl1.Height;
             groupControl1.Visible = false;
         }
