@@ -41,9 +41,9 @@ public class Cl_Dokument : Cl_Obiekt
 
     private int Zapisz(bool vrpUsun)
     {
-        using (TransactionScope scope = new TransactionScope())
+        using (SqlConnection lcConn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
         {
-            using (SqlConnection lcConn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+            using (TransactionScope scope = new TransactionScope())
             {
                 lcConn.Open();
                 using (SqlCommand lcComm = new SqlCommand("sp_rea_DokumentZapisz", lcConn))
@@ -90,12 +90,12 @@ public class Cl_Dokument : Cl_Obiekt
 
                         foreach (var position in this.PositionList)
                         {
-                            ClM_DocumentPosition.Save(Cl_Connection.Connection.ConnectionString, position);
+                            ClM_DocumentPosition.Save(lcConn, position);
                         }
                     }
                 }
+                scope.Complete();
             }
-            scope.Complete();
         }
         return vrcId;
     }

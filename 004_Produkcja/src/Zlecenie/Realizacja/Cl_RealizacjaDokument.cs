@@ -1272,9 +1272,9 @@ namespace Produkcja.Zlecenie.Realizacja
         {
             decimal vrlCena = 0.0M;
 
-            using (TransactionScope scope = new TransactionScope())
+            using (SqlConnection conn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
             {
-                using (SqlConnection conn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+                using (TransactionScope scope = new TransactionScope())
                 {
                     conn.Open();
 
@@ -1290,9 +1290,8 @@ namespace Produkcja.Zlecenie.Realizacja
                         cmd.ExecuteNonQuery();
                         vrlCena = (decimal)cmd.Parameters["@Cena"].Value;
                     }
+                    scope.Complete();
                 }
-
-                scope.Complete();
             }
 
             return vrlCena;
@@ -1528,9 +1527,9 @@ namespace Produkcja.Zlecenie.Realizacja
         {
             decimal val = 0.0M;
 
-            using (TransactionScope scope = new TransactionScope())
+            using (SqlConnection conn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
             {
-                using (SqlConnection conn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+                using (TransactionScope scope = new TransactionScope())
                 {
                     conn.Open();
 
@@ -1556,9 +1555,8 @@ namespace Produkcja.Zlecenie.Realizacja
                         cmd.ExecuteNonQuery();
                         val = (decimal)cmd.Parameters["@re_roznicarwpw"].Value;
                     }
+                    scope.Complete();
                 }
-
-                scope.Complete();
             }
 
             return val;

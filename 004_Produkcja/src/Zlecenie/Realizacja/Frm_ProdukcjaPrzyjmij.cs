@@ -200,9 +200,9 @@ namespace Produkcja.Zlecenie.Realizacja
 
         private void ObliczIloscPW()
         {
-            using (TransactionScope tran = new TransactionScope())
+            using (SqlConnection con = new SqlConnection(Cl_Connection.Connection.ConnectionString))
             {
-                using (SqlConnection con = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+                using (TransactionScope tran = new TransactionScope())
                 {
                     con.Open();
                     using (SqlCommand com = new SqlCommand("sp_rea_RealizacjaSprawdz", con))
@@ -229,9 +229,8 @@ namespace Produkcja.Zlecenie.Realizacja
                         epvError.SetError(frdecIlosc, "Wygenerowano już rozchód wewnętrzny dla tego zlecenia. Od aktualnego RW zostanie odjęta odpowiednia ilość produktów lub towarów (" + vrcRoznicaRWPW.ToString() + ")", ErrorType.Warning);
                         epvError.SetIconAlignment(frdecIlosc, ErrorIconAlignment.MiddleLeft);
                     }
+                    tran.Complete();
                 }
-
-                tran.Complete();
             }
         }
 

@@ -24,15 +24,21 @@ namespace Produkcja.Dokument.DocumentPositions.Business
         {
             using (SqlConnection vrlConnection = new SqlConnection(vrpConnectionString))
             {
-                vrlConnection.Execute("sp_rea_DocumentPositionSave", new
-                {
-                    vrpPosition.DocumentId,
-                    vrpPosition.DocumentPositionId,
-                    vrpPosition.ProductId,
-                    vrpPosition.Avaliable,
-                    vrpPosition.Value
-                }, commandType: CommandType.StoredProcedure);
+                Save(vrlConnection, vrpPosition);
             }
+        }
+
+        // Zapis na otwartym połączeniu (w transakcji zapisu dokumentu)
+        public static void Save(SqlConnection vrpConnection, ClE_DocumentPosition vrpPosition)
+        {
+            vrpConnection.Execute("sp_rea_DocumentPositionSave", new
+            {
+                vrpPosition.DocumentId,
+                vrpPosition.DocumentPositionId,
+                vrpPosition.ProductId,
+                vrpPosition.Avaliable,
+                vrpPosition.Value
+            }, commandType: CommandType.StoredProcedure);
         }
     }
 }
