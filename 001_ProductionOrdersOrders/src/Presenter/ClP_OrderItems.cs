@@ -122,7 +122,7 @@ namespace ProductionOrders.Orders.Presenter
                     productionOrder.TerminPos = DateTime.Now.Date.AddMonths(1);
                     productionOrder.ProductionOrderElement.ProduktID = vrlItem.ProductId;
                     productionOrder.ProductionOrderElement.Ilosc = (decimal)vrlItem.ProductOrderedQuantity;
-                    productionOrder.ProductionOrderElement.Jm = vrlItem.ProductMeasure;
+                    productionOrder.ProductionOrderElement.Jm = vrlItem.TechMeasure;
                     productionOrder.ProductionOrderElement.TechnologiaID = vrlItem.ProductTechnologyId;
 
                     ClE_Parameter vrlGroupOrderImport = ClM_Parameter.LoadParameter(
@@ -182,7 +182,7 @@ namespace ProductionOrders.Orders.Presenter
                     }
 
                     vrlRealisation.ProduktID = vrlItem.ProductId;
-                    vrlRealisation.TerminZak = vrpOrder.RealisationDeadline;
+                    vrlRealisation.TerminZak = vrpOrder.RealisationDeadline == DateTime.MinValue ? Produkcja.Cl_Stale.cngDataWzorcowa : vrpOrder.RealisationDeadline;
                     vrlRealisation.Obid = productionOrder.ProductionOrderElement.ID;
 
                     using (SqlConnection vrlSqlOrdDetail = new SqlConnection(Cl_Connection.Connection.ConnectionString))
@@ -236,7 +236,7 @@ namespace ProductionOrders.Orders.Presenter
                     productionOrder.TerminPos = DateTime.Now.Date.AddMonths(1);
                     productionOrder.ProductionOrderElement.ProduktID = vrlGroup.ProductId;
                     productionOrder.ProductionOrderElement.Ilosc = vrlTotalQuantity;
-                    productionOrder.ProductionOrderElement.Jm = vrlGroup.Group.First().ProductMeasure;
+                    productionOrder.ProductionOrderElement.Jm = vrlGroup.Group.First().TechMeasure;
                     productionOrder.ProductionOrderElement.TechnologiaID = vrlGroup.ProductTechnologyId;
                     productionOrder.ProductionOrderElement.Opis = "";
                     vrlProductionOrderId = productionOrder.Zapisz();

@@ -495,6 +495,7 @@ namespace ProductionOrders.Orders.View
             // 
             this.colRealisationDeadline.Caption = "Termin realizacji";
             this.colRealisationDeadline.FieldName = "RealisationDeadline";
+            this.colRealisationDeadline.ColumnEdit = this.repositoryItemDateEdit1;
             this.colRealisationDeadline.Name = "colRealisationDeadline";
             this.colRealisationDeadline.OptionsColumn.AllowEdit = false;
             this.colRealisationDeadline.OptionsFilter.AutoFilterCondition = DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains;
