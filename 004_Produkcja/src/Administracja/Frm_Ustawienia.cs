@@ -53,7 +53,7 @@ namespace Produkcja.Administracja
 
                     bsProducedQuantity.DataSource = Cl_ReflectionManager.CreateListDictionaryTypeFromClass(typeof(Cl_ProducedQuantity));
 
-                    bsDocumentType.DataSource = AssignDocumentTypeDataSource();
+                    bsDocumentType.DataSource = new List<Cl_DictionaryObject>(AssignDocumentTypeDataSource());
 
                     bsCustomers.DataSource = LoadCustomers();
                 }
