@@ -86,7 +86,7 @@ namespace ProductionOrders.Orders.View
         }
 
         /// <summary>The rows shown.</summary>
-        internal List<ClE_OrderItemDetails> Szczegoly
+        public List<ClE_OrderItemDetails> Szczegoly
         {
             get { return bsDetails.DataSource as List<ClE_OrderItemDetails>; }
         }

@@ -29,7 +29,7 @@ namespace ProductionOrders.Orders.View
         }
 
         /// <summary>The items control of the form.</summary>
-        internal UC_OrderItems OrderItems
+        public UC_OrderItems OrderItems
         {
             get { return vrcOrderItems; }
         }

@@ -87,7 +87,7 @@ namespace ProductionOrders.Orders.View
 
                 vrcTechnologyList = new List<ClE_Technology>();
                 vrcTechnologyList.AddRange(vrcPresenter.GetTechnologyList(0, 0));
-                vrcPresenter.UpdateProductTechnologyId(vrcTechnologyList);
+                vrcPresenter.UpdateProductTechnologyId(vrcTechnologyList.Where(vrlTechnology => vrlTechnology.TechnologyCustomerId == vrcCustId || vrlTechnology.TechnologyCustomerId == 0).ToList());
 
                 //Jeżeli przy pozycji jest już przypisana technologia, dociągamy jej dane
                 foreach (ClE_OrderItem vrlItem in this.DataSourceOrderItems.Where(x => x.ProductTechnologyId > 0))
@@ -344,7 +344,7 @@ namespace ProductionOrders.Orders.View
         private void rpiOrderQuantity_EditValueChanging(object sender, ChangingEventArgs e)
         {
             decimal vrlValue;
-            string  vrlText  = e.NewValue.ToString();
+            string  vrlText  = Convert.ToString(e.NewValue);
             bool    vrlCancel = false;
 
             if (vrlText.Length > 0)
