@@ -64,6 +64,7 @@ namespace ProductionWrapper
             {
                 int vrlObId = 0;
                 DataRow[] vrlRows = null;
+                decimal vrlIloscTechnologii = new Cl_Technologia(vrpRealisation.TechnologiaID).Ilosc;
 
 
                 foreach (DS_Technologia.sp_tch_OperacjaSkladnikListaRow vrlRow in vrlDT)
@@ -143,7 +144,7 @@ namespace ProductionWrapper
                             vrlCenaNetto = Cl_Towar.PobierzCeneNetto(vrlRow.sk_id, vrlRow.ops_cenapoz) * vrlRatio;
                         }
 
-                        vrpRealisation.SkladnikDT.Addsp_rea_SkladnikListaRow(vrlObId, 0, 0, 0, vrlRow.ops_id, vrlRow.ops_ilosctyp, vrpRealisation.Ilosc * vrlRow.ops_ilosc
+                        vrpRealisation.SkladnikDT.Addsp_rea_SkladnikListaRow(vrlObId, 0, 0, 0, vrlRow.ops_id, vrlRow.ops_ilosctyp, vrpRealisation.Ilosc / vrlIloscTechnologii * vrlRow.ops_ilosc
                                                                              , vrlRow.ops_procentilos, 0, 0, 0, vrlRow.ops_xjm_id, vrlRow.ops_jm, vrlRow.ops_waga, vrlRow.ops_xjm_idwag, vrlRow.ops_jmwag
                                               , vrlRow.ops_mg_id, vrlRow.ops_xor_id, 0, 0, "", vrlRow.ops_cenapoz, vrlCenaNetto, vrlCenaOdwolanias, 0, 0
                                               , true, Cl_Stale.cngDataWzorcowa, "", 0

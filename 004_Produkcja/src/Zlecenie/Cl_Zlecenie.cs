@@ -223,8 +223,8 @@ namespace Produkcja.Zlecenie
 
         public int Zapisz(bool vrpUsun)
         {
-            using (TransactionScope ts = new TransactionScope())
             using (SqlConnection cn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+            using (TransactionScope ts = new TransactionScope())
             {
                 cn.Open();
 
@@ -284,7 +284,7 @@ namespace Produkcja.Zlecenie
                     foreach (Cl_ZlecenieElement elem in vrcElement)
                     {
                         elem.ZlecenieID = vrcId;
-                        elem.Zapisz();
+                        elem.Zapisz(cn);
                     }
 
                     vrcUwaga.ObID = vrcId;

@@ -153,11 +153,20 @@ namespace Produkcja.Zlecenie
         /// <returns>Identyfikator zapisanego obiektu</returns>
         public int Zapisz()
         {
-            using (TransactionScope ts = new TransactionScope())
             using (SqlConnection cn = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+            using (TransactionScope ts = new TransactionScope())
             {
                 cn.Open();
+                Zapisz(cn);
+                ts.Complete();
+            }
+            return ID;
+        }
 
+        /// <summary>Zapisuje element na otwartym połączeniu zapisu zlecenia (jedna transakcja).</summary>
+        public int Zapisz(SqlConnection cn)
+        {
+            {
                 using (SqlCommand cm = new SqlCommand("sp_zlp_ElementZapisz", cn))
                 {
                     cm.CommandType = CommandType.StoredProcedure;
@@ -221,7 +230,6 @@ namespace Produkcja.Zlecenie
 
                     vrcId = (int)cm.Parameters["@ze_id"].Value;
                 }
-                ts.Complete();
             }
 
             return ID;
