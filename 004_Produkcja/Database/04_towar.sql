@@ -9,8 +9,21 @@ BEGIN
          IFNULL(t.tw_Pole4, '') AS tw_Pole4, IFNULL(t.tw_Pole5, '') AS tw_Pole5, IFNULL(t.tw_Pole6, '') AS tw_Pole6,
          IFNULL(t.tw_Pole7, '') AS tw_Pole7, IFNULL(t.tw_Pole8, '') AS tw_Pole8,
          IFNULL(t.tw_Glebokosc, 0) AS tw_Glebokosc, IFNULL(t.tw_Szerokosc, 0) AS tw_Szerokosc,
-         IFNULL(t.tw_Wysokosc, 0) AS tw_Wysokosc, IFNULL(t.tw_Masa, 0) AS tw_Masa
+         IFNULL(t.tw_Wysokosc, 0) AS tw_Wysokosc, IFNULL(t.tw_Masa, 0) AS tw_Masa,
+         IFNULL((SELECT x.xjm_id FROM xjm_jednmiary x WHERE x.xjm_nazwa = t.tw_JednMiary LIMIT 1), 0) AS xjm_id
   FROM tw__Towar t WHERE t.tw_Id = tw_id;
+END //
+
+-- Goods for the goods picker: of a kind (0: any), symbol and name containing the given texts, of a group (0: any).
+CREATE OR REPLACE PROCEDURE sp_twr_TowarLista(IN tw_Rodzaj int, IN tw_Symbol varchar(20), IN tw_Nazwa varchar(50), IN grt_Id int)
+BEGIN
+  SELECT t.tw_Id, t.tw_Symbol, t.tw_Nazwa, t.tw_JednMiary, t.tw_Rodzaj, IFNULL(g.grt_Nazwa, '') AS grt_Nazwa
+  FROM tw__Towar t LEFT JOIN sl_GrupaTw g ON g.grt_Id = t.tw_IdGrupa
+  WHERE (IFNULL(tw_Rodzaj, 0) = 0 OR t.tw_Rodzaj = tw_Rodzaj)
+    AND t.tw_Symbol LIKE CONCAT('%', IFNULL(tw_Symbol, ''), '%')
+    AND t.tw_Nazwa LIKE CONCAT('%', IFNULL(tw_Nazwa, ''), '%')
+    AND (IFNULL(grt_Id, 0) = 0 OR t.tw_IdGrupa = grt_Id)
+  ORDER BY t.tw_Symbol;
 END //
 
 -- Net price of a good at a price level.

@@ -191,9 +191,9 @@ namespace Produkcja.Produkt
 
         private int Zapisz(bool vrpUsun)
         {
-            using (TransactionScope vrlWersja = new TransactionScope())
+            using (SqlConnection vrlPolaczenie = new SqlConnection(Cl_Connection.Connection.ConnectionString))
             {
-                using (SqlConnection vrlPolaczenie = new SqlConnection(Cl_Connection.Connection.ConnectionString))
+                using (TransactionScope vrlWersja = new TransactionScope())
                 {
                     vrlPolaczenie.Open();
 
@@ -253,9 +253,9 @@ namespace Produkcja.Produkt
                     
                         OnZapisano(string.Format("Produkt o symbolu {0} został pomyślnie zapisany", vrcSymbol));
                     }
+                    vrlWersja.Complete();
                 }
 
-                vrlWersja.Complete();
             }
 
             return vrcId;

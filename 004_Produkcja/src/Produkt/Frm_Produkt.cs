@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ProductionCommon;
-using Produkcja.Entities;
 using Produkcja.Plik;
 using Produkcja.Produkt.Presenter;
 using Produkcja.Slownik;
@@ -348,7 +347,7 @@ namespace Produkcja.Produkt
       return new Cl_Produkt
       {
         TowarID = vrcProdukt.TowarID
-      }.SprawdzCzyIstniejeSymbol(vrcProdukt.ID);
+      }.SprawdzCzyIstniejeTowar(vrcProdukt.ID);
     }
 
     private void PrzypiszDoObiektu()

@@ -100,6 +100,7 @@ namespace Produkcja.Towar
                     vrcSymbol = DST[0].tw_Symbol;
                     vrcNazwa = DST[0].tw_Nazwa;
                     Jm = DST[0].tw_JednMiary;
+                    XjmID = DST[0].xjm_id;
                     vrcTowarRodzaj = (E_TowarRodzaj)DST[0].tw_Rodzaj;
                     vrcTwPole1 = DST[0].tw_Pole1;
                     vrcTwPole2 = DST[0].tw_Pole2;

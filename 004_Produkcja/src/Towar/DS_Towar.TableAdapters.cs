@@ -25,4 +25,9 @@ namespace Produkcja.Towar.DS_TowarTableAdapters
     {
         public int Fill(DS_Towar.sp_twr_GrupaSlownikPobierzDataTable dataTable, int grt_Id) { return Wypelnij(dataTable, ("grt_Id", grt_Id)); }
     }
+
+    public class sp_twr_TowarListaTableAdapter : Cl_TableAdapter<DS_Towar.sp_twr_TowarListaDataTable>
+    {
+        public int Fill(DS_Towar.sp_twr_TowarListaDataTable dataTable, int tw_Rodzaj, string tw_Symbol, string tw_Nazwa, int grt_Id) { return Wypelnij(dataTable, ("tw_Rodzaj", tw_Rodzaj), ("tw_Symbol", tw_Symbol), ("tw_Nazwa", tw_Nazwa), ("grt_Id", grt_Id)); }
+    }
 }
