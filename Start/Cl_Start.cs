@@ -48,6 +48,7 @@ namespace Produkcja.Start
         public static Frm_ModulesForm UtworzOknoGlowne()
         {
             Frm_ModulesForm vrlOkno = new Frm_ModulesForm();
+            vrlOkno.DodajModul(new Produkcja.Zlecenie.UC_Zlecenie());
             vrlOkno.DodajModul(new ProductionOrders.Orders.View.UC_OrderList(Cl_Common.Parameters.GetBooleanParameter("pa_GroupOrderImport")));
             vrlOkno.DodajPozycjeMenu("Słowniki", "Typy obiektów", Produkcja.Slownik.Frm_SlownikLista.PokazTypy);
             vrlOkno.DodajPozycjeMenu("Słowniki", "Stawki", Produkcja.Slownik.Frm_SlownikLista.PokazStawki);
