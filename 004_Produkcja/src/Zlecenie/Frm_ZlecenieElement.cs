@@ -18,19 +18,24 @@ namespace Produkcja.Zlecenie
         {
             vrcElement = new UC_ZlecenieElement(vrpElement);
             vrcElement.Location = new Point(0, 0);
-            vrcElement.Dock = DockStyle.Top;
             this.SuspendLayout();
             this.Text = "Element zlecenia";
             this.StartPosition = FormStartPosition.CenterParent;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.ClientSize = new Size(vrcElement.Width, vrcElement.Height + 40);
-            this.btnSave.Location = new Point(this.ClientSize.Width - 162, this.ClientSize.Height - 32);
-            this.btnCancel.Location = new Point(this.ClientSize.Width - 81, this.ClientSize.Height - 32);
             this.btnSave.Visible = vrpElement.Edytowalny;
             this.Controls.Add(vrcElement);
             this.ResumeLayout(false);
+        }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            // the control's size after scaling, the buttons below it
+            this.ClientSize = new Size(vrcElement.Width, vrcElement.Height + btnCancel.Height + 16);
+            btnCancel.Location = new Point(this.ClientSize.Width - btnCancel.Width - 8, this.ClientSize.Height - btnCancel.Height - 8);
+            btnSave.Location = new Point(btnCancel.Left - btnSave.Width - 6, btnCancel.Top);
         }
 
         protected override bool OnSaving()
