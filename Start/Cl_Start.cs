@@ -54,7 +54,24 @@ namespace Produkcja.Start
             vrlOkno.DodajPozycjeMenu("Kartoteki", "Produkty - stany magazynowe", () => { using (var vrlStany = new Produkcja.Products.View.Frm_ProductList()) vrlStany.ShowDialog(vrlOkno); });
             vrlOkno.DodajPozycjeMenu("Słowniki", "Typy obiektów", Produkcja.Slownik.Frm_SlownikLista.PokazTypy);
             vrlOkno.DodajPozycjeMenu("Słowniki", "Stawki", Produkcja.Slownik.Frm_SlownikLista.PokazStawki);
+            vrlOkno.DodajPozycjeMenu("Narzędzia", "Ustawienia", () => PokazUstawienia(vrlOkno));
             return vrlOkno;
+        }
+
+        /// <summary>The settings, modal; after a save the open panels whose settings changed reload.</summary>
+        public static void PokazUstawienia(Frm_ModulesForm vrpOkno)
+        {
+            using (Produkcja.Administracja.Frm_Ustawienia vrlUstawienia = new Produkcja.Administracja.Frm_Ustawienia())
+            {
+                if (vrlUstawienia.ShowDialog(vrpOkno) != System.Windows.Forms.DialogResult.OK)
+                    return;
+            }
+            foreach (elmeTia.UC_Obiekt vrlModul in vrpOkno.Moduly)
+            {
+                I_ReloadForm vrlPanel = vrlModul as I_ReloadForm;
+                if (vrlPanel != null && vrlPanel.ParameterChanged())
+                    vrlPanel.ReloadPanel();
+            }
         }
     }
 }

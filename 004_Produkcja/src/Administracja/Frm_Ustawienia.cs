@@ -1294,6 +1294,7 @@ namespace Produkcja.Administracja
             this.frintCustomerDocument.Properties.NullText = "Wybierz kontrahenta";
             this.frintCustomerDocument.Properties.ValueMember = "Id";
             this.frintCustomerDocument.Size = new System.Drawing.Size(154, 20);
+            this.frintCustomerDocument.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.frintKontrolka_ButtonClicked);
             this.frintCustomerDocument.TabIndex = 6;
             // 
             // bsCustomers
@@ -1330,6 +1331,7 @@ namespace Produkcja.Administracja
             this.frintDocumentType.Properties.NullText = "Wybierz typ dokumentu";
             this.frintDocumentType.Properties.ValueMember = "ID";
             this.frintDocumentType.Size = new System.Drawing.Size(154, 20);
+            this.frintDocumentType.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.frintKontrolka_ButtonClicked);
             this.frintDocumentType.TabIndex = 3;
             // 
             // bsDocumentType
