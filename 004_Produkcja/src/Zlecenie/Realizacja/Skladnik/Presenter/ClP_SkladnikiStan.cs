@@ -48,6 +48,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik.Presenter
                     ProductWarehouseStock = orderProduct.ProductWarehouseStock,
                     ProductReserveQuantity = orderProduct.ProductReserveQuantity,
                     ProductOrderedQuantity = orderProduct.ProductOrderedQuantity,
+                    ProductUnit = orderProduct.ProductUnit,
                     ComponentDemandQuantity = componentDemandQuantity,
                     WarehouseId = orderProduct.WarehouseId,
                     WarehouseName = orderProduct.WarehouseName,
