@@ -55,8 +55,8 @@ namespace Produkcja.Tests
 
         private static int Technologia(Dane d, int vrpRodzaj, int vrpKhId)
         {
-            int tc = Id($"INSERT INTO tc_technologia (tc_nazwa, tc_nrpel, tc_pd_id, tc_xst_id, tc_xor_id, tc_ilosc, tc_kh_id, tc_mg_idsur, tc_mg_idprod) " +
-                        $"VALUES ('Tech {d.Sym} {vrpRodzaj} {vrpKhId}', 'T/{d.Sym}', {d.PdId}, 2, {vrpRodzaj}, 2, {vrpKhId}, 1, 3)");
+            int tc = Id($"INSERT INTO tc_technologia (tc_nazwa, tc_nrpel, tc_pd_id, tc_xst_id, tc_xor_id, tc_xor_idzlec, tc_ilosc, tc_kh_id, tc_mg_idsur, tc_mg_idprod) " +
+                        $"VALUES ('Tech {d.Sym} {vrpRodzaj} {vrpKhId}', 'T/{d.Sym}', {d.PdId}, 2, {vrpRodzaj}, {vrpRodzaj}, 2, {vrpKhId}, 1, 3)");
             int op = Id($"INSERT INTO op_operacja (op_tc_id, op_lp, op_kod, op_nazwa) VALUES ({tc}, 1, 'MONT', 'Montaż')");
             Id($"INSERT INTO ops_operacjaskladnik (ops_op_id, ops_obid, ops_obtyp, ops_ilosc, ops_glowny, ops_xjm_id, ops_jm, ops_xor_id, ops_mg_id) " +
                $"VALUES ({op}, {d.PdId}, 5, 2, 1, 1, 'szt', 5, 3)");
@@ -123,7 +123,7 @@ namespace Produkcja.Tests
                         {
                             var t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                             Teksty.Add(t != null ? (string)t.GetValue(f) : f.Text);
-                            f.DialogResult = Nie ? DialogResult.No : (f.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK);
+                            f.DialogResult = Nie ? DialogResult.No : DialogResult.Yes;   // Yes closes every box; OK boxes ignore the answer
                         }
                         else
                         {
@@ -176,9 +176,10 @@ namespace Produkcja.Tests
             return Pole<Cl_Realizacja>(frm, "vrcRealizacja").SkladnikDT.First(r => r.sk_obtyp == 18 && r.rs_status != 3);
         }
 
-        private static int Historia(int vrpObid, int vrpObtyp)
+        /// <summary>The statuses of the object's history, in order, e.g. "2,1,2".</summary>
+        private static string Historia(int vrpObid, int vrpObtyp)
         {
-            return Convert.ToInt32(Wartosc($"SELECT CAST(COUNT(*) AS INT) FROM hxst_statushistoria WHERE hxst_obid = {vrpObid} AND hxst_obtyp = {vrpObtyp}"));
+            return Convert.ToString(Wartosc($"SELECT GROUP_CONCAT(hxst_xst_id ORDER BY hxst_id) FROM hxst_statushistoria WHERE hxst_obid = {vrpObid} AND hxst_obtyp = {vrpObtyp}"));
         }
 
         #endregion
@@ -287,7 +288,8 @@ namespace Produkcja.Tests
                     Wywolaj(frm, "repbitWykorzystywany_EditValueChanging", null, args);
                     Assert.False(args.Cancel);
                     Assert.False(Material(frm).rs_wykorzystywany);
-                    Assert.Contains("Składnik", o.Teksty.Last(t => t != null && t.Length > 0));
+                    Assert.Contains("Na pewno wycofać składnik?", o.Teksty);
+                    Assert.Equal("Zmiana statusu", o.Teksty.Last());
 
                     Wywolaj(frm, "PokazInformator");
                     Assert.Contains("Informator", o.Teksty);
@@ -345,7 +347,9 @@ namespace Produkcja.Tests
                 }
                 var reId = Convert.ToInt32(Wartosc($"SELECT r.re_id FROM re_realizacja r JOIN ze_zlecenieelement e ON e.ze_id = r.re_obid WHERE e.ze_zp_id = {zl.ID}"));
                 Assert.Equal(6, Convert.ToInt32(Wartosc($"SELECT re_xst_id FROM re_realizacja WHERE re_id = {reId}")));
-                Assert.Equal(7, Historia(reId, 21));   // approved, undone, approved, started, closed, ended (+ undo)
+                Assert.Equal("2,1,2,4,5,6", Historia(reId, 21));   // approved, undone, approved, started, closed, ended
+                var roId = Convert.ToInt32(Wartosc($"SELECT ro_id FROM ro_realizacjaoperacja WHERE ro_re_id = {reId}"));
+                Assert.Equal("2,3", Historia(roId, 22));   // the operation started and ended
                 using (var frm = Otworz(zl.ID))
                 {
                     Assert.False(Pole<DevExpress.XtraBars.BarButtonItem>(frm, "mmiRealizacjaZakoncz").Enabled);
@@ -367,7 +371,7 @@ namespace Produkcja.Tests
                     Wywolaj(frm, "mmiRealizacjaAnuluj_ItemClick", null, null);
                     Assert.Equal(9, rea.Status.ID);
                     Assert.False(Pole<DevExpress.XtraBars.BarButtonItem>(frm, "mmiRealizacjaAnuluj").Enabled);
-                    Assert.Equal(1, Historia(rea.ID, 21));
+                    Assert.Equal("9", Historia(rea.ID, 21));
                     Assert.Equal(5, Convert.ToInt32(Wartosc($"SELECT ro_xst_id FROM ro_realizacjaoperacja WHERE ro_re_id = {rea.ID}")));
                     frm.Dispose();
                 }
