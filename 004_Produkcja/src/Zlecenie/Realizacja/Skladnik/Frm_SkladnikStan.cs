@@ -278,7 +278,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik
                             }
                             if (vrlDokument != null)
                             {
-                                ZL.Cl_Zlecenie vrlZlecenie = new ZL.Cl_Zlecenie(new Cl_Realizacja(ReaId, 0, E_ObiektTyp.ZlecenieElement).Obid);
+                                ZL.Cl_Zlecenie vrlZlecenie = new ZL.Cl_Zlecenie(Buisness.ClM_RealisationRate.GetOrderId(new Cl_Realizacja(ReaId, 0, E_ObiektTyp.ZlecenieElement).Obid));
                                 CL.Cl_Kontrahent vrlKontrahent = new CL.Cl_Kontrahent(vrlZlecenie.KhID);
                                 if (vrlKontrahent.NazwaPelna == null || vrlKontrahent.NazwaPelna == string.Empty)
                                 {
