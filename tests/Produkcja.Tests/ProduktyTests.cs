@@ -232,6 +232,36 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Karta_do_podgladu_nie_ma_zapisu_a_przycisk_Usun_czysci_jednostke()
+        {
+            string sym = Sym("PK");
+            int tw = Towar(sym);
+            int pdId = Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_tw_id, pd_xjm_id, pd_jm) VALUES ('{sym}', 'Podgląd', {tw}, " +
+                          $"(SELECT x.xjm_id FROM xjm_jednmiary x WHERE x.xjm_nazwa = 'szt'), 'szt')");
+
+            bool? vrlZapisWidoczny = null;
+            using (var odp = new Odpowiadacz())
+            {
+                odp.Odpowiedz = f =>
+                {
+                    vrlZapisWidoczny = Pole<SimpleButton>(f, "btnZapisz").Visible;
+                    f.DialogResult = DialogResult.Cancel;
+                };
+                new Cl_Produkt(pdId).Pokaz();
+            }
+            Assert.False(vrlZapisWidoczny);
+
+            using (var odp = new Odpowiadacz())
+            using (Frm_Produkt frm = Karta(new Cl_Produkt(pdId), 0))
+            {
+                LookUpEdit jm = Pole<LookUpEdit>(frm, "frintJm");
+                Assert.NotNull(jm.EditValue);
+                jm.PerformButtonClick(jm.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Caption == "Usun"));
+                Assert.Null(jm.EditValue);
+            }
+        }
+
+        [Fact]
         public void Produkt_uzyty_w_technologii_nie_jest_usuwany_a_nieuzyty_tak()
         {
             string sym = Sym("PU");

@@ -27,6 +27,8 @@ namespace Produkcja.Produkt
       vrcProdukt = vrpProdukt;
 
       InitializeComponent();
+      frintJm.ButtonPressed += frintKontrolka_ButtonPressed;
+      frintJmWagi.ButtonPressed += frintKontrolka_ButtonPressed;
 
       sp_slw_JednMiaryListaTableAdapter.Connection.ConnectionString = elmeTia.Utilities.Cl_Connection.Connection.ConnectionString;
       sp_tch_TechnologiaListaTableAdapter.Connection.ConnectionString = elmeTia.Utilities.Cl_Connection.Connection.ConnectionString;
@@ -436,7 +438,7 @@ namespace Produkcja.Produkt
       btnTowarUsun.Enabled = false;
 
       btnCancel.Text = "Zamknij";
-      btnSave.Visible = false;
+      btnZapisz.Visible = false;
 
       ZablokujKontrolkiZalacznikow();
       ZablokujKontrolkiTechnologii(true);
