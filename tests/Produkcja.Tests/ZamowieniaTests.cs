@@ -216,6 +216,38 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Technologia_wybrana_na_pozycji_przelicza_ilosc_na_jej_jednostke_i_z_niej_powstaje_zlecenie()
+        {
+            Dane vrlDane = Dane.Utworz(vrpDomyslna: false);
+            int vrlKomplety = Dane.Technologia(vrlDane.Pd, "Komplety " + vrlDane.S, false, 0, 2, vrlDane.TwMaterial, "kpl");
+            using (Frm_OrderItems vrlOkno = new Frm_OrderItems(Zamowienie(vrlDane.Dok)))
+            {
+                vrlOkno.Show();
+                Application.DoEvents();
+                ClE_OrderItem vrlPozycja = vrlOkno.OrderItems.DataSourceOrderItems.Single();
+                Assert.Equal(0, vrlPozycja.ProductTechnologyId);          // two technologies, neither the default one
+                Assert.False(vrlPozycja.Generate);
+
+                // what the grid does when a technology is picked in the lookup: the editor's EditValueChanging, then the value posted
+                Wywolaj(vrlOkno.OrderItems, "repositoryItemTextEdit1_EditValueChanging", null, new ChangingEventArgs(0, vrlKomplety));
+                vrlPozycja.ProductTechnologyId = vrlKomplety;
+                Assert.Equal("kpl", vrlPozycja.TechMeasure);
+                Assert.Equal(3m, vrlPozycja.ProductOrderedQuantity);
+                Wywolaj(vrlOkno.OrderItems, "repositoryItemTextEdit1_EditValueChanging", null, new ChangingEventArgs(vrlKomplety, vrlDane.Tc));
+                Assert.Equal("szt", vrlPozycja.TechMeasure);
+                Assert.Equal(6m, vrlPozycja.ProductOrderedQuantity);
+                Wywolaj(vrlOkno.OrderItems, "repositoryItemTextEdit1_EditValueChanging", null, new ChangingEventArgs(vrlDane.Tc, vrlKomplety));
+                vrlPozycja.Generate = true;
+                Okna.Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), DialogResult.Yes);
+            }
+            DataRow vrlElement = Baza.Wiersz("SELECT e.ze_ilosc, e.ze_jm, e.ze_tc_id, g.go_TechnologyId FROM go_generatedorder g JOIN ze_zlecenieelement e ON e.ze_zp_id = g.go_ProductionOrderId WHERE g.go_ItemId = @id", ("@id", vrlDane.Pozycja));
+            Assert.Equal(3m, Convert.ToDecimal(vrlElement["ze_ilosc"]));
+            Assert.Equal("kpl", vrlElement["ze_jm"]);
+            Assert.Equal(vrlKomplety, Convert.ToInt32(vrlElement["ze_tc_id"]));
+            Assert.Equal(vrlKomplety, Convert.ToInt32(vrlElement["go_TechnologyId"]));
+        }
+
+        [Fact]
         public void Ilosc_do_produkcji_w_jednostce_technologii_pomniejszona_o_wygenerowana_gdy_zamowienia_powiazane()
         {
             Dane vrlDane = Dane.Utworz();
@@ -538,10 +570,10 @@ namespace Produkcja.Tests
                 return Baza.Wstaw("INSERT INTO tw__Towar (tw_Symbol, tw_Nazwa, tw_JednMiary) VALUES (@s, @n, @j)", ("@s", vrpSymbol), ("@n", vrpNazwa), ("@j", vrpJm));
             }
 
-            public static int Technologia(int vrpPd, string vrpNazwa, bool vrpDomyslna, int vrpKhId, int vrpStatus, int vrpMaterial)
+            public static int Technologia(int vrpPd, string vrpNazwa, bool vrpDomyslna, int vrpKhId, int vrpStatus, int vrpMaterial, string vrpJm = "szt")
             {
-                int vrlTc = Baza.Wstaw("INSERT INTO tc_technologia (tc_nazwa, tc_nrpel, tc_pd_id, tc_jm, tc_ilosc, tc_xst_id, tc_domyslna, tc_kh_id) VALUES (@n, @n, @p, 'szt', 1, @x, @d, @k)",
-                    ("@n", vrpNazwa), ("@p", vrpPd), ("@x", vrpStatus), ("@d", vrpDomyslna), ("@k", vrpKhId));
+                int vrlTc = Baza.Wstaw("INSERT INTO tc_technologia (tc_nazwa, tc_nrpel, tc_pd_id, tc_jm, tc_ilosc, tc_xst_id, tc_domyslna, tc_kh_id) VALUES (@n, @n, @p, @j, 1, @x, @d, @k)",
+                    ("@n", vrpNazwa), ("@p", vrpPd), ("@j", vrpJm), ("@x", vrpStatus), ("@d", vrpDomyslna), ("@k", vrpKhId));
                 int vrlOp = Baza.Wstaw("INSERT INTO op_operacja (op_tc_id, op_lp, op_kod, op_nazwa) VALUES (@t, 1, 'CIE', 'Cięcie')", ("@t", vrlTc));
                 Baza.Wstaw("INSERT INTO ops_operacjaskladnik (ops_op_id, ops_obid, ops_obtyp, ops_ilosc, ops_jm, ops_xor_id, ops_glowny, ops_mg_id) VALUES (@o, @p, 5, 1, 'szt', 5, 1, 3)", ("@o", vrlOp), ("@p", vrpPd));
                 Baza.Wstaw("INSERT INTO ops_operacjaskladnik (ops_op_id, ops_obid, ops_obtyp, ops_ilosc, ops_jm, ops_xor_id, ops_glowny, ops_mg_id, ops_cenapoz) VALUES (@o, @m, 18, 2.5, 'kg', 18, 0, 1, 1)", ("@o", vrlOp), ("@m", vrpMaterial));
