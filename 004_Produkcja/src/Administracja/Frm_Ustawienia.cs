@@ -1507,7 +1507,7 @@ namespace Produkcja.Administracja
             // 
             this.frbitLinkOrders.Location = new System.Drawing.Point(20, 90);
             this.frbitLinkOrders.Name = "frbitLinkOrders";
-            this.frbitLinkOrders.Properties.Caption = "Zapisz powiązanie pomiędzy dokumentem ZK o zleceniem produkcyjnym";
+            this.frbitLinkOrders.Properties.Caption = "Zapisz powiązanie pomiędzy dokumentem ZK a zleceniem produkcyjnym";
             this.frbitLinkOrders.Size = new System.Drawing.Size(364, 20);
             this.frbitLinkOrders.TabIndex = 2;
             // 
