@@ -262,6 +262,32 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Powielony_produkt_zapisany_pod_innym_symbolem_i_towarem_ma_kopie_zalacznikow()
+        {
+            string sym = Sym("PP");
+            int tw = Towar(sym);
+            int tw2 = Towar(sym + "B");
+            int pdId = Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_tw_id, pd_xjm_id, pd_jm) VALUES ('{sym}', 'Źródło', {tw}, 1, 'szt')");
+            int plId = Id($"INSERT INTO pl_plik (pl_plik, pl_nazwa, pl_rozszerzenie, pl_rozmiar) VALUES (x'010203', 'rysunek', '.txt', 3)");
+            Id($"INSERT INTO pop_obiektplik (pop_pl_id, pop_obid, pop_obtyp, pop_nazwa) VALUES ({plId}, {pdId}, 5, 'Rysunek {sym}')");
+
+            using (var odp = new Odpowiadacz())
+            {
+                odp.Odpowiedz = f =>
+                {
+                    Pole<Cl_Produkt>(f, "vrcProdukt").TowarID = tw2;
+                    Pole<TextEdit>(f, "frtxtSymbol").Text = sym + "B";
+                    Wywolaj(f, "btnZapisz_Click", null, EventArgs.Empty);
+                };
+                Assert.True(new Cl_Produkt(pdId).Powiel() > 0);
+            }
+            int kopia = Convert.ToInt32(Wartosc($"SELECT pd_id FROM pd_produkt WHERE pd_symbol = '{sym}B'"));
+            Assert.Equal("Źródło", new Cl_Produkt(kopia).Nazwa);
+            Assert.Equal("Rysunek " + sym, new Cl_Produkt(kopia).Plik.PlikDT.Single().pop_nazwa);
+            Assert.Equal("Rysunek " + sym, new Cl_Produkt(pdId).Plik.PlikDT.Single().pop_nazwa);
+        }
+
+        [Fact]
         public void Produkt_uzyty_w_technologii_nie_jest_usuwany_a_nieuzyty_tak()
         {
             string sym = Sym("PU");

@@ -168,6 +168,7 @@ namespace Produkcja.Produkt
             vrcId = 0;
             vrcAktywny = true;
             Inicjuj();
+            foreach (DS_Plik.sp_plk_PlikListaRow vrlRow in vrcPlik.PlikDT) vrlRow.pl_status = 1;
             InicjujDaneZmian();
 
             int vrlWynik = Pokaz(true);
