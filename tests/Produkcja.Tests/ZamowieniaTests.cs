@@ -93,6 +93,8 @@ namespace Produkcja.Tests
         {
             Dane vrlDane = Dane.Utworz();
             ClE_Order vrlZamowienie = Zamowienie(vrlDane.Dok);
+            using (Parametr.Ustaw("pa_GroupOrderImport", false))
+            using (Parametr.Ustaw("pa_ProdOrderDesc", 0))
             using (Frm_OrderItems vrlOkno = new Frm_OrderItems(vrlZamowienie))
             {
                 vrlOkno.Show();
@@ -319,6 +321,7 @@ namespace Produkcja.Tests
             try
             {
                 Cl_Common.Parameters["pa_Autozatwierdzanie"] = true;
+                using (Parametr.Ustaw("pa_GroupOrderImport", false))
                 using (Parametr.Ustaw("pa_ProdOrderDesc", 1))
                 {
                     Generuj(vrlDane.Dok, DialogResult.Yes);
