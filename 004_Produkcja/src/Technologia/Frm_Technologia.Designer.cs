@@ -51,9 +51,8 @@ namespace Produkcja.Technologia
             return vrlKolumna;
         }
 
-        private static void Siatka(DevExpress.XtraGrid.GridControl vrpSiatka, DevExpress.XtraGrid.Views.Grid.GridView vrpWidok, object vrpZrodlo, bool vrpEdycja)
+        private static void Siatka(DevExpress.XtraGrid.GridControl vrpSiatka, DevExpress.XtraGrid.Views.Grid.GridView vrpWidok, bool vrpEdycja)
         {
-            vrpSiatka.DataSource = vrpZrodlo;
             vrpSiatka.MainView = vrpWidok;
             vrpWidok.GridControl = vrpSiatka;
             vrpWidok.OptionsBehavior.Editable = vrpEdycja;
@@ -72,12 +71,12 @@ namespace Produkcja.Technologia
             this.sp_slw_MagazynListaTableAdapter = new Produkcja.Slownik.Magazyn.DS_MagazynTableAdapters.sp_slw_MagazynListaTableAdapter();
             this.sp_slw_JednMiaryListaTableAdapter = new Produkcja.Slownik.DS_SlownikTableAdapters.sp_slw_JednMiaryListaTableAdapter();
             this.sp_stw_StawkaTechnologiaPobierzTableAdapter = new Produkcja.Slownik.Stawka.DS_StawkaTableAdapters.sp_stw_StawkaTechnologiaPobierzTableAdapter();
-            this.sp_stw_StawkaPobierzTableAdapter = new Produkcja.Slownik.Stawka.DS_StawkaTableAdapters.sp_stw_StawkaPobierzTableAdapter();
             this.sp_his_StatusListaTableAdapter = new Produkcja.Historia.DS_HistoriaTableAdapters.sp_his_StatusListaTableAdapter();
             this.sp_knt_KontrahentPobierzTableAdapter = new Produkcja.Kontrahent.DS_KontrahentTableAdapters.sp_knt_KontrahentPobierzTableAdapter();
             this.sptchOperacjaListaBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.sptchOperacjaSkladnikListaBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.sptwStawkaTechnologiaBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.sphisStatusListaBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.pnlNaglowek = new System.Windows.Forms.Panel();
             this.lblNumer = new DevExpress.XtraEditors.LabelControl();
             this.lblStatus = new DevExpress.XtraEditors.LabelControl();
@@ -159,7 +158,7 @@ namespace Produkcja.Technologia
             Pole(this.pnlNaglowek, "Magazyn produkcji:", this.frintMagazynProd, 300, 166, 160);
             Pole(this.pnlNaglowek, null, this.frbitDomyslna, 10, 194, 110);
             Pole(this.pnlNaglowek, null, this.frbitParametr, 130, 194, 130);
-            Pole(this.pnlNaglowek, "Opis:", this.frstrOpis, 590, 114, 280);
+            Pole(this.pnlNaglowek, "Opis:", this.frstrOpis, 480, 114, 290);
             this.frstrOpis.Height = 100;
             this.frstrProdukt.Properties.ReadOnly = true;
             this.frstrKontrahent.Properties.ReadOnly = true;
@@ -191,7 +190,7 @@ namespace Produkcja.Technologia
             this.btnOperacjaDodaj.Width = 110;
             this.btnOperacjaUsun.Width = 110;
             vrlOpPrzyciski.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnOperacjaDodaj, this.btnOperacjaUsun });
-            Siatka(this.grcOperacja, this.grvOperacja, this.sptchOperacjaListaBindingSource, true);
+            Siatka(this.grcOperacja, this.grvOperacja, true);
             this.grcOperacja.Dock = System.Windows.Forms.DockStyle.Fill;
             Kolumna(this.grvOperacja, "op_lp", "Lp.", 40, true);
             Kolumna(this.grvOperacja, "op_kod", "Kod", 80, true);
@@ -199,6 +198,7 @@ namespace Produkcja.Technologia
             Kolumna(this.grvOperacja, "op_iloscosob", "Ilość osób", 70, true);
             Kolumna(this.grvOperacja, "op_czasplanjed", "Czas jedn. [min]", 100, true);
             Kolumna(this.grvOperacja, "op_czasplanprzzak", "Czas przyg.-zak. [min]", 120, true);
+            this.grcOperacja.DataSource = this.sptchOperacjaListaBindingSource;
             vrlPodzial.Panel1.Controls.Add(this.grcOperacja);
             vrlPodzial.Panel1.Controls.Add(vrlOpPrzyciski);
             System.Windows.Forms.FlowLayoutPanel vrlSkPrzyciski = new System.Windows.Forms.FlowLayoutPanel();
@@ -209,7 +209,7 @@ namespace Produkcja.Technologia
             this.btnSkladnikUsun.Width = 110;
             vrlSkPrzyciski.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnSkladnikDodaj, this.btnSkladnikEdytuj, this.btnSkladnikUsun });
             this.sptchOperacjaSkladnikListaBindingSource.DataSource = typeof(Produkcja.Technologia.DS_Technologia.sp_tch_OperacjaSkladnikListaDataTable);
-            Siatka(this.grcSkladnik, this.grvSkladnik, this.sptchOperacjaSkladnikListaBindingSource, false);
+            Siatka(this.grcSkladnik, this.grvSkladnik, false);
             this.grcSkladnik.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grcSkladnik.MouseDoubleClick += (s, e) => this.btnSkladnikEdytuj_Click(s, e);
             Kolumna(this.grvSkladnik, "sk_obtypnaz", "Rodzaj", 80, false);
@@ -220,6 +220,7 @@ namespace Produkcja.Technologia
             Kolumna(this.grvSkladnik, "ops_jm", "Jm", 50, false);
             Kolumna(this.grvSkladnik, "ops_mg_id", "Magazyn", 60, false);
             Kolumna(this.grvSkladnik, "ops_cenapoz", "Poziom cen", 70, false);
+            this.grcSkladnik.DataSource = this.sptchOperacjaSkladnikListaBindingSource;
             vrlPodzial.Panel2.Controls.Add(this.grcSkladnik);
             vrlPodzial.Panel2.Controls.Add(vrlSkPrzyciski);
             this.tabOperacje.Controls.Add(vrlPodzial);
@@ -231,29 +232,32 @@ namespace Produkcja.Technologia
             vrlStPrzyciski.Dock = System.Windows.Forms.DockStyle.Top;
             vrlStPrzyciski.Height = 30;
             this.frintStawka.Size = new System.Drawing.Size(220, 20);
-            this.frintStawka.Properties.DataSource = this.dS_Stawka.sp_stw_StawkaPobierz;
             this.frintStawka.Properties.DisplayMember = "sw_nazwa";
             this.frintStawka.Properties.ValueMember = "sw_id";
             this.btnStawkaDodaj.Width = 110;
             this.btnStawkaUsun.Width = 110;
             vrlStPrzyciski.Controls.AddRange(new System.Windows.Forms.Control[] { this.frintStawka, this.btnStawkaDodaj, this.btnStawkaUsun });
-            Siatka(this.grcStawka, this.grvStawka, this.sptwStawkaTechnologiaBindingSource, true);
+            Siatka(this.grcStawka, this.grvStawka, true);
             this.grcStawka.Dock = System.Windows.Forms.DockStyle.Fill;
             Kolumna(this.grvStawka, "sw_symbol", "Symbol", 100, false);
             Kolumna(this.grvStawka, "sw_nazwa", "Stawka", 220, false);
             Kolumna(this.grvStawka, "st_wartosc", "Wartość", 90, true);
+            this.grcStawka.DataSource = this.sptwStawkaTechnologiaBindingSource;
             this.tabStawki.Controls.Add(this.grcStawka);
             this.tabStawki.Controls.Add(vrlStPrzyciski);
             //
             // tabHistoria
             //
             this.tabHistoria.Text = "Historia statusów";
-            Siatka(this.grcHistoria, this.grvHistoria, this.dS_Historia.sp_his_StatusLista, false);
+            this.sphisStatusListaBindingSource.DataSource = this.dS_Historia;
+            this.sphisStatusListaBindingSource.DataMember = "sp_his_StatusLista";
+            Siatka(this.grcHistoria, this.grvHistoria, false);
             this.grcHistoria.Dock = System.Windows.Forms.DockStyle.Fill;
             Kolumna(this.grvHistoria, "xst_nazwa", "Status", 120, false);
             Kolumna(this.grvHistoria, "hxst_dataod", "Od", 130, false);
             Kolumna(this.grvHistoria, "uz_uzytkownik", "Zmienił", 120, false);
             Kolumna(this.grvHistoria, "hxst_uwaga", "Uwaga", 300, false);
+            this.grcHistoria.DataSource = this.sphisStatusListaBindingSource;
             this.tabHistoria.Controls.Add(this.grcHistoria);
             //
             // frmZakladki
@@ -304,12 +308,12 @@ namespace Produkcja.Technologia
         private Produkcja.Slownik.Magazyn.DS_MagazynTableAdapters.sp_slw_MagazynListaTableAdapter sp_slw_MagazynListaTableAdapter;
         private Produkcja.Slownik.DS_SlownikTableAdapters.sp_slw_JednMiaryListaTableAdapter sp_slw_JednMiaryListaTableAdapter;
         private Produkcja.Slownik.Stawka.DS_StawkaTableAdapters.sp_stw_StawkaTechnologiaPobierzTableAdapter sp_stw_StawkaTechnologiaPobierzTableAdapter;
-        private Produkcja.Slownik.Stawka.DS_StawkaTableAdapters.sp_stw_StawkaPobierzTableAdapter sp_stw_StawkaPobierzTableAdapter;
         private Produkcja.Historia.DS_HistoriaTableAdapters.sp_his_StatusListaTableAdapter sp_his_StatusListaTableAdapter;
         private Produkcja.Kontrahent.DS_KontrahentTableAdapters.sp_knt_KontrahentPobierzTableAdapter sp_knt_KontrahentPobierzTableAdapter;
         private System.Windows.Forms.BindingSource sptchOperacjaListaBindingSource;
         private System.Windows.Forms.BindingSource sptchOperacjaSkladnikListaBindingSource;
         private System.Windows.Forms.BindingSource sptwStawkaTechnologiaBindingSource;
+        private System.Windows.Forms.BindingSource sphisStatusListaBindingSource;
         private System.Windows.Forms.Panel pnlNaglowek;
         private System.Windows.Forms.FlowLayoutPanel pnlDol;
         private DevExpress.XtraEditors.LabelControl lblNumer;

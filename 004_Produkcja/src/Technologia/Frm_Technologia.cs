@@ -19,6 +19,7 @@ namespace Produkcja.Technologia
         private bool vrcProduktPokazEnabled;
         private bool vrcLadowanie;
         private int vrcTowarId;
+        private DataTable vrcStawkaSlownikDT = new DataTable();
 
         public Frm_Technologia(Cl_Technologia vrpTechnologia, bool vrpProduktPokazEnabled)
         {
@@ -29,7 +30,6 @@ namespace Produkcja.Technologia
             sp_slw_MagazynListaTableAdapter.Connection.ConnectionString = vrlConn;
             sp_slw_JednMiaryListaTableAdapter.Connection.ConnectionString = vrlConn;
             sp_stw_StawkaTechnologiaPobierzTableAdapter.Connection.ConnectionString = vrlConn;
-            sp_stw_StawkaPobierzTableAdapter.Connection.ConnectionString = vrlConn;
             sp_his_StatusListaTableAdapter.Connection.ConnectionString = vrlConn;
             sp_knt_KontrahentPobierzTableAdapter.Connection.ConnectionString = vrlConn;
         }
@@ -42,7 +42,13 @@ namespace Produkcja.Technologia
             try
             {
                 sp_slw_MagazynListaTableAdapter.Fill(dS_Magazyn.sp_slw_MagazynLista);
-                sp_stw_StawkaPobierzTableAdapter.Fill(dS_Stawka.sp_stw_StawkaPobierz, 0);
+                using (System.Data.SqlClient.SqlConnection vrlCn = new System.Data.SqlClient.SqlConnection(elmeTia.Utilities.Cl_Connection.Connection.ConnectionString))
+                using (System.Data.SqlClient.SqlDataAdapter vrlDA = new System.Data.SqlClient.SqlDataAdapter("sp_stw_StawkaLista", vrlCn))
+                {
+                    vrlDA.SelectCommand.CommandType = CommandType.StoredProcedure;
+                    vrlDA.Fill(vrcStawkaSlownikDT);
+                }
+                frintStawka.Properties.DataSource = vrcStawkaSlownikDT;
                 Wypelnij();
                 if (!vrcTechnologia.Edytowalny)
                 {
@@ -454,14 +460,15 @@ namespace Produkcja.Technologia
                 Cl_Common.Messages.Warning("Ta stawka jest już przypisana do technologii.");
                 return;
             }
-            DS_Stawka.sp_stw_StawkaPobierzRow vrlSlownik = dS_Stawka.sp_stw_StawkaPobierz.First(r => r.sw_id == vrlSwId);
+            DataRow vrlSlownik = vrcStawkaSlownikDT.Select("sw_id = " + vrlSwId)[0];
             DS_Stawka.sp_stw_StawkaTechnologiaPobierzRow vrlRow = dS_Stawka.sp_stw_StawkaTechnologiaPobierz.Newsp_stw_StawkaTechnologiaPobierzRow();
             vrlRow.st_id = 0;
             vrlRow.st_obid = vrcTechnologia.ID;
             vrlRow.sw_id = vrlSwId;
-            vrlRow.sw_symbol = vrlSlownik.sw_symbol;
-            vrlRow.sw_nazwa = vrlSlownik.sw_nazwa;
-            vrlRow.st_wartosc = vrlSlownik.sw_wartosc;
+            vrlRow.sw_symbol = (string)vrlSlownik["sw_symbol"];
+            vrlRow.sw_nazwa = (string)vrlSlownik["sw_nazwa"];
+            vrlRow.sw_typ = Convert.ToByte(vrlSlownik["sw_typ"]);
+            vrlRow.st_wartosc = Convert.ToDecimal(vrlSlownik["sw_wartosc"]);
             dS_Stawka.sp_stw_StawkaTechnologiaPobierz.Addsp_stw_StawkaTechnologiaPobierzRow(vrlRow);
         }
 
