@@ -51,6 +51,7 @@ namespace Produkcja.Start
             vrlOkno.DodajModul(new Produkcja.Zlecenie.UC_Zlecenie());
             vrlOkno.DodajModul(new ProductionOrders.Orders.View.UC_OrderList(Cl_Common.Parameters.GetBooleanParameter("pa_GroupOrderImport")));
             vrlOkno.DodajPozycjeMenu("Kartoteki", "Produkty", () => { using (var vrlLista = new Produkcja.Produkt.Frm_ProduktLista(false)) vrlLista.ShowDialog(vrlOkno); });
+            vrlOkno.DodajPozycjeMenu("Kartoteki", "Technologie", Produkcja.Technologia.Frm_TechnologiaLista.PokazListe);
             vrlOkno.DodajPozycjeMenu("Kartoteki", "Produkty - stany magazynowe", () => { using (var vrlStany = new Produkcja.Products.View.Frm_ProductList()) vrlStany.ShowDialog(vrlOkno); });
             vrlOkno.DodajPozycjeMenu("Słowniki", "Typy obiektów", Produkcja.Slownik.Frm_SlownikLista.PokazTypy);
             vrlOkno.DodajPozycjeMenu("Słowniki", "Stawki", Produkcja.Slownik.Frm_SlownikLista.PokazStawki);
