@@ -2,7 +2,7 @@
 
 DELIMITER //
 
--- Customers by symbol / name / NIP (parts of them, '' = any) and group (0 = any); kh_Id > 0: one customer. typ: unused (0).
+-- Customers by symbol / name or full name / NIP (parts of them, '' = any; the NIP compared without dashes and spaces) and group (0 = any); kh_Id > 0: one customer. typ: unused (0).
 CREATE OR REPLACE PROCEDURE sp_knt_KontrahentPobierz(IN kh_Id int, IN kh_Symbol varchar(20), IN adr_Nazwa varchar(50), IN adr_NIP varchar(20),
   IN typ int, IN grk_Id int)
 BEGIN
@@ -13,7 +13,7 @@ BEGIN
   WHERE (IFNULL(kh_Id, 0) = 0 OR k.kh_Id = kh_Id)
     AND (IFNULL(kh_Symbol, '') = '' OR k.kh_Symbol LIKE CONCAT('%', kh_Symbol, '%'))
     AND (IFNULL(adr_Nazwa, '') = '' OR a.adr_Nazwa LIKE CONCAT('%', adr_Nazwa, '%') OR a.adr_NazwaPelna LIKE CONCAT('%', adr_Nazwa, '%'))
-    AND (IFNULL(adr_NIP, '') = '' OR REPLACE(a.adr_NIP, '-', '') LIKE CONCAT('%', adr_NIP, '%'))
+    AND (IFNULL(adr_NIP, '') = '' OR REPLACE(REPLACE(a.adr_NIP, '-', ''), ' ', '') LIKE CONCAT('%', adr_NIP, '%'))
     AND (IFNULL(grk_Id, 0) = 0 OR k.kh_IdGrupa = grk_Id)
   ORDER BY k.kh_Symbol;
 END //
