@@ -173,7 +173,7 @@ namespace Produkcja.Slownik.Stawka
                 Zmienna = vrlStawka[0].sh_zmienna;
                 Domyslna = vrlStawka[0].sh_domyslna;
                 DataOd = vrlStawka[0].sh_dataod;
-                DataDo = vrlStawka[0].sh_datado;
+                DataDo = vrlStawka[0].Issh_datadoNull() ? Cl_Stale.cngDataWzorcowa : vrlStawka[0].sh_datado;
                 TypStawki = (E_TypStawki)vrlStawka[0].sh_typ;
 
                 if (!vrlStawka[0].Issh_czastypNull())

@@ -111,7 +111,7 @@ namespace Produkcja.Slownik.Stawka
             frtxtOpis.Properties.ReadOnly = true;
             frtxtSymbol.Properties.ReadOnly = true;
 
-            btnSave.Visible = false;
+            btnZapisz.Visible = false;
             btnCancel.Text = "Zamknij";
         }
 
@@ -170,7 +170,7 @@ namespace Produkcja.Slownik.Stawka
                 sp_stw_HistoriaListaTableAdapter.Fill(dS_Stawka.sp_stw_HistoriaLista, 0, vrcStawka.ID);
                 foreach (DS_Stawka.sp_stw_HistoriaListaRow hRow in dS_Stawka.sp_stw_HistoriaLista)
                 {
-                    if (hRow.sh_datado.Date == Cl_Stale.cngDataWzorcowa)
+                    if (!hRow.Issh_datadoNull() && hRow.sh_datado.Date == Cl_Stale.cngDataWzorcowa)
                         hRow.Setsh_datadoNull();
                 }
             }
@@ -191,7 +191,7 @@ namespace Produkcja.Slownik.Stawka
             if (vrcStawka.Historia)
             {
                 btnCancel.Text = "Zamknij";
-                btnSave.Visible = false;
+                btnZapisz.Visible = false;
             }
 
             frtxtNazwa.Text = vrcStawka.Nazwa;

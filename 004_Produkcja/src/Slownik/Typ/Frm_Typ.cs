@@ -246,7 +246,7 @@ namespace Produkcja.Slownik.Typ
             frtxtOpis.Properties.ReadOnly = true;
             frtxtSymbol.Properties.ReadOnly = true;
 
-            btnSave.Visible = false;
+            btnZapisz.Visible = false;
             btnCancel.Text = "Zamknij";
         }
 
