@@ -192,7 +192,7 @@ namespace Produkcja.Tests
                 ClE_LinkedOrder vrlPowiazanie = vrlPowiazane.Single();
                 Assert.Equal("ZK " + vrlDane.S, vrlPowiazanie.Number);
                 Assert.Equal("kpl", vrlPowiazanie.Measure);
-                Assert.Equal(3, vrlPowiazanie.Quantity);
+                Assert.Equal(3m, vrlPowiazanie.Quantity);
             }
         }
 
@@ -286,6 +286,21 @@ namespace Produkcja.Tests
                 Assert.True(vrlOdrzucona(-1m));
                 Assert.True(vrlOdrzucona("abc"));
                 Assert.False(vrlOdrzucona(null));
+            }
+        }
+
+        [Fact]
+        public void Zamowienie_powiazane_ze_zleceniem_pokazuje_ilosc_ulamkowa()
+        {
+            Dane vrlDane = Dane.Utworz();
+            Baza.Wstaw("UPDATE dok_Pozycja SET ob_Ilosc = 2.5 WHERE ob_Id = @id", ("@id", vrlDane.Pozycja));
+            Generuj(vrlDane.Dok, DialogResult.Yes);
+            int vrlZpId = Convert.ToInt32(Baza.Wartosc("SELECT go_ProductionOrderId FROM go_generatedorder WHERE go_ItemId = @id", ("@id", vrlDane.Pozycja)));
+            using (Frm_GeneratedOrderDetails vrlOkno = new Frm_GeneratedOrderDetails(vrlZpId, ""))
+            {
+                vrlOkno.Show();
+                Application.DoEvents();
+                Assert.Equal(2.5m, vrlOkno.LinkedOrdersDataSource.Single().Quantity);
             }
         }
 

@@ -195,7 +195,7 @@ namespace ProductionOrders.Orders.Buisness
                             }
                             if (myReader["ob_Ilosc"] != DBNull.Value)
                             {
-                                resultItem.Quantity = Convert.ToInt32(myReader["ob_Ilosc"]);
+                                resultItem.Quantity = Convert.ToDecimal(myReader["ob_Ilosc"]);
                             }
                             if (myReader["ob_Jm"] != DBNull.Value)
                             {

@@ -7,7 +7,7 @@ namespace ProductionOrders.Orders.Entity
         public string Number { get; set; }
         public string Customer { get; set; }
         public DateTime Date { get; set; }
-        public int Quantity { get; set; }
+        public decimal Quantity { get; set; }
         public string Measure { get; set; }
     }
 }
