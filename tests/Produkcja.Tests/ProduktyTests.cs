@@ -168,10 +168,12 @@ namespace Produkcja.Tests
             Assert.Equal("45.00 x 60.00 x 120.00", zapisany.Wymiary);
             Assert.Equal("Rysunek " + sym, zapisany.Plik.PlikDT.Single().pop_nazwa);
 
-            // edited and reopened
+            // edited and reopened, with the product's technologies listed on the card
+            Id($"INSERT INTO tc_technologia (tc_nazwa, tc_nrpel, tc_pd_id, tc_xst_id) VALUES ('Tech {sym}', 'T/{sym}', {pdId}, 1)");
             using (var odp = new Odpowiadacz())
             using (Frm_Produkt frm = Karta(new Cl_Produkt(pdId), 0))
             {
+                Assert.Equal("T/" + sym, Pole<Technologia.DS_Technologia>(frm, "dS_Technologia").sp_tch_TechnologiaLista.Single().tc_nrpel);
                 Pole<TextEdit>(frm, "frtxtNazwa").Text = "Szafka zmieniona " + sym;
                 Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
