@@ -305,19 +305,34 @@ namespace Produkcja.Tests
         }
 
         [Fact]
-        public void Kilka_zamowien_daje_jedno_zlecenie_na_produkt_i_technologie_bez_klienta_z_powiazaniem_kazdej_pozycji()
+        public void Kilka_zamowien_zaznaczonych_w_trybie_grupowym_daje_jedno_zlecenie_na_produkt_i_technologie_bez_klienta()
         {
             Dane vrlDane = Dane.Utworz();
             int vrlDrugie = Dane.Zamowienie("ZK D" + vrlDane.S, DateTime.Today, DateTime.Today.AddDays(10), "", (vrlDane.TwProdukt, "szt", 4m, ""));
-            List<ClE_Order> vrlZamowienia = new List<ClE_Order> { Zamowienie(vrlDane.Dok), Zamowienie(vrlDrugie) };
-            using (Frm_OrderItems vrlOkno = new Frm_OrderItems(vrlZamowienia))
+            List<string> vrlKomunikaty = new List<string>();
+            int vrlPozycji = 0;
+            using (Parametr.Ustaw("pa_GroupOrderImport", true))
+            using (Panel<UC_OrderList> vrlPanel = Panel<UC_OrderList>.Pokaz(new UC_OrderList(false)))
             {
-                vrlOkno.Show();
-                Application.DoEvents();
-                Assert.Equal(2, vrlOkno.OrderItems.DataSourceOrderItems.Count);
-                Assert.Equal(new[] { "Czy na pewno wygenerować zlecenia produkcyjne?", "Wygenerowano zlecenia produkcyjne." },
-                    Okna.Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), DialogResult.Yes));
+                foreach (ClE_Order vrlZamowienie in vrlPanel.Kontrolka.DataSourceOrderList)
+                    vrlZamowienie.Generate = vrlZamowienie.OrderId == vrlDane.Dok || vrlZamowienie.OrderId == vrlDrugie;
+                Okna.Obsluz(() => Wywolaj(vrlPanel.Kontrolka, "ttbGenerateProductionOrders_ItemClick", null, null), f =>
+                {
+                    if (f is Frm_OrderItems vrlOkno)
+                    {
+                        vrlPozycji = vrlOkno.OrderItems.DataSourceOrderItems.Count;
+                        vrlOkno.OrderItems.GenerateProductionOrders();
+                        vrlOkno.Close();
+                    }
+                    else
+                    {
+                        vrlKomunikaty.Add(Okna.Tekst(f));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                });
             }
+            Assert.Equal(2, vrlPozycji);
+            Assert.Equal(new[] { "Czy na pewno wygenerować zlecenia produkcyjne?", "Wygenerowano zlecenia produkcyjne." }, vrlKomunikaty);
             DataTable vrlLinki = Baza.Tabela("SELECT g.go_ProductionOrderId, g.go_OrderedQuantity FROM go_generatedorder g JOIN dok_Pozycja p ON p.ob_Id = g.go_ItemId WHERE p.ob_DokHanId IN (@a, @b)", ("@a", vrlDane.Dok), ("@b", vrlDrugie));
             Assert.Equal(2, vrlLinki.Rows.Count);
             int vrlZpId = Convert.ToInt32(vrlLinki.Rows[0]["go_ProductionOrderId"]);
@@ -471,14 +486,20 @@ namespace Produkcja.Tests
                 {
                     if (f.GetType().Name != "MessageBoxForm")
                         throw new InvalidOperationException("Nieoczekiwane okno " + f.GetType().Name);
-                    string vrlTekst = f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))
-                        .Where(x => x != null && x != f.Text).OrderByDescending(x => x.Length).FirstOrDefault();
+                    string vrlTekst = Tekst(f);
                     vrlTeksty.Add(vrlTekst);
                     bool vrlPytanie = vrlTekst != null && vrlTekst.EndsWith("?");
                     f.DialogResult = vrlPytanie ? vrpOdpowiedz : DialogResult.OK;
                 });
                 return vrlTeksty;
+            }
+
+            /// <summary>The text of a message box.</summary>
+            public static string Tekst(Form vrpOkno)
+            {
+                return vrpOkno.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(vrpOkno))
+                    .Where(x => x != null && x != vrpOkno.Text).OrderByDescending(x => x.Length).FirstOrDefault();
             }
 
             public static string Teksty(Control vrpKontrolka)
