@@ -32,6 +32,7 @@ namespace Produkcja.Tests
         {
             var d = new Dane { Sym = "RT" + (DateTime.Now.Ticks % 100000000).ToString() };
             d.MatId = Id($"INSERT INTO tw__Towar (tw_Symbol, tw_Nazwa, tw_JednMiary) VALUES ('M{d.Sym}', 'Materiał {d.Sym}', 'szt')");
+            Id($"INSERT INTO tw_Cena (tc_IdTowar, tc_Poziom, tc_CenaNetto) VALUES ({d.MatId}, 1, 5)");
             int twP = Id($"INSERT INTO tw__Towar (tw_Symbol, tw_Nazwa, tw_JednMiary) VALUES ('P{d.Sym}', 'Wyrób {d.Sym}', 'szt')");
             d.PdId = Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_tw_id, pd_xjm_id, pd_jm) VALUES ('P{d.Sym}', 'Wyrób {d.Sym}', {twP}, 1, 'szt')");
             d.KhId = Kontrahent("K" + d.Sym);
@@ -60,8 +61,8 @@ namespace Produkcja.Tests
             int op = Id($"INSERT INTO op_operacja (op_tc_id, op_lp, op_kod, op_nazwa) VALUES ({tc}, 1, 'MONT', 'Montaż')");
             Id($"INSERT INTO ops_operacjaskladnik (ops_op_id, ops_obid, ops_obtyp, ops_ilosc, ops_glowny, ops_xjm_id, ops_jm, ops_xor_id, ops_mg_id) " +
                $"VALUES ({op}, {d.PdId}, 5, 2, 1, 1, 'szt', 5, 3)");
-            Id($"INSERT INTO ops_operacjaskladnik (ops_op_id, ops_obid, ops_obtyp, ops_ilosc, ops_xjm_id, ops_jm, ops_xor_id, ops_mg_id) " +
-               $"VALUES ({op}, {d.MatId}, 18, 3, 1, 'szt', 18, 1)");
+            Id($"INSERT INTO ops_operacjaskladnik (ops_op_id, ops_obid, ops_obtyp, ops_ilosc, ops_xjm_id, ops_jm, ops_xor_id, ops_mg_id, ops_cenapoz) " +
+               $"VALUES ({op}, {d.MatId}, 18, 3, 1, 'szt', 18, 1, 1)");
             return tc;
         }
 
@@ -324,8 +325,11 @@ namespace Produkcja.Tests
                     Wywolaj(frm, "mmiRealizacjaCofnijZatwierdzenie_ItemClick", null, null);
                     Assert.Equal(1, rea.Status.ID);
                     Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);
+                    Assert.Equal(5m, Material(frm).rs_cenanet);
+                    Wartosc($"UPDATE tw_Cena SET tc_CenaNetto = 8 WHERE tc_IdTowar = {d.MatId}");
                     Wywolaj(frm, "mmiRealizacjaRozpocznij_ItemClick", null, null);
                     Assert.Equal(4, rea.Status.ID);
+                    Assert.Equal(8m, Material(frm).rs_cenanet);   // the start takes the materials' current prices
                     Assert.Equal(2, rea.OperacjaDT[0].ro_xst_id);
                     Assert.Contains("Zlecenie zostało rozpoczęte.", o.Teksty);
 
@@ -371,8 +375,50 @@ namespace Produkcja.Tests
                     Wywolaj(frm, "mmiRealizacjaAnuluj_ItemClick", null, null);
                     Assert.Equal(9, rea.Status.ID);
                     Assert.False(Pole<DevExpress.XtraBars.BarButtonItem>(frm, "mmiRealizacjaAnuluj").Enabled);
+                    Assert.False(Pole<SimpleButton>(frm, "btnZapisz").Visible);
                     Assert.Equal("9", Historia(rea.ID, 21));
                     Assert.Equal(5, Convert.ToInt32(Wartosc($"SELECT ro_xst_id FROM ro_realizacjaoperacja WHERE ro_re_id = {rea.ID}")));
+                    frm.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void Przyjete_zlecenie_nie_daje_sie_rozpoczac_ani_zakonczyc()
+        {
+            var d = Utworz();
+            using (var o = new Odpowiadacz())
+            {
+                var zl = NoweZlecenie(d, o, 2m);
+                using (var frm = Otworz(zl.ID))
+                {
+                    var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
+                    Wywolaj(frm, "mmiRealizacjaZakoncz_ItemClick", null, null);
+                    Assert.Contains("Zlecenie musi być realizowane.", o.Teksty);
+                    Wywolaj(frm, "mmiRealizacjaRozpocznij_ItemClick", null, null);
+                    Assert.Equal(1, rea.Status.ID);
+                    Assert.DoesNotContain("Zlecenie zostało rozpoczęte.", o.Teksty);
+                    Assert.Equal("", Historia(rea.ID, 21));
+                    frm.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void Wycofanie_skladnika_bez_potwierdzenia_zostawia_go_aktywnym()
+        {
+            var d = Utworz();
+            using (var o = new Odpowiadacz())
+            {
+                var zl = NoweZlecenie(d, o, 2m);
+                using (var frm = Otworz(zl.ID))
+                {
+                    o.Nie = true;
+                    var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(true, false);
+                    Wywolaj(frm, "repbitWykorzystywany_EditValueChanging", null, args);
+                    Assert.True(args.Cancel);
+                    Assert.True(Material(frm).rs_wykorzystywany);
+                    Assert.DoesNotContain("Zmiana statusu", o.Teksty);
                     frm.Dispose();
                 }
             }

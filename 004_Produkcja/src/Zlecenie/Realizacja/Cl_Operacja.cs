@@ -48,7 +48,7 @@ namespace Produkcja.Zlecenie.Realizacja
                     this.ChangeStatusSuccess = 
                     true;
                     if (!vrpWznownienie)
-                       vrpRealizacja.UaktualnijCenySkladnikow(wynik);  //rozpoczęto nie wznowiono, aktualizowane ceny
+                       vrpRealizacja.UaktualnijCenySkladnikow(vrpRealizacja.OperacjaDT[0].id);  //rozpoczęto nie wznowiono, aktualizowane ceny
 
                     if (vrpRealizacja.Status.ID == 2)
                     {

@@ -1352,7 +1352,7 @@ namespace Produkcja.Zlecenie.Realizacja
                     this.mmiRozchodMaterialu.Enabled = false;               
                     this.mmiMagazynZapotrzebowanie.Enabled = false;
                 }
-                this.btnSave.Visible = false;
+                this.btnZapisz.Visible = false;
                 this.btnCancel.Text = "Zamknij";
             }
             else
@@ -1368,7 +1368,7 @@ namespace Produkcja.Zlecenie.Realizacja
                     this.mmiRozchodMaterialu.Enabled = false;
                     this.mmiMagazynZapotrzebowanie.Enabled = false;
                     this.mmiRealizacjaZakoncz.Enabled = false;
-                    this.btnSave.Visible = false;
+                    this.btnZapisz.Visible = false;
                     this.btnCancel.Text = "Zamknij";
                 }
             }
