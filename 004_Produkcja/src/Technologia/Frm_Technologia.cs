@@ -134,8 +134,8 @@ namespace Produkcja.Technologia
         {
             lblStatus.Text = vrcTechnologia.Status.Nazwa;
             lblUtworzenie.Text = "Utworzona: " + vrcTechnologia.DataUtw.ToString("yyyy-MM-dd");
-            lblZatwierdzenie.Text = vrcTechnologia.StatusZatwierdzenie != null ? "Zatwierdzona: " + vrcTechnologia.StatusZatwierdzenie.Data.ToString("yyyy-MM-dd") : "";
-            lblArchiwizacja.Text = vrcTechnologia.StatusArchiwizacja != null ? "Archiwizowana: " + vrcTechnologia.StatusArchiwizacja.Data.ToString("yyyy-MM-dd") : "";
+            lblZatwierdzenie.Text = vrcTechnologia.StatusZatwierdzenie != null && vrcTechnologia.StatusZatwierdzenie.Data < Cl_Stale.cngDataWzorcowa ? "Zatwierdzona: " + vrcTechnologia.StatusZatwierdzenie.Data.ToString("yyyy-MM-dd") : "";
+            lblArchiwizacja.Text = vrcTechnologia.StatusArchiwizacja != null && vrcTechnologia.StatusArchiwizacja.Data < Cl_Stale.cngDataWzorcowa ? "Archiwizowana: " + vrcTechnologia.StatusArchiwizacja.Data.ToString("yyyy-MM-dd") : "";
             if (vrcTechnologia.ID > 0)
             {
                 sp_his_StatusListaTableAdapter.Fill(dS_Historia.sp_his_StatusLista, vrcTechnologia.ID, (int)E_ObiektTyp.Technologia, 0, 0);

@@ -1,0 +1,450 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using elmeTia.Utilities;
+using Produkcja.Technologia;
+using Produkcja.Technologia.Skladnik;
+using Produkcja.Zlecenie;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    // Technologies: the card with operations and components, statuses with history, versions, mirror copies,
+    // production orders made from a technology and the technology picker of the order card.
+    [Collection("Program")]
+    public class TechnologieTests
+    {
+        #region Pomocnicze
+
+        private static string Unikalny(string vrpPrefiks) { return vrpPrefiks + DateTime.Now.Ticks.ToString().Substring(8); }
+
+        private static T Pole<T>(object vrpObiekt, string vrpNazwa)
+        {
+            for (Type t = vrpObiekt.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(vrpNazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(vrpObiekt);
+            }
+            throw new MissingFieldException(vrpNazwa);
+        }
+
+        private static object Wywolaj(object vrpObiekt, string vrpNazwa, params object[] vrpArgumenty)
+        {
+            for (Type t = vrpObiekt.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).FirstOrDefault(x => x.Name == vrpNazwa && x.GetParameters().Length == vrpArgumenty.Length);
+                if (m != null) return m.Invoke(vrpObiekt, vrpArgumenty);
+            }
+            throw new MissingMethodException(vrpNazwa);
+        }
+
+        private static void Klik(object vrpForma, string vrpPrzycisk) { Pole<Control>(vrpForma, vrpPrzycisk).GetType().GetMethod("PerformClick").Invoke(Pole<Control>(vrpForma, vrpPrzycisk), null); }
+
+        private static object Sql(string vrpSql)
+        {
+            using (SqlConnection cn = new SqlConnection(Cl_Connection.ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(vrpSql, cn))
+            {
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static int Id(string vrpSql) { return Convert.ToInt32(Sql(vrpSql + "; SELECT CAST(LAST_INSERT_ID() AS INT);")); }
+
+        private static int Produkt(string vrpSymbol) { return Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_xjm_id, pd_jm, pd_xor_id) VALUES ('{vrpSymbol}', 'Wyrób {vrpSymbol}', 1, 'szt', 1)"); }
+
+        private static int TowarBlacha() { return Convert.ToInt32(Sql("SELECT tw_Id FROM tw__Towar WHERE tw_Symbol = 'BLACHA-1'")); }
+
+        /// <summary>Technologia zapisana kodem programu: jedna operacja i materiał w niej.</summary>
+        private static Cl_Technologia NowaTechnologia(int vrpPdId, string vrpNazwa)
+        {
+            Cl_Technologia t = new Cl_Technologia();
+            t.WybierzProdukt(vrpPdId);
+            t.Nazwa = vrpNazwa;
+            t.Ilosc = 2;
+            t.RodzajIDZlec = 1;
+            t.MagazynIDSur = 1;
+            t.MagazynIDProd = 2;
+            DS_Technologia.sp_tch_OperacjaSkladnikListaRow r = t.vrcOperacja.SkladnikDT.Newsp_tch_OperacjaSkladnikListaRow();
+            r.obid = t.OperacjaDT[0].id;
+            r.ops_status = (int)E_SkladnikStatus.Dodany;
+            r.sk_id = TowarBlacha();
+            r.sk_obtyp = 18;
+            r.ops_ilosctyp = 1;
+            r.ops_ilosc = 3;
+            r.ops_procentilos = 0;
+            r.ops_mg_id = 1;
+            t.vrcOperacja.SkladnikDT.Addsp_tch_OperacjaSkladnikListaRow(r);
+            t.Zapisz();
+            return t;
+        }
+
+        private static List<int> Historia(int vrpTcId)
+        {
+            List<int> l = new List<int>();
+            using (SqlConnection cn = new SqlConnection(Cl_Connection.ConnectionString))
+            using (SqlCommand cmd = new SqlCommand($"SELECT hxst_xst_id FROM hxst_statushistoria WHERE hxst_obid = {vrpTcId} AND hxst_obtyp = 3 ORDER BY hxst_id", cn))
+            {
+                cn.Open();
+                using (SqlDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read()) l.Add(Convert.ToInt32(dr[0]));
+            }
+            return l;
+        }
+
+        /// <summary>
+        /// Answers the modal windows the job opens, in order: each step waits for its window, then acts on it
+        /// (posted, so the window it opens gets its own loop). A message box no step expects is closed and kept.
+        /// </summary>
+        private sealed class Okna : IDisposable
+        {
+            private readonly Queue<Func<Form, bool>> vrcKroki;
+            private readonly Timer vrcTimer = new Timer { Interval = 150 };
+            private bool vrcWToku;
+            public readonly List<string> Komunikaty = new List<string>();
+
+            public Okna(params Func<Form, bool>[] vrpKroki)
+            {
+                vrcKroki = new Queue<Func<Form, bool>>(vrpKroki);
+                vrcTimer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
+                    if (f == null || vrcWToku) return;
+                    if (f.GetType().Name == "MessageBoxForm")
+                        Komunikaty.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    if (vrcKroki.Count > 0 && vrcKroki.Peek()(f))
+                    {
+                        vrcKroki.Dequeue();
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Komunikaty.Add("nieoczekiwany");
+                        Odpowiedz(f, DialogResult.OK);
+                    }
+                };
+                vrcTimer.Start();
+            }
+
+            public int Pozostalo { get { return vrcKroki.Count; } }
+
+            public void Dispose() { vrcTimer.Stop(); vrcTimer.Dispose(); }
+
+            /// <summary>Krok na oknie typu T: akcja wysłana do kolejki okna.</summary>
+            public static Func<Form, bool> Na<T>(Action<T> vrpAkcja) where T : Form
+            {
+                return f =>
+                {
+                    if (!(f is T)) return false;
+                    f.BeginInvoke((Action)(() => vrpAkcja((T)f)));
+                    return true;
+                };
+            }
+
+            public static Func<Form, bool> Komunikat(DialogResult vrpOdpowiedz)
+            {
+                return f =>
+                {
+                    if (f.GetType().Name != "MessageBoxForm") return false;
+                    Odpowiedz(f, vrpOdpowiedz);
+                    return true;
+                };
+            }
+
+            private static void Odpowiedz(Form f, DialogResult r)
+            {
+                Button b = Wszystkie(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == r) ?? Wszystkie(f).OfType<Button>().First();
+                f.BeginInvoke((Action)(() => b.PerformClick()));
+            }
+
+            private static IEnumerable<Control> Wszystkie(Control c)
+            {
+                foreach (Control x in c.Controls) { yield return x; foreach (Control y in Wszystkie(x)) yield return y; }
+            }
+        }
+
+        /// <summary>Zmiana statusu: pytanie (Tak), okno zmiany statusu z uwagą (Zapisz), komunikat (OK).</summary>
+        private static Okna ZmianaStatusu(string vrpUwaga)
+        {
+            return new Okna(Okna.Komunikat(DialogResult.Yes),
+                Okna.Na<Produkcja.Slownik.Status.Frm_StatusZmien>(f => { Pole<MemoEdit>(f, "frmemUwaga").Text = vrpUwaga; Klik(f, "btnSave"); }),
+                Okna.Komunikat(DialogResult.OK));
+        }
+
+        #endregion
+
+        [Fact]
+        public void Technologia_dodana_na_karcie_z_operacjami_i_skladnikami_zapisana_i_otwarta_ponownie()
+        {
+            string s = Unikalny("TC");
+            int pd = Produkt(s);
+            int pdSkladnik = Produkt(s + "S");
+            Cl_Technologia t = new Cl_Technologia();
+            t.WybierzProdukt(pd);
+            List<string> komunikaty;
+            using (Frm_Technologia frm = new Frm_Technologia(t, true))
+            {
+                frm.Show();
+                Pole<TextEdit>(frm, "frstrNazwa").EditValue = "Karta " + s;
+                Pole<CalcEdit>(frm, "frdecIlosc").EditValue = 5m;
+                Pole<CalcEdit>(frm, "frdecWaga").EditValue = 1000m;
+                Pole<LookUpEdit>(frm, "frintMagazynSur").EditValue = 1;
+                Pole<LookUpEdit>(frm, "frintMagazynProd").EditValue = 2;
+                Wywolaj(frm, "btnOperacjaDodaj_Click", null, EventArgs.Empty);
+                Pole<BindingSource>(frm, "sptchOperacjaListaBindingSource").Position = 0;
+
+                // materiał z ilością i produkt procentowo, wybrane w liście składników i opisane w oknie składnika
+                using (Okna o = new Okna(
+                    Okna.Na<Frm_SkladnikLista>(f => { var g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvSurowiec"); g.FocusedRowHandle = g.LocateByValue("sk_symbol", "BLACHA-1"); Klik(f, "btnSave"); }),
+                    Okna.Na<Frm_Skladnik>(f => { Pole<CalcEdit>(f, "frdecIlosc").EditValue = 2.5m; Klik(f, "simpleButton1"); }),
+                    Okna.Na<Frm_SkladnikLista>(f =>
+                    {
+                        var z = Pole<DevExpress.XtraTab.XtraTabControl>(f, "frmZakladki");
+                        z.SelectedTabPage = Pole<DevExpress.XtraTab.XtraTabPage>(f, "tabProdukt");
+                        var g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvProdukt");
+                        g.FocusedRowHandle = g.LocateByValue("sk_symbol", s + "S");
+                        Klik(f, "btnSave");
+                    }),
+                    Okna.Na<Frm_Skladnik>(f => { Pole<RadioGroup>(f, "frintZapotrzebowanieRodzaj").SelectedIndex = 0; Pole<CalcEdit>(f, "frdecWagaProcent").EditValue = 10m; Klik(f, "simpleButton1"); }),
+                    Okna.Na<Frm_SkladnikLista>(f => Klik(f, "btnCancel"))))
+                {
+                    Wywolaj(frm, "btnSkladnikDodaj_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, o.Pozostalo);
+                    komunikaty = o.Komunikaty;
+                }
+                Assert.Empty(komunikaty);
+                Assert.True((bool)Wywolaj(frm, "Zapisz"));
+            }
+            Assert.True(t.ID > 0);
+
+            Cl_Technologia z2 = new Cl_Technologia(t.ID);
+            Assert.StartsWith("TC/", z2.NrPelny);
+            Assert.Equal("Karta " + s, z2.Nazwa);
+            Assert.Equal(5m, z2.Ilosc);
+            Assert.Equal(1, z2.MagazynIDSur);
+            Assert.Equal((int)E_TechnologiaStatus.Przygotowana, z2.Status.ID);
+            Assert.Equal(2, z2.OperacjaDT.Count);
+            int op1 = z2.OperacjaDT.First(r => r.op_lp == 1).id;
+            var sk = z2.vrcOperacja.SkladnikDT.Where(r => r.obid == op1).ToList();
+            Assert.Equal(2, sk.Count);
+            var mat = sk.Single(r => r.sk_obtyp == 18);
+            Assert.Equal(2.5m, mat.ops_ilosc);
+            Assert.Equal("kg", mat.ops_jm);
+            Assert.Equal(1, mat.ops_mg_id);
+            var prd = sk.Single(r => r.sk_obtyp == 5);
+            Assert.Equal(pdSkladnik, prd.sk_id);
+            Assert.Equal("Produkt", prd.sk_obtypnaz);
+            Assert.Equal(0, prd.ops_ilosctyp);
+            Assert.Equal(100m, prd.ops_ilosc);
+            Assert.Equal(2, prd.ops_mg_id);
+            Assert.Equal(new List<int> { 1 }, Historia(t.ID));
+
+            // ponownie otwarta karta pokazuje składniki wybranej operacji
+            using (Frm_Technologia frm = new Frm_Technologia(z2, true))
+            {
+                frm.Show();
+                Assert.Equal("W przygotowaniu", Pole<LabelControl>(frm, "lblStatus").Text);
+                Pole<BindingSource>(frm, "sptchOperacjaListaBindingSource").Position = 0;
+                Assert.Equal(2, Pole<BindingSource>(frm, "sptchOperacjaSkladnikListaBindingSource").Count);
+            }
+        }
+
+        [Fact]
+        public void Zatwierdzenie_i_archiwizacja_zapisuja_historie_statusow_z_uwaga()
+        {
+            string s = Unikalny("TS");
+            Cl_Technologia t = NowaTechnologia(Produkt(s), "Status " + s);
+            using (ZmianaStatusu("zatwierdzona " + s))
+                Assert.Equal((int)E_TechnologiaStatus.Aktywna, t.Zatwierdz());
+            Assert.Equal((int)E_TechnologiaStatus.Aktywna, new Cl_Technologia(t.ID).Status.ID);
+            Assert.Equal("zatwierdzona " + s, Sql($"SELECT hxst_uwaga FROM hxst_statushistoria WHERE hxst_obid = {t.ID} AND hxst_obtyp = 3 AND hxst_xst_id = 2"));
+            Assert.Throws<Exception>(() => t.Zatwierdz());
+
+            using (ZmianaStatusu(""))
+                Assert.Equal((int)E_TechnologiaStatus.Archiwalna, t.Archiwizuj());
+            Cl_Technologia a = new Cl_Technologia(t.ID);
+            Assert.Equal((int)E_TechnologiaStatus.Archiwalna, a.Status.ID);
+            Assert.NotNull(a.StatusArchiwizacja);
+            Assert.Equal(new List<int> { 1, 2, 3 }, Historia(t.ID));
+            Exception ex = Assert.Throws<Exception>(() => a.Anuluj());
+            Assert.Equal("Anulować można jedynie technologie będące w przygotowaniu.", ex.Message);
+        }
+
+        [Fact]
+        public void Nowa_wersja_z_karty_i_lustrzana_technologia_a_anulowanie_przygotowanej()
+        {
+            string s = Unikalny("TW");
+            Cl_Technologia t = NowaTechnologia(Produkt(s), "Wersje " + s);
+            Assert.Throws<Exception>(() => t.UtworzWersje());
+            using (ZmianaStatusu(""))
+                t.Zatwierdz();
+
+            int wersjaId;
+            using (Okna o = new Okna(Okna.Na<Frm_Technologia>(f => { Klik(f, "btnSave"); Klik(f, "btnCancel"); })))
+                wersjaId = new Cl_Technologia(t.ID).UtworzWersje();
+            Cl_Technologia w = new Cl_Technologia(wersjaId);
+            Assert.NotEqual(t.ID, wersjaId);
+            Assert.Equal(t.NrPelny, w.NrPelny);
+            Assert.Equal(2, w.Wersja);
+            Assert.Equal((int)E_TechnologiaStatus.Przygotowana, w.Status.ID);
+            Assert.Equal(3m, w.vrcOperacja.SkladnikDT.Single().ops_ilosc);
+            Assert.Equal(3m, new Cl_Technologia(t.ID).vrcOperacja.SkladnikDT.Single().ops_ilosc);
+
+            Cl_Technologia l = new Cl_Technologia(t.ID);
+            l.ZamienNaLustrzana();
+            l.Nazwa = "Lustro " + s;
+            int lustroId = l.Zapisz();
+            Cl_Technologia lz = new Cl_Technologia(lustroId);
+            Assert.Equal(2, lz.RodzajIDZlec);
+            Assert.Single(lz.OperacjaDT);
+            Assert.Equal(TowarBlacha(), lz.vrcOperacja.SkladnikDT.Single().sk_id);
+
+            using (ZmianaStatusu(""))
+                Assert.Equal((int)E_TechnologiaStatus.Anulowana, lz.Anuluj());
+            Assert.Equal(new List<int> { 1, 4 }, Historia(lustroId));
+        }
+
+        [Fact]
+        public void Zlecenie_produkcyjne_utworzone_z_technologii_blokuje_jej_archiwizacje()
+        {
+            string s = Unikalny("TZ");
+            Cl_Technologia t = NowaTechnologia(Produkt(s), "Zlecenie " + s);
+            Exception ex = Assert.Throws<Exception>(() => t.UtworzZlecenie());
+            Assert.Equal("Zlecenie można utworzyć jedynie na podstawie technologii aktywnych.", ex.Message);
+            using (ZmianaStatusu(""))
+                t.Zatwierdz();
+
+            int zpId;
+            using (Okna o = new Okna(Okna.Na<Produkcja.Zlecenie.Realizacja.Frm_RealizacjaZlecenie>(f => Klik(f, "btnZapisz")), Okna.Komunikat(DialogResult.OK)))
+                zpId = t.UtworzZlecenie();
+            Assert.True(zpId > 0);
+            Assert.Equal(2m, Convert.ToDecimal(Sql($"SELECT ze_ilosc FROM ze_zlecenieelement WHERE ze_zp_id = {zpId} AND ze_tc_id = {t.ID}")));
+
+            ex = Assert.Throws<Exception>(() => t.Archiwizuj());
+            Assert.Contains("niezakończonych zleceniach", ex.Message);
+            ex = Assert.Throws<Exception>(() => t.Usun());
+            Assert.Contains("używana w zleceniach", ex.Message);
+        }
+
+        [Fact]
+        public void Wybor_technologii_z_zamowienia_tylko_produktu_rodzaju_i_klienta()
+        {
+            string s = Unikalny("TL");
+            int pd = Produkt(s);
+            Func<string, int, int, int, int> tech = (n, st, rodzaj, kh) => Id($"INSERT INTO tc_technologia (tc_nazwa, tc_nrpel, tc_pd_id, tc_xst_id, tc_xor_idzlec, tc_kh_id) VALUES ('{n} {s}', 'T/{s}', {pd}, {st}, {rodzaj}, {kh})");
+            int ogolna = tech("Ogólna", 2, 1, 0);
+            int klienta = tech("Klienta", 2, 1, 7001);
+            int innego = tech("Innego", 2, 1, 7002);
+            tech("Dekompletacja", 2, 2, 0);
+            tech("Przygotowana", 1, 1, 0);
+            Produkt(s + "X");
+
+            using (Frm_TechnologiaLista frm = new Frm_TechnologiaLista(pd, E_TechnologiaStatus.Aktywna, true, false, E_ZlecenieRodzaj.Kompletacja, "(tc_kh_id = 7001 OR tc_kh_id = 0)"))
+            {
+                frm.Show();
+                var bs = Pole<BindingSource>(frm, "sptchTechnologiaListaBindingSource");
+                Assert.Equal(new[] { ogolna, klienta }, bs.Cast<DataRowView>().Select(r => (int)r["tc_id"]).OrderBy(x => x));
+                Assert.False(Pole<ComboBoxEdit>(frm, "frcmbRodzaj").Enabled);
+                Assert.False(Pole<ComboBoxEdit>(frm, "frcmbStatus").Enabled);
+                var g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "grvTechnologia");
+                g.FocusedRowHandle = g.LocateByValue("tc_id", klienta);
+                Klik(frm, "btnSave");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(klienta, frm.ID);
+            }
+
+            // bez filtra klienta (element zlecenia): wszystkie aktywne kompletacje produktu
+            using (Frm_TechnologiaLista frm = new Frm_TechnologiaLista(pd, E_TechnologiaStatus.Aktywna, true, false, E_ZlecenieRodzaj.Kompletacja))
+            {
+                frm.Show();
+                Assert.Equal(new[] { ogolna, klienta, innego }, Pole<BindingSource>(frm, "sptchTechnologiaListaBindingSource").Cast<DataRowView>().Select(r => (int)r["tc_id"]).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void Karta_bez_nazwy_i_operacji_nie_zapisuje_technologii()
+        {
+            Cl_Technologia t = new Cl_Technologia();
+            t.WybierzProdukt(Produkt(Unikalny("TK")));
+            using (Frm_Technologia frm = new Frm_Technologia(t, true))
+            {
+                frm.Show();
+                t.vrcOperacja.UsunOperacje(t.OperacjaDT[0].id);
+                Assert.False((bool)Wywolaj(frm, "Zapisz"));
+                var ep = Pole<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(frm, "epvError");
+                Assert.NotEmpty(ep.GetError(Pole<Control>(frm, "frstrNazwa")));
+                Assert.NotEmpty(ep.GetError(Pole<Control>(frm, "grcOperacja")));
+            }
+            Assert.Equal(0, t.ID);
+        }
+
+        [Fact]
+        public void Zatwierdzenie_wymaga_zapisu_i_operacji_a_usuniecie_tylko_przygotowanej()
+        {
+            Assert.Equal("Przed zatwierdzeniem technologii należy ją zapisać.", Assert.Throws<Exception>(() => new Cl_Technologia().Zatwierdz()).Message);
+
+            string s = Unikalny("TU");
+            Cl_Technologia t = NowaTechnologia(Produkt(s), "Bez operacji " + s);
+            Assert.Equal("Do archiwum można przenieść jedynie technologię aktywną.", Assert.Throws<Exception>(() => t.Archiwizuj()).Message);
+            t.vrcOperacja.UsunOperacje(t.OperacjaDT[0].id);
+            t.Zapisz();
+            Assert.Equal(0L, Convert.ToInt64(Sql($"SELECT COUNT(*) FROM op_operacja WHERE op_tc_id = {t.ID}")));
+            Assert.Contains("nie ma operacji", Assert.Throws<Exception>(() => t.Zatwierdz()).Message);
+
+            Assert.True(t.SprawdzCzyMoznaUsunac());
+            t.Usun();
+            Assert.Equal(0L, Convert.ToInt64(Sql($"SELECT COUNT(*) FROM tc_technologia WHERE tc_id = {t.ID}")));
+        }
+
+        [Fact]
+        public void Operacja_usunieta_znika_z_jej_skladnikami_a_zmiana_wagi_przelicza_skladniki_procentowe()
+        {
+            string s = Unikalny("TO");
+            Cl_Technologia t = NowaTechnologia(Produkt(s), "Operacje " + s);
+            int drugaId = t.vrcOperacja.DodajOperacje("OP2", "Spawanie");
+            var r = t.vrcOperacja.SkladnikDT.Newsp_tch_OperacjaSkladnikListaRow();
+            r.obid = drugaId; r.ops_status = 1; r.sk_id = TowarBlacha(); r.sk_obtyp = 18; r.ops_ilosctyp = 0; r.ops_procentilos = 25; r.ops_ilosc = 0;
+            t.vrcOperacja.SkladnikDT.Addsp_tch_OperacjaSkladnikListaRow(r);
+            t.OperacjaDT.First(x => x.op_lp == 1).op_nazwa = "Cięcie";
+            t.UaktualnijWage(400m);
+            Assert.Equal(100m, r.ops_ilosc);
+            t.Zapisz();
+            Assert.False(t.vrcOperacja.Zmieniony);
+
+            Cl_Technologia z = new Cl_Technologia(t.ID);
+            Assert.Equal(new[] { "Cięcie", "Spawanie" }, z.OperacjaDT.OrderBy(x => x.op_lp).Select(x => x.op_nazwa));
+            Assert.Equal(100m, z.vrcOperacja.SkladnikDT.Single(x => x.ops_ilosctyp == 0).ops_ilosc);
+
+            z.vrcOperacja.UsunOperacje(z.OperacjaDT.Single(x => x.op_lp == 2).id);
+            z.Zapisz();
+            Cl_Technologia z2 = new Cl_Technologia(t.ID);
+            Assert.Single(z2.OperacjaDT);
+            Assert.Equal(3m, z2.vrcOperacja.SkladnikDT.Single().ops_ilosc);
+        }
+
+        [Fact]
+        public void Skladnik_wczytany_z_towaru_lub_produktu_a_innego_rodzaju_pusty()
+        {
+            string s = Unikalny("TP");
+            int pd = Produkt(s);
+            Cl_Skladnik m = new Cl_Skladnik(TowarBlacha(), 18);
+            Assert.Equal("BLACHA-1", m.Symbol);
+            Assert.Equal(TowarBlacha(), m.TowarID);
+            Assert.Equal("Materiał", m.SkladnikRodzajNazwa);
+            Assert.Equal(E_ObiektTyp.TowarMaterial, m.ObiektTyp);
+
+            Cl_Skladnik p = new Cl_Skladnik(pd, 5);
+            Assert.Equal(s, p.Symbol);
+            Assert.Equal("Produkt", p.SkladnikRodzajNazwa);
+            Assert.Equal(E_SkladnikRodzaj.Produkt, p.SkladnikRodzaj);
+
+            Cl_Skladnik o = new Cl_Skladnik(pd, (int)E_SkladnikRodzaj.Odpad);
+            Assert.Equal("", o.Symbol);
+        }
+    }
+}
