@@ -87,6 +87,14 @@ namespace elmeTia.Controls.ModulesFormManager.ModulesForm.View
             base.OnFormClosed(e);
         }
 
+        /// <summary>A window disposed without being closed stops its status timer too.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                tmrStatus.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void WywolajNaAktywnym(Action<UC_Obiekt> vrpAkcja)
         {
             UC_Obiekt vrlModul = AktywnyModul;
