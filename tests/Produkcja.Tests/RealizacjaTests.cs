@@ -425,6 +425,42 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Skladnik_zmieniony_przed_pierwszym_zapisem_zostaje_zapisany()
+        {
+            var d = Utworz();
+            using (var o = new Odpowiadacz())
+            {
+                var zl = new Cl_Zlecenie(E_ZlecenieTyp.Pojedyncze);
+                using (var frm = new Frm_RealizacjaZlecenie(zl))
+                {
+                    frm.Show();
+                    zl.Element.WybierzProdukt(d.PdId);
+                    Pole<Cl_Realizacja>(frm, "vrcRealizacja").ProduktID = d.PdId;
+                    Wywolaj(frm, "WypelnijProdukt");
+                    Pole<LookUpEdit>(frm, "frintRodzaj").EditValue = 1;
+                    Pole<LookUpEdit>(frm, "frintTechnologia").EditValue = d.TcId;
+                    Pole<CalcEdit>(frm, "frdecIloscDoProdukcji").EditValue = 2m;
+                    o.Odpowiedz = f =>
+                    {
+                        if (!(f is Produkcja.Zlecenie.Realizacja.Skladnik.Frm_SkladnikObiekt)) return false;
+                        Pole<CalcEdit>(f, "frdecIlosc").EditValue = 4.5m;
+                        Wywolaj(f, "btnOK_Click", null, EventArgs.Empty);
+                        return true;
+                    };
+                    Wywolaj(frm, "EdytujSkladnik");
+                    Assert.Equal(4.5m, Material(frm).rs_ilosc);
+                    Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
+                    Assert.Contains("Zlecenie zostało zapisane.", o.Teksty);
+                }
+                using (var frm = Otworz(zl.ID))
+                {
+                    Assert.Equal(4.5m, Material(frm).rs_ilosc);
+                    frm.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void Koszty_pokazuja_stawki_technologii()
         {
             var d = Utworz();
