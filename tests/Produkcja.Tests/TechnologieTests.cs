@@ -284,6 +284,9 @@ namespace Produkcja.Tests
             using (ZmianaStatusu(""))
                 t.Zatwierdz();
 
+            int sw = Id($"INSERT INTO sw_stawka (sw_symbol, sw_nazwa, sw_wartosc, sw_typ, sw_dataod) VALUES ('{s}', 'Stawka {s}', 12, 1, NOW())");
+            new Produkcja.Slownik.Stawka.Cl_ObiektStawka(t.ID, sw) { Wartosc = 15m, StawkaID = sw }.ZapiszStawkeTechnologii(true, false);
+
             int wersjaId;
             using (Okna o = new Okna(Okna.Na<Frm_Technologia>(f => { Klik(f, "btnSave"); Klik(f, "btnCancel"); })))
                 wersjaId = new Cl_Technologia(t.ID).UtworzWersje();
@@ -294,6 +297,7 @@ namespace Produkcja.Tests
             Assert.Equal((int)E_TechnologiaStatus.Przygotowana, w.Status.ID);
             Assert.Equal(3m, w.vrcOperacja.SkladnikDT.Single().ops_ilosc);
             Assert.Equal(3m, new Cl_Technologia(t.ID).vrcOperacja.SkladnikDT.Single().ops_ilosc);
+            Assert.Equal(15m, new Produkcja.Slownik.Stawka.Cl_ObiektStawka(wersjaId, sw).Wartosc);
 
             Cl_Technologia l = new Cl_Technologia(t.ID);
             l.ZamienNaLustrzana();

@@ -157,11 +157,20 @@ namespace Produkcja.Technologia
         private void ZaladujStawki()
         {
             dS_Stawka.sp_stw_StawkaTechnologiaPobierz.Clear();
-            if (vrcTechnologia.ID > 0 && !vrcTechnologia.Powielanie)
+            // kopia (powielenie, wersja, lustro) dostaje stawki technologii, z której powstała
+            int vrlTcId = vrcTechnologia.ID > 0 ? vrcTechnologia.ID : vrcTechnologia.TechnologiaIDPowielana;
+            if (vrlTcId > 0)
             {
-                sp_stw_StawkaTechnologiaPobierzTableAdapter.Fill(dS_Stawka.sp_stw_StawkaTechnologiaPobierz, vrcTechnologia.ID, 0);
+                sp_stw_StawkaTechnologiaPobierzTableAdapter.Fill(dS_Stawka.sp_stw_StawkaTechnologiaPobierz, vrlTcId, 0);
             }
             dS_Stawka.sp_stw_StawkaTechnologiaPobierz.AcceptChanges();
+            if (vrcTechnologia.ID == 0)
+            {
+                foreach (DataRow vrlRow in dS_Stawka.sp_stw_StawkaTechnologiaPobierz.Rows)
+                {
+                    vrlRow.SetAdded();
+                }
+            }
         }
 
         private void FiltrujSkladniki()
@@ -273,7 +282,7 @@ namespace Produkcja.Technologia
                     int vrlSwId = (int)vrlRow["sw_id", DataRowVersion.Original];
                     new Cl_ObiektStawka(vrcTechnologia.ID, vrlSwId).ZapiszStawkeTechnologii(false, true);
                 }
-                else if (vrlRow.RowState == DataRowState.Added || vrlRow.RowState == DataRowState.Modified || vrcTechnologia.Powielanie)
+                else if (vrlRow.RowState == DataRowState.Added || vrlRow.RowState == DataRowState.Modified)
                 {
                     Cl_ObiektStawka vrlStawka = new Cl_ObiektStawka(vrcTechnologia.ID, vrlRow.sw_id);
                     vrlStawka.Wartosc = vrlRow.st_wartosc;

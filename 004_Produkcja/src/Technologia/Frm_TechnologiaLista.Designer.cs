@@ -29,7 +29,7 @@ namespace Produkcja.Technologia
         {
             DevExpress.XtraEditors.SimpleButton vrlPrzycisk = new DevExpress.XtraEditors.SimpleButton();
             vrlPrzycisk.Text = vrpTekst;
-            vrlPrzycisk.Size = new System.Drawing.Size(92, 25);
+            vrlPrzycisk.Size = new System.Drawing.Size(104, 25);
             vrlPrzycisk.Click += vrpZdarzenie;
             pnlPrzyciski.Controls.Add(vrlPrzycisk);
             return vrlPrzycisk;
