@@ -41,8 +41,7 @@ namespace elmeTia.Controls.BaseForms.View
             // 
             // Frm_BaseForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // No scaling here: the derived form's designer scales the whole form (these buttons too) once, with its own settings.
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(384, 261);
             this.Controls.Add(this.btnSave);
