@@ -141,6 +141,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; private set; }
         public DefaultBoolean AllowNullInput { get; set; }
         public object NullDate { get; set; }
+        /// <summary>NullText for an empty date (DateTime.MinValue or NullDate).</summary>
+        public override string GetDisplayText(object vrpValue) { return vrpValue is DateTime && ((DateTime)vrpValue == DateTime.MinValue || Equals(vrpValue, NullDate)) ? NullText : base.GetDisplayText(vrpValue); }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase

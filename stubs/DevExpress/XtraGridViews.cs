@@ -136,6 +136,7 @@ namespace DevExpress.XtraGrid.Views.Base
             vrcGrid.RowsAdded += Grid_RowsChanged;
             vrcGrid.RowsRemoved += Grid_RowsChanged;
             vrcGrid.DataBindingComplete += Grid_DataBindingComplete;
+            vrcGrid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
             Bind();
         }
 
@@ -157,6 +158,7 @@ namespace DevExpress.XtraGrid.Views.Base
             vrcGrid.RowsAdded -= Grid_RowsChanged;
             vrcGrid.RowsRemoved -= Grid_RowsChanged;
             vrcGrid.DataBindingComplete -= Grid_DataBindingComplete;
+            vrcGrid.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
             HookSource(null);
             vrcGrid = null;
         }
@@ -391,6 +393,31 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal void OnSortChanged() { if (!vrcBinding && vrcGrid != null) ApplySort(); }
+
+        /// <summary>A header click on a column with SortMode Custom sorts the rows of a list (not a DataView) with CustomColumnSort.</summary>
+        private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            GridColumn vrlColumn = ColumnAt(e.ColumnIndex);
+            IList vrlList = vrcBindingSource != null ? vrcBindingSource.List : List;
+            if (vrlColumn == null || vrlColumn.SortMode != ColumnSortMode.Custom || CustomColumnSort == null || vrlList == null || vrlList is DataView || vrlList.IsReadOnly) return;
+            CloseEditor();
+            ColumnSortOrder vrlOrder = vrlColumn.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            object vrlFocused = GetFocusedRow();
+            List<object> vrlValues = Enumerable.Range(0, vrlList.Count).Select(i => GetRowCellValue(i, vrlColumn)).ToList();
+            List<int> vrlRows = Enumerable.Range(0, vrlList.Count).ToList();
+            vrlRows.Sort((a, b) =>
+            {
+                CustomColumnSortEventArgs vrlArgs = new CustomColumnSortEventArgs(vrlColumn, vrlValues[a], vrlValues[b], a, b, vrlOrder);
+                CustomColumnSort(this, vrlArgs);
+                int vrlResult = vrlArgs.Handled ? vrlArgs.Result : Comparer.Default.Compare(vrlValues[a], vrlValues[b]);
+                return vrlResult != 0 ? (vrlOrder == ColumnSortOrder.Descending ? -vrlResult : vrlResult) : a.CompareTo(b);
+            });
+            List<object> vrlItems = vrlRows.Select(i => vrlList[i]).ToList();
+            for (int i = 0; i < vrlItems.Count; i++) vrlList[i] = vrlItems[i];
+            vrlColumn.SortOrder = vrlOrder;
+            RefreshData();
+            FocusedRowHandle = vrlItems.IndexOf(vrlFocused);
+        }
         #endregion
 
         #region Rows
@@ -513,7 +540,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             string vrlText;
             RepositoryItemTextEdit vrlTextItem = vrpColumn.ColumnEdit as RepositoryItemTextEdit;
-            if (vrpColumn.ColumnEdit is RepositoryItemLookUpEditBase)
+            if (vrpColumn.ColumnEdit is RepositoryItemLookUpEditBase || vrpColumn.ColumnEdit is RepositoryItemDateEdit && vrpColumn.ColumnEdit.GetDisplayText(vrpValue) == vrlTextItem.NullText)
                 vrlText = vrpColumn.ColumnEdit.GetDisplayText(vrpValue);
             else if (vrpValue is DateTime && string.IsNullOrEmpty(vrpColumn.DisplayFormat.FormatString) && (vrlTextItem == null || string.IsNullOrEmpty(vrlTextItem.DisplayFormat.FormatString)))
                 vrlText = ((DateTime)vrpValue).ToString("d");
@@ -726,7 +753,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // Text and lookup cells: the repository item's EditValueChanging may refuse the new value (the old one comes back).
         private void Grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (vrcGrid == null || !vrcGrid.IsCurrentCellInEditMode) return;
+            if (vrcGrid == null || vrcInPost || !vrcGrid.IsCurrentCellInEditMode) return;
             GridColumn vrlColumn = ColumnAt(e.ColumnIndex);
             if (vrlColumn == null || vrlColumn.ColumnEdit == null || vrcGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
             object vrlNewValue;
@@ -738,8 +765,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (Equals(vrlOldValue, vrlNewValue) || vrlOldValue != null && vrlNewValue != null && RepositoryItemLookUpEditBase.KeysEqual(vrlOldValue, vrlNewValue)
                 && vrlOldValue.GetType() == vrlNewValue.GetType()) return;
             ChangingEventArgs vrlArgs = new ChangingEventArgs(vrlOldValue, vrlNewValue);
-            vrlColumn.ColumnEdit.RaiseEditValueChanging((object)vrcActiveEditor ?? vrlColumn.ColumnEdit, vrlArgs);
-            if (vrlArgs.Cancel) vrcGrid.CancelEdit();
+            vrcInPost = true; // the handler may call RefreshData/CloseEditor: they must not end this edit again
+            try { vrlColumn.ColumnEdit.RaiseEditValueChanging((object)vrcActiveEditor ?? vrlColumn.ColumnEdit, vrlArgs); }
+            finally { vrcInPost = false; }
+            if (vrlArgs.Cancel) { e.Cancel = true; vrcGrid.CancelEdit(); }
         }
 
         private object ParseText(GridColumn vrpColumn, string vrpText)
@@ -844,7 +873,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void SyncGridToPosition(int vrpRow)
         {
             if (vrcGrid == null || vrpRow < 0 || vrpRow >= vrcGrid.RowCount || vrcGrid.CurrentCellAddress.Y == vrpRow) return;
-            DataGridViewColumn vrlColumn = vrcGrid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn vrlColumn = vrcGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault(); // Mono's GetFirstColumn(Visible) finds none
             if (vrlColumn == null) return;
             vrcSync = true;
             try
