@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using elmeTia.Utilities;
 using ProductionCommon;
@@ -18,6 +17,7 @@ using Produkcja.Zlecenie.Realizacja.Skladnik.Presenter;
 using Produkcja.Zlecenie.Realizacja.View.OrderComponentState;
 using Produkcja.Zlecenie.Realizacja.View.OrderComponentState.Presenter;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -50,16 +50,6 @@ namespace Produkcja.Tests
             Id($"INSERT INTO rs_realizacjaskladnik (rs_ro_id, rs_obid, rs_obtyp, rs_ops_id, rs_ilosc, rs_jm, rs_mg_id, rs_cenapoz, rs_cenanet) VALUES ({ro}, {d.MatId}, 18, {opsM}, 2 * {q}, 'kg', {vrpMg}, 1, 6)");
             Id($"INSERT INTO rs_realizacjaskladnik (rs_ro_id, rs_obid, rs_obtyp, rs_ops_id, rs_ilosc, rs_jm, rs_mg_id, rs_cenapoz, rs_glowny) VALUES ({ro}, {pd}, 5, {opsP}, {q}, 'szt', 3, 1, 1)");
             return d;
-        }
-
-        private static int Id(string vrpSql)
-        {
-            using (var cn = new SqlConnection(Cl_Connection.ConnectionString))
-            using (var cmd = new SqlCommand(vrpSql + "; SELECT CAST(LAST_INSERT_ID() AS INT);", cn))
-            {
-                cn.Open();
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
         }
 
         private static List<object[]> Wiersze(string vrpSql)
@@ -95,56 +85,14 @@ namespace Produkcja.Tests
             return rea;
         }
 
-        private static object Pole(object o, string n)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            return null;
-        }
-
-        private static void Wywolaj(object o, string n) =>
-            o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-
-        private static void Zapisz(Form f) => ((Control)Pole(f, "btnSave")).GetType().GetMethod("PerformClick").Invoke(Pole(f, "btnSave"), null);
-
         /// <summary>Runs the action; message boxes are answered (questions Yes, others OK) and kept, other windows go to vrpOkno.</summary>
         private static List<string> Obsluz(Action vrpAkcja, Action<Form> vrpOkno)
         {
-            var vrlTeksty = new List<string>();
-            var vrlByly = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            Timer vrlZegar = null;
-            EventHandler vrlTik = null;
-            vrlTik = (s, e) =>
+            using (var o = new Cl_Okna(f => { vrpOkno(f); return true; }))
             {
-                ((Timer)s).Stop();
-                // a new timer each time: a dialog opened by a handler runs its own loop and the running timer would not tick inside it
-                vrlZegar = new Timer { Interval = 100 };
-                vrlZegar.Tick += vrlTik;
-                vrlZegar.Start();
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !vrlByly.Contains(x) && x.Visible);
-                if (f == null) return;
-                vrlByly.Add(f);
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    string t = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                    vrlTeksty.Add(t);
-                    f.DialogResult = t.TrimEnd().EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
-                }
-                else
-                {
-                    vrlTeksty.Add(f.GetType().Name);
-                    vrpOkno(f);
-                }
-            };
-            vrlZegar = new Timer { Interval = 100 };
-            vrlZegar.Tick += vrlTik;
-            vrlZegar.Start();
-            try { vrpAkcja(); }
-            finally { vrlZegar.Stop(); }
-            return vrlTeksty;
+                vrpAkcja();
+                return o.Teksty;
+            }
         }
 
         /// <summary>The receipt/issue window: quantity set as the user types it, then "Zatwierdź"; the shortage windows save,
@@ -154,15 +102,15 @@ namespace Produkcja.Tests
             switch (f.GetType().Name)
             {
                 case "Frm_ProdukcjaPrzyjmij":
-                    ((Control)Pole(f, "frdecIlosc")).GetType().GetProperty("EditValue").SetValue(Pole(f, "frdecIlosc"), vrpIlosc);
-                    Wywolaj(f, "btnZapisz_Click");
+                    Pole<DevExpress.XtraEditors.BaseEdit>(f, "frdecIlosc").EditValue = vrpIlosc;
+                    Wywolaj(f, "btnZapisz_Click", null, EventArgs.Empty);
                     break;
                 case "Frm_SkladnikStan":
-                    Wywolaj(f, "btnSave_Click");
+                    Wywolaj(f, "btnSave_Click", null, EventArgs.Empty);
                     break;
                 case "Frm_SkladnikiStan":
                 case "Frm_OrdersComponentsState":
-                    Zapisz(f);
+                    Klik(f, "btnSave");
                     break;
                 case "Frm_Rekord":
                     f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().First(b => b.Text == "Zapisz").PerformClick();
@@ -308,7 +256,7 @@ namespace Produkcja.Tests
             {
                 frm.Show();
                 Application.DoEvents();
-                var t = ((DS_Realizacja)Pole(frm, "dS_Realizacja")).sp_rea_SkladnikStanLista;
+                var t = Pole<DS_Realizacja>(frm, "dS_Realizacja").sp_rea_SkladnikStanLista;
                 var w = t.Cast<DS_Realizacja.sp_rea_SkladnikStanListaRow>().Single();
                 Assert.Equal(10m, w.ilosczap);
                 Assert.Equal(3m, w.st_StanJM);
@@ -333,7 +281,7 @@ namespace Produkcja.Tests
                 frm.Controls.Add(uc);
                 frm.Show();
                 Application.DoEvents();
-                var t = ((DS_Realizacja)Pole(uc, "dS_Realizacja")).sp_rea_DokumentLista;
+                var t = Pole<DS_Realizacja>(uc, "dS_Realizacja").sp_rea_DokumentLista;
                 Assert.Equal("RW T", t.Cast<DS_Realizacja.sp_rea_DokumentListaRow>().Single().dok_NrPelny);
             }
 

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using elmeTia.Kontrahent;
 using elmeTia.Utilities;
 using Produkcja.Kontrahent;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -17,16 +17,6 @@ namespace Produkcja.Tests
     public class KontrahenciTests
     {
         private static string Unikalny(string vrpPrefiks) { return vrpPrefiks + DateTime.Now.Ticks.ToString().Substring(7); }
-
-        private static T Pole<T>(object vrpObiekt, string vrpNazwa)
-        {
-            return (T)vrpObiekt.GetType().GetField(vrpNazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vrpObiekt);
-        }
-
-        private static void Wywolaj(object vrpObiekt, string vrpNazwa, params object[] vrpArgumenty)
-        {
-            vrpObiekt.GetType().GetMethod(vrpNazwa, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vrpObiekt, vrpArgumenty);
-        }
 
         /// <summary>A customer of the host, as Subiekt keeps it: the record and its address.</summary>
         private static int Kontrahent(string vrpSymbol, string vrpNazwa, string vrpNazwaPelna, string vrpNIP, int vrpGrupa)
@@ -131,12 +121,9 @@ namespace Produkcja.Tests
 
             using (Frm_KontrahentWybor vrlOkno = new Frm_KontrahentWybor())
             {
-                Timer vrlZegar = new Timer { Interval = 100 };
-                vrlZegar.Tick += (s, e) => { vrlZegar.Stop(); Wywolaj(vrlOkno, "btnAnuluj_Click", null, EventArgs.Empty); };
-                vrlZegar.Start();
-                Assert.Equal(DialogResult.Cancel, vrlOkno.ShowDialog());
+                using (new Cl_Okna(f => { Wywolaj(f, "btnAnuluj_Click", null, EventArgs.Empty); return true; }))
+                    Assert.Equal(DialogResult.Cancel, vrlOkno.ShowDialog());
                 Assert.Equal(0, vrlOkno.ID);
-                vrlZegar.Dispose();
             }
         }
 
@@ -171,13 +158,13 @@ namespace Produkcja.Tests
             {
                 vrlOkno.Show();
                 Pole<TextEdit>(vrlOkno, "frtxtSymbol").Text = "bez zmian";
-                Okno_Subiekta(null);
-                Wywolaj(vrlOkno, "btnDodaj_Click", null, EventArgs.Empty);
+                using (new Cl_Okna(f => Okno_Subiekta(f, null)))
+                    Wywolaj(vrlOkno, "btnDodaj_Click", null, EventArgs.Empty);
                 Assert.Equal("bez zmian", Pole<TextEdit>(vrlOkno, "frtxtSymbol").Text);
                 Assert.Equal(0, Pole<DS_Kontrahent>(vrlOkno, "dS_Kontrahent").sp_knt_KontrahentPobierz.Count);
 
-                Okno_Subiekta(new[] { vrlSymbol, "Hurtownia " + vrlSymbol, "Hurtownia " + vrlSymbol + " S.A.", "555-44-33-221" });
-                Wywolaj(vrlOkno, "btnDodaj_Click", null, EventArgs.Empty);
+                using (new Cl_Okna(f => Okno_Subiekta(f, new[] { vrlSymbol, "Hurtownia " + vrlSymbol, "Hurtownia " + vrlSymbol + " S.A.", "555-44-33-221" })))
+                    Wywolaj(vrlOkno, "btnDodaj_Click", null, EventArgs.Empty);
                 Assert.Equal(vrlSymbol, Pole<TextEdit>(vrlOkno, "frtxtSymbol").Text);
                 Assert.Equal("Hurtownia " + vrlSymbol, Pole<TextEdit>(vrlOkno, "frtxtNazwa").Text);
                 Assert.Equal("555-44-33-221", Pole<TextEdit>(vrlOkno, "frtxtNIP").Text);
@@ -193,28 +180,21 @@ namespace Produkcja.Tests
         }
 
         /// <summary>Fills Subiekt's new-customer window (symbol, name, full name, NIP, group "Dostawcy") and saves it, or closes it when no values are given.</summary>
-        private static void Okno_Subiekta(string[] vrpWartosci)
+        private static bool Okno_Subiekta(Form vrpOkno, string[] vrpWartosci)
         {
-            Timer vrlZegar = new Timer { Interval = 100 };
-            vrlZegar.Tick += (s, e) =>
+            if (!(vrpOkno is InsERT.Host.Frm_Rekord))
+                return false;
+            if (vrpWartosci == null)
             {
-                Form vrlOkno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is InsERT.Host.Frm_Rekord && f.Visible);
-                if (vrlOkno == null)
-                    return;
-                vrlZegar.Stop();
-                vrlZegar.Dispose();
-                if (vrpWartosci == null)
-                {
-                    vrlOkno.Close();
-                    return;
-                }
-                List<Control> vrlPola = Pole<List<Control>>(vrlOkno, "vrcKontrolki");
-                for (int i = 0; i < vrpWartosci.Length; i++)
-                    vrlPola[i].Text = vrpWartosci[i];
-                ((ComboBox)vrlPola[4]).SelectedValue = 2;
-                Wywolaj(vrlOkno, "btnZapisz_Click", null, EventArgs.Empty);
-            };
-            vrlZegar.Start();
+                vrpOkno.Close();
+                return true;
+            }
+            List<Control> vrlPola = Pole<List<Control>>(vrpOkno, "vrcKontrolki");
+            for (int i = 0; i < vrpWartosci.Length; i++)
+                vrlPola[i].Text = vrpWartosci[i];
+            ((ComboBox)vrlPola[4]).SelectedValue = 2;
+            Wywolaj(vrpOkno, "btnZapisz_Click", null, EventArgs.Empty);
+            return true;
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -14,6 +13,7 @@ using Produkcja.Products.View;
 using Produkcja.Produkt;
 using Produkcja.Towar;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -39,66 +39,10 @@ namespace Produkcja.Tests
             return vrpPrefix + (DateTime.Now.Ticks % 1000000000).ToString();
         }
 
-        private static int Id(string vrpSql)
+        /// <summary>The dialogs answered: message boxes (questions Yes, others OK) kept in Teksty, other windows cancelled unless Odpowiedz is set.</summary>
+        private static Cl_Okna Odpowiadacz()
         {
-            return Convert.ToInt32(Wartosc(vrpSql + "; SELECT CAST(LAST_INSERT_ID() AS INT);"));
-        }
-
-        private static object Wartosc(string vrpSql)
-        {
-            using (var cn = new SqlConnection(Cl_Connection.ConnectionString))
-            using (var cmd = new SqlCommand(vrpSql, cn))
-            {
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static T Pole<T>(object o, string n)
-        {
-            return (T)o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static object Wywolaj(object o, string n, params object[] a)
-        {
-            return o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(x => x.Name == n && x.GetParameters().Length == a.Length).Invoke(o, a);
-        }
-
-        /// <summary>Answers the message boxes (questions Yes, others OK) and hands other dialogs to Odpowiedz; keeps the texts.</summary>
-        private sealed class Odpowiadacz : IDisposable
-        {
-            private readonly Timer vrcTimer = new Timer { Interval = 50 };
-            private readonly HashSet<Form> vrcObsluzone = new HashSet<Form>();
-            public readonly List<string> Teksty = new List<string>();
-            public Action<Form> Odpowiedz = f => f.DialogResult = DialogResult.Cancel;
-
-            public Odpowiadacz()
-            {
-                vrcTimer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Modal || !f.Visible || vrcObsluzone.Contains(f)) continue;
-                        vrcObsluzone.Add(f);
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            string vrlTekst = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                            Teksty.Add(vrlTekst);
-                            f.DialogResult = vrlTekst.TrimEnd().EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
-                        }
-                        else
-                        {
-                            Teksty.Add(f.GetType().Name);
-                            Form vrlOkno = f;
-                            f.BeginInvoke((Action)(() => Odpowiedz(vrlOkno)));
-                        }
-                    }
-                };
-                vrcTimer.Start();
-            }
-
-            public void Dispose() { vrcTimer.Dispose(); }
+            return new Cl_Okna(f => { f.DialogResult = DialogResult.Cancel; return true; });
         }
 
         /// <summary>The product card on a product, shown, with its goods linked and the goods' data taken over.</summary>
@@ -140,7 +84,7 @@ namespace Produkcja.Tests
             Assert.Equal(tw, vrlWybrany);
 
             int pdId;
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             using (Frm_Produkt frm = Karta(new Cl_Produkt(), vrlWybrany))
             {
                 Cl_Produkt pd = Pole<Cl_Produkt>(frm, "vrcProdukt");
@@ -170,7 +114,7 @@ namespace Produkcja.Tests
 
             // edited and reopened, with the product's technologies listed on the card
             Id($"INSERT INTO tc_technologia (tc_nazwa, tc_nrpel, tc_pd_id, tc_xst_id) VALUES ('Tech {sym}', 'T/{sym}', {pdId}, 1)");
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             using (Frm_Produkt frm = Karta(new Cl_Produkt(pdId), 0))
             {
                 Assert.Equal("T/" + sym, Pole<Technologia.DS_Technologia>(frm, "dS_Technologia").sp_tch_TechnologiaLista.Single().tc_nrpel);
@@ -203,7 +147,7 @@ namespace Produkcja.Tests
             int pdId = Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_tw_id, pd_xjm_id, pd_jm) VALUES ('{sym}', 'Pierwszy', {tw}, 1, 'szt')");
 
             // the symbol of another product (other goods)
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             using (Frm_Produkt frm = Karta(new Cl_Produkt(), tw2))
             {
                 Pole<TextEdit>(frm, "frtxtSymbol").Text = sym;
@@ -215,7 +159,7 @@ namespace Produkcja.Tests
             }
 
             // the goods of another product, under a free symbol
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             using (Frm_Produkt frm = Karta(new Cl_Produkt(), tw))
             {
                 Pole<TextEdit>(frm, "frtxtSymbol").Text = sym + "C";
@@ -242,18 +186,19 @@ namespace Produkcja.Tests
                           $"(SELECT x.xjm_id FROM xjm_jednmiary x WHERE x.xjm_nazwa = 'szt'), 'szt')");
 
             bool? vrlZapisWidoczny = null;
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             {
                 odp.Odpowiedz = f =>
                 {
                     vrlZapisWidoczny = Pole<SimpleButton>(f, "btnZapisz").Visible;
                     f.DialogResult = DialogResult.Cancel;
+                    return true;
                 };
                 new Cl_Produkt(pdId).Pokaz();
             }
             Assert.False(vrlZapisWidoczny);
 
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             using (Frm_Produkt frm = Karta(new Cl_Produkt(pdId), 0))
             {
                 LookUpEdit jm = Pole<LookUpEdit>(frm, "frintJm");
@@ -273,13 +218,14 @@ namespace Produkcja.Tests
             int plId = Id($"INSERT INTO pl_plik (pl_plik, pl_nazwa, pl_rozszerzenie, pl_rozmiar) VALUES (x'010203', 'rysunek', '.txt', 3)");
             Id($"INSERT INTO pop_obiektplik (pop_pl_id, pop_obid, pop_obtyp, pop_nazwa) VALUES ({plId}, {pdId}, 5, 'Rysunek {sym}')");
 
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             {
                 odp.Odpowiedz = f =>
                 {
                     Pole<Cl_Produkt>(f, "vrcProdukt").TowarID = tw2;
                     Pole<TextEdit>(f, "frtxtSymbol").Text = sym + "B";
                     Wywolaj(f, "btnZapisz_Click", null, EventArgs.Empty);
+                    return true;
                 };
                 Assert.True(new Cl_Produkt(pdId).Powiel() > 0);
             }
@@ -312,7 +258,7 @@ namespace Produkcja.Tests
             int pdBrak = Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_tw_id, pd_xjm_id, pd_jm) VALUES ('{sym}', 'Brak {sym}', {twBrak}, 1, 'szt')");
             int pdDosc = Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_tw_id, pd_xjm_id, pd_jm) VALUES ('{sym}D', 'Dość {sym}', {twDosc}, 1, 'szt')");
 
-            using (var odp = new Odpowiadacz())
+            using (var odp = Odpowiadacz())
             using (var frm = new Frm_ProductList())
             {
                 decimal? vrlIlosc = null;
@@ -321,6 +267,7 @@ namespace Produkcja.Tests
                     if (f.GetType().Name == "Frm_RealizacjaZlecenie")
                         vrlIlosc = Convert.ToDecimal(Pole<CalcEdit>(f, "frdecIloscDoProdukcji").EditValue);
                     f.DialogResult = DialogResult.Cancel;
+                    return true;
                 };
                 frm.Show();
                 Application.DoEvents();

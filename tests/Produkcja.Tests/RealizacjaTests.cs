@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using elmeTia.Utilities;
@@ -11,6 +10,7 @@ using Produkcja.Zlecenie;
 using Produkcja.Zlecenie.Realizacja;
 using Produkcja.Zlecenie.Realizacja.Entity;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -66,96 +66,29 @@ namespace Produkcja.Tests
             return tc;
         }
 
-        private static int Id(string vrpSql)
+        /// <summary>The card of a new order, shown, with the product and the customer picked (what btnProduktWybierz_Click and
+        /// WybierzKontrahenta do once the lists return them) and the kind 1.</summary>
+        private static Frm_RealizacjaZlecenie NowaKarta(Dane d, Cl_Zlecenie zl)
         {
-            using (var cn = new SqlConnection(Cl_Connection.ConnectionString))
-            using (var cmd = new SqlCommand(vrpSql + "; SELECT CAST(LAST_INSERT_ID() AS INT);", cn))
-            {
-                cn.Open();
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
-        private static object Wartosc(string vrpSql)
-        {
-            using (var cn = new SqlConnection(Cl_Connection.ConnectionString))
-            using (var cmd = new SqlCommand(vrpSql, cn))
-            {
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static T Pole<T>(object o, string n)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(n);
-        }
-
-        private static object Wywolaj(object o, string n, params object[] a)
-        {
-            var m = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(x => x.Name == n && x.GetParameters().Length == a.Length);
-            return m.Invoke(o, a);
-        }
-
-        /// <summary>Answers the dialogs the card opens (message boxes: Yes/OK; others through vrpOdpowiedz) and keeps their texts.</summary>
-        private sealed class Odpowiadacz : IDisposable
-        {
-            private readonly Timer vrcTimer = new Timer { Interval = 50 };
-            private readonly HashSet<Form> vrcObsluzone = new HashSet<Form>();
-            public readonly List<string> Teksty = new List<string>();
-            public Func<Form, bool> Odpowiedz = f => false;
-            public bool Nie;
-
-            public Odpowiadacz()
-            {
-                vrcTimer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Modal || !f.Visible || vrcObsluzone.Contains(f)) continue;
-                        vrcObsluzone.Add(f);
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            var t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            Teksty.Add(t != null ? (string)t.GetValue(f) : f.Text);
-                            f.DialogResult = Nie ? DialogResult.No : DialogResult.Yes;   // Yes closes every box; OK boxes ignore the answer
-                        }
-                        else
-                        {
-                            Teksty.Add(f.Text);
-                            if (!Odpowiedz(f)) f.DialogResult = DialogResult.OK;
-                        }
-                    }
-                };
-                vrcTimer.Start();
-            }
-
-            public void Dispose() { vrcTimer.Dispose(); }
+            var frm = new Frm_RealizacjaZlecenie(zl);
+            frm.Show();
+            zl.Element.WybierzProdukt(d.PdId);
+            Pole<Cl_Realizacja>(frm, "vrcRealizacja").ProduktID = d.PdId;
+            Wywolaj(frm, "WypelnijProdukt");
+            Pole<LookUpEdit>(frm, "frintRodzaj").Properties.ReadOnly = false;
+            zl.WybierzKontrahenta(d.KhId);
+            Wywolaj(frm, "WypelnijKontrahenta");
+            Wywolaj(frm, "FiltrujTechnologie");
+            Pole<LookUpEdit>(frm, "frintRodzaj").EditValue = 1;
+            return frm;
         }
 
         /// <summary>The card of a new order filled as the user does it and saved; returns the order id.</summary>
-        private static Cl_Zlecenie NoweZlecenie(Dane d, Odpowiadacz o, decimal vrpIlosc)
+        private static Cl_Zlecenie NoweZlecenie(Dane d, decimal vrpIlosc)
         {
             var zl = new Cl_Zlecenie(E_ZlecenieTyp.Pojedyncze);
-            using (var frm = new Frm_RealizacjaZlecenie(zl))
+            using (var frm = NowaKarta(d, zl))
             {
-                frm.Show();
-                // product picked (what btnProduktWybierz_Click does once the product list returns it)
-                zl.Element.WybierzProdukt(d.PdId);
-                Pole<Cl_Realizacja>(frm, "vrcRealizacja").ProduktID = d.PdId;
-                Wywolaj(frm, "WypelnijProdukt");
-                Pole<LookUpEdit>(frm, "frintRodzaj").Properties.ReadOnly = false;
-                // customer picked (what WybierzKontrahenta does once the customer list returns it)
-                zl.WybierzKontrahenta(d.KhId);
-                Wywolaj(frm, "WypelnijKontrahenta");
-                Wywolaj(frm, "FiltrujTechnologie");
-                Pole<LookUpEdit>(frm, "frintRodzaj").EditValue = 1;
                 Pole<LookUpEdit>(frm, "frintTechnologia").EditValue = d.TcId;
                 Pole<CalcEdit>(frm, "frdecIloscDoProdukcji").EditValue = vrpIlosc;
                 Pole<DateEdit>(frm, "frdatDataPlanowana").EditValue = DateTime.Today.AddDays(7);
@@ -183,27 +116,38 @@ namespace Produkcja.Tests
             return Convert.ToString(Wartosc($"SELECT GROUP_CONCAT(hxst_xst_id ORDER BY hxst_id) FROM hxst_statushistoria WHERE hxst_obid = {vrpObid} AND hxst_obtyp = {vrpObtyp}"));
         }
 
+        /// <summary>A new order of vrpIlosc products saved and its card opened again; the test runs on it with the dialogs answered.</summary>
+        private static void NaZleceniu(decimal vrpIlosc, Action<Dane, Cl_Okna, Cl_Zlecenie, Frm_RealizacjaZlecenie> vrpTest)
+        {
+            var d = Utworz();
+            using (var o = new Cl_Okna())
+            {
+                var zl = NoweZlecenie(d, vrpIlosc);
+                using (var frm = Otworz(zl.ID))
+                    vrpTest(d, o, zl, frm);
+            }
+        }
+
+        /// <summary>Odpowiedz for the component window: the quantity set, then OK.</summary>
+        private static bool IloscSkladnika(Form f, decimal vrpIlosc)
+        {
+            if (!(f is Produkcja.Zlecenie.Realizacja.Skladnik.Frm_SkladnikObiekt)) return false;
+            Pole<CalcEdit>(f, "frdecIlosc").EditValue = vrpIlosc;
+            Wywolaj(f, "btnOK_Click", null, EventArgs.Empty);
+            return true;
+        }
+
         #endregion
 
         [Fact]
         public void Dodanie_zlecenia_zapisuje_produkt_kontrahenta_technologie_ilosc_i_skladniki()
         {
             var d = Utworz();
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 var zl = new Cl_Zlecenie(E_ZlecenieTyp.Pojedyncze);
-                using (var frm = new Frm_RealizacjaZlecenie(zl))
+                using (var frm = NowaKarta(d, zl))
                 {
-                    frm.Show();
-                    zl.Element.WybierzProdukt(d.PdId);
-                    Pole<Cl_Realizacja>(frm, "vrcRealizacja").ProduktID = d.PdId;
-                    Wywolaj(frm, "WypelnijProdukt");
-                    Pole<LookUpEdit>(frm, "frintRodzaj").Properties.ReadOnly = false;
-                    zl.WybierzKontrahenta(d.KhId);
-                    Wywolaj(frm, "WypelnijKontrahenta");
-                    Wywolaj(frm, "FiltrujTechnologie");
-                    Pole<LookUpEdit>(frm, "frintRodzaj").EditValue = 1;
-
                     // the technologies offered: the product's, kind 1, general or the customer's
                     var tech = Pole<BindingSource>(frm, "sptchTechnologiaListaBindingSource").Cast<DataRowView>().Select(r => (int)r["tc_id"]).ToList();
                     Assert.Contains(d.TcId, tech);
@@ -236,7 +180,6 @@ namespace Produkcja.Tests
                     Assert.Equal(DateTime.Today.AddDays(7), Pole<DateEdit>(frm, "frdatDataPlanowana").DateTime.Date);
                     Assert.Equal(6m, Material(frm).rs_ilosc);
                     Assert.Equal(1, Pole<Cl_Realizacja>(frm, "vrcRealizacja").Status.ID);
-                    frm.Dispose();
                 }
             }
         }
@@ -245,7 +188,7 @@ namespace Produkcja.Tests
         public void Zapis_bez_technologii_jest_odrzucony()
         {
             var d = Utworz();
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 var zl = new Cl_Zlecenie(E_ZlecenieTyp.Pojedyncze);
                 using (var frm = new Frm_RealizacjaZlecenie(zl))
@@ -255,8 +198,6 @@ namespace Produkcja.Tests
                     Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
                     Assert.Contains("Należy uzupełnić wszystkie wymagane dane realizacji.", o.Teksty);
                     Assert.Equal(0, zl.ID);
-                    o.Nie = false;
-                    frm.Dispose();
                 }
             }
         }
@@ -264,220 +205,156 @@ namespace Produkcja.Tests
         [Fact]
         public void Skladnik_edycja_wycofanie_aktywacja_i_informator()
         {
-            var d = Utworz();
-            using (var o = new Odpowiadacz())
+            NaZleceniu(4m, (d, o, zl, frm) =>
             {
-                var zl = NoweZlecenie(d, o, 4m);
-                using (var frm = Otworz(zl.ID))
+                o.Odpowiedz = f => IloscSkladnika(f, 7.5m);
+                Wywolaj(frm, "EdytujSkladnik");
+                Assert.Equal(7.5m, Material(frm).rs_ilosc);
+                Assert.Equal(2, Material(frm).rs_status);
+
+                // withdraw: question, status dialog of the component
+                var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(true, false);
+                Wywolaj(frm, "repbitWykorzystywany_EditValueChanging", null, args);
+                Assert.False(args.Cancel);
+                Assert.False(Material(frm).rs_wykorzystywany);
+                Assert.Contains("Na pewno wycofać składnik?", o.Teksty);
+                Assert.Equal("Zmiana statusu", o.Teksty.Last());
+
+                Wywolaj(frm, "PokazInformator");
+                Assert.Contains("Informator", o.Teksty);
+
+                Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
+                frm.Dispose();
+                using (var frm2 = Otworz(zl.ID))
                 {
-                    o.Odpowiedz = f =>
-                    {
-                        if (f is Produkcja.Zlecenie.Realizacja.Skladnik.Frm_SkladnikObiekt)
-                        {
-                            Pole<CalcEdit>(f, "frdecIlosc").EditValue = 7.5m;
-                            Wywolaj(f, "btnOK_Click", null, EventArgs.Empty);
-                            return true;
-                        }
-                        return false;
-                    };
-                    Wywolaj(frm, "EdytujSkladnik");
-                    Assert.Equal(7.5m, Material(frm).rs_ilosc);
-                    Assert.Equal(2, Material(frm).rs_status);
-
-                    // withdraw: question, status dialog of the component
-                    var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(true, false);
-                    Wywolaj(frm, "repbitWykorzystywany_EditValueChanging", null, args);
-                    Assert.False(args.Cancel);
-                    Assert.False(Material(frm).rs_wykorzystywany);
-                    Assert.Contains("Na pewno wycofać składnik?", o.Teksty);
-                    Assert.Equal("Zmiana statusu", o.Teksty.Last());
-
-                    Wywolaj(frm, "PokazInformator");
-                    Assert.Contains("Informator", o.Teksty);
-
-                    Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
+                    Assert.Equal(7.5m, Material(frm2).rs_ilosc);
+                    Assert.False(Material(frm2).rs_wykorzystywany);
+                    args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(false, true);
+                    Wywolaj(frm2, "repbitWykorzystywany_EditValueChanging", null, args);
+                    Assert.True(Material(frm2).rs_wykorzystywany);
                 }
-                using (var frm = Otworz(zl.ID))
-                {
-                    Assert.Equal(7.5m, Material(frm).rs_ilosc);
-                    Assert.False(Material(frm).rs_wykorzystywany);
-                    var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(false, true);
-                    Wywolaj(frm, "repbitWykorzystywany_EditValueChanging", null, args);
-                    Assert.True(Material(frm).rs_wykorzystywany);
-                    frm.Dispose();
-                }
-            }
+            });
         }
 
         [Fact]
         public void Zatwierdzenie_cofniecie_rozpoczecie_zakonczenie_z_historia()
         {
-            var d = Utworz();
-            using (var o = new Odpowiadacz())
+            NaZleceniu(4m, (d, o, zl, frm) =>
             {
-                var zl = NoweZlecenie(d, o, 4m);
-                using (var frm = Otworz(zl.ID))
-                {
-                    var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
-                    Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);
-                    Assert.Equal(2, rea.Status.ID);
-                    Assert.Contains("Zlecenie zostało zatwierdzone.", o.Teksty);
-                    Wywolaj(frm, "mmiRealizacjaCofnijZatwierdzenie_ItemClick", null, null);
-                    Assert.Equal(1, rea.Status.ID);
-                    Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);
-                    Assert.Equal(5m, Material(frm).rs_cenanet);
-                    Wartosc($"UPDATE tw_Cena SET tc_CenaNetto = 8 WHERE tc_IdTowar = {d.MatId}");
-                    Wywolaj(frm, "mmiRealizacjaRozpocznij_ItemClick", null, null);
-                    Assert.Equal(4, rea.Status.ID);
-                    Assert.Equal(8m, Material(frm).rs_cenanet);   // the start takes the materials' current prices
-                    Assert.Equal(2, rea.OperacjaDT[0].ro_xst_id);
-                    Assert.Contains("Zlecenie zostało rozpoczęte.", o.Teksty);
+                var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
+                Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);
+                Assert.Equal(2, rea.Status.ID);
+                Assert.Contains("Zlecenie zostało zatwierdzone.", o.Teksty);
+                Wywolaj(frm, "mmiRealizacjaCofnijZatwierdzenie_ItemClick", null, null);
+                Assert.Equal(1, rea.Status.ID);
+                Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);
+                Assert.Equal(5m, Material(frm).rs_cenanet);
+                Wartosc($"UPDATE tw_Cena SET tc_CenaNetto = 8 WHERE tc_IdTowar = {d.MatId}");
+                Wywolaj(frm, "mmiRealizacjaRozpocznij_ItemClick", null, null);
+                Assert.Equal(4, rea.Status.ID);
+                Assert.Equal(8m, Material(frm).rs_cenanet);   // the start takes the materials' current prices
+                Assert.Equal(2, rea.OperacjaDT[0].ro_xst_id);
+                Assert.Contains("Zlecenie zostało rozpoczęte.", o.Teksty);
 
-                    o.Odpowiedz = f =>
-                    {
-                        if (f is Produkcja.Zlecenie.Realizacja.Operacja.Frm_OperacjaPodsumowanie)
-                        {
-                            Pole<CheckEdit>(f, "frbitNoProductionReceipt").Checked = true;
-                            Wywolaj(f, "btnZapisz_Click", null, EventArgs.Empty);
-                            return true;
-                        }
-                        return false;
-                    };
-                    Wywolaj(frm, "mmiRealizacjaZakoncz_ItemClick", null, null);
-                    Assert.Contains("Podsumowanie", o.Teksty);
-                    Assert.Equal(6, rea.Status.ID);
-                    Assert.Contains("Zlecenie zostało zakończone.", o.Teksty);
-                    frm.Dispose();
-                }
+                o.Odpowiedz = Cl_Okna.Na<Produkcja.Zlecenie.Realizacja.Operacja.Frm_OperacjaPodsumowanie>(f =>
+                {
+                    Pole<CheckEdit>(f, "frbitNoProductionReceipt").Checked = true;
+                    Wywolaj(f, "btnZapisz_Click", null, EventArgs.Empty);
+                });
+                Wywolaj(frm, "mmiRealizacjaZakoncz_ItemClick", null, null);
+                Assert.Contains("Podsumowanie", o.Teksty);
+                Assert.Equal(6, rea.Status.ID);
+                Assert.Contains("Zlecenie zostało zakończone.", o.Teksty);
+                frm.Dispose();
+
                 var reId = Convert.ToInt32(Wartosc($"SELECT r.re_id FROM re_realizacja r JOIN ze_zlecenieelement e ON e.ze_id = r.re_obid WHERE e.ze_zp_id = {zl.ID}"));
                 Assert.Equal(6, Convert.ToInt32(Wartosc($"SELECT re_xst_id FROM re_realizacja WHERE re_id = {reId}")));
                 Assert.Equal("2,1,2,4,5,6", Historia(reId, 21));   // approved, undone, approved, started, closed, ended
                 var roId = Convert.ToInt32(Wartosc($"SELECT ro_id FROM ro_realizacjaoperacja WHERE ro_re_id = {reId}"));
                 Assert.Equal("2,3", Historia(roId, 22));   // the operation started and ended
-                using (var frm = Otworz(zl.ID))
-                {
-                    Assert.False(Pole<DevExpress.XtraBars.BarButtonItem>(frm, "mmiRealizacjaZakoncz").Enabled);
-                    frm.Dispose();
-                }
-            }
+                using (var frm2 = Otworz(zl.ID))
+                    Assert.False(Pole<DevExpress.XtraBars.BarButtonItem>(frm2, "mmiRealizacjaZakoncz").Enabled);
+            });
         }
 
         [Fact]
         public void Anulowanie_zlecenia_anuluje_operacje()
         {
-            var d = Utworz();
-            using (var o = new Odpowiadacz())
+            NaZleceniu(2m, (d, o, zl, frm) =>
             {
-                var zl = NoweZlecenie(d, o, 2m);
-                using (var frm = Otworz(zl.ID))
-                {
-                    var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
-                    Wywolaj(frm, "mmiRealizacjaAnuluj_ItemClick", null, null);
-                    Assert.Equal(9, rea.Status.ID);
-                    Assert.False(Pole<DevExpress.XtraBars.BarButtonItem>(frm, "mmiRealizacjaAnuluj").Enabled);
-                    Assert.False(Pole<SimpleButton>(frm, "btnZapisz").Visible);
-                    Assert.Equal("9", Historia(rea.ID, 21));
-                    Assert.Equal(5, Convert.ToInt32(Wartosc($"SELECT ro_xst_id FROM ro_realizacjaoperacja WHERE ro_re_id = {rea.ID}")));
-                    frm.Dispose();
-                }
-            }
+                var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
+                Wywolaj(frm, "mmiRealizacjaAnuluj_ItemClick", null, null);
+                Assert.Equal(9, rea.Status.ID);
+                Assert.False(Pole<DevExpress.XtraBars.BarButtonItem>(frm, "mmiRealizacjaAnuluj").Enabled);
+                Assert.False(Pole<SimpleButton>(frm, "btnZapisz").Visible);
+                Assert.Equal("9", Historia(rea.ID, 21));
+                Assert.Equal(5, Convert.ToInt32(Wartosc($"SELECT ro_xst_id FROM ro_realizacjaoperacja WHERE ro_re_id = {rea.ID}")));
+            });
         }
 
         [Fact]
         public void Przyjete_zlecenie_nie_daje_sie_rozpoczac_ani_zakonczyc()
         {
-            var d = Utworz();
-            using (var o = new Odpowiadacz())
+            NaZleceniu(2m, (d, o, zl, frm) =>
             {
-                var zl = NoweZlecenie(d, o, 2m);
-                using (var frm = Otworz(zl.ID))
-                {
-                    var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
-                    Wywolaj(frm, "mmiRealizacjaZakoncz_ItemClick", null, null);
-                    Assert.Contains("Zlecenie musi być realizowane.", o.Teksty);
-                    Wywolaj(frm, "mmiRealizacjaRozpocznij_ItemClick", null, null);
-                    Assert.Equal(1, rea.Status.ID);
-                    Assert.DoesNotContain("Zlecenie zostało rozpoczęte.", o.Teksty);
-                    Assert.Equal("", Historia(rea.ID, 21));
-                    frm.Dispose();
-                }
-            }
+                var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
+                Wywolaj(frm, "mmiRealizacjaZakoncz_ItemClick", null, null);
+                Assert.Contains("Zlecenie musi być realizowane.", o.Teksty);
+                Wywolaj(frm, "mmiRealizacjaRozpocznij_ItemClick", null, null);
+                Assert.Equal(1, rea.Status.ID);
+                Assert.DoesNotContain("Zlecenie zostało rozpoczęte.", o.Teksty);
+                Assert.Equal("", Historia(rea.ID, 21));
+            });
         }
 
         [Fact]
         public void Wycofanie_skladnika_bez_potwierdzenia_zostawia_go_aktywnym()
         {
-            var d = Utworz();
-            using (var o = new Odpowiadacz())
+            NaZleceniu(2m, (d, o, zl, frm) =>
             {
-                var zl = NoweZlecenie(d, o, 2m);
-                using (var frm = Otworz(zl.ID))
-                {
-                    o.Nie = true;
-                    var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(true, false);
-                    Wywolaj(frm, "repbitWykorzystywany_EditValueChanging", null, args);
-                    Assert.True(args.Cancel);
-                    Assert.True(Material(frm).rs_wykorzystywany);
-                    Assert.DoesNotContain("Zmiana statusu", o.Teksty);
-                    frm.Dispose();
-                }
-            }
+                o.Pytanie = DialogResult.No;
+                var args = new DevExpress.XtraEditors.Controls.ChangingEventArgs(true, false);
+                Wywolaj(frm, "repbitWykorzystywany_EditValueChanging", null, args);
+                Assert.True(args.Cancel);
+                Assert.True(Material(frm).rs_wykorzystywany);
+                Assert.DoesNotContain("Zmiana statusu", o.Teksty);
+            });
         }
 
         [Fact]
         public void Skladnik_zmieniony_przed_pierwszym_zapisem_zostaje_zapisany()
         {
             var d = Utworz();
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 var zl = new Cl_Zlecenie(E_ZlecenieTyp.Pojedyncze);
-                using (var frm = new Frm_RealizacjaZlecenie(zl))
+                using (var frm = NowaKarta(d, zl))
                 {
-                    frm.Show();
-                    zl.Element.WybierzProdukt(d.PdId);
-                    Pole<Cl_Realizacja>(frm, "vrcRealizacja").ProduktID = d.PdId;
-                    Wywolaj(frm, "WypelnijProdukt");
-                    Pole<LookUpEdit>(frm, "frintRodzaj").EditValue = 1;
                     Pole<LookUpEdit>(frm, "frintTechnologia").EditValue = d.TcId;
                     Pole<CalcEdit>(frm, "frdecIloscDoProdukcji").EditValue = 2m;
-                    o.Odpowiedz = f =>
-                    {
-                        if (!(f is Produkcja.Zlecenie.Realizacja.Skladnik.Frm_SkladnikObiekt)) return false;
-                        Pole<CalcEdit>(f, "frdecIlosc").EditValue = 4.5m;
-                        Wywolaj(f, "btnOK_Click", null, EventArgs.Empty);
-                        return true;
-                    };
+                    o.Odpowiedz = f => IloscSkladnika(f, 4.5m);
                     Wywolaj(frm, "EdytujSkladnik");
                     Assert.Equal(4.5m, Material(frm).rs_ilosc);
                     Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
                     Assert.Contains("Zlecenie zostało zapisane.", o.Teksty);
                 }
                 using (var frm = Otworz(zl.ID))
-                {
                     Assert.Equal(4.5m, Material(frm).rs_ilosc);
-                    frm.Dispose();
-                }
             }
         }
 
         [Fact]
         public void Koszty_pokazuja_stawki_technologii()
         {
-            var d = Utworz();
-            using (var o = new Odpowiadacz())
+            NaZleceniu(4m, (d, o, zl, frm) =>
             {
-                var zl = NoweZlecenie(d, o, 4m);
-                using (var frm = Otworz(zl.ID))
-                {
-                    var stawki = (List<ClE_RealisationRate>)Pole<BindingSource>(frm, "bsRealisationRate").DataSource;
-                    Assert.Equal(new[] { "J" + d.Sym, "S" + d.Sym }, stawki.Select(s => s.Symbol).OrderBy(s => s));
-                    Assert.Equal(10m, stawki.Single(s => s.TypeId == 1).Price);
-                    Assert.Equal("Stawka_za_jedn_technologiczna", stawki.Single(s => s.TypeId == 2).Type);
-                    Assert.Equal(10m.ToString("f2"), Pole<LabelControl>(frm, "lblStawkaStala").Text);
-                    Assert.Equal(10m.ToString("f2"), Pole<LabelControl>(frm, "lblStawkaRazem").Text);
-                    frm.Dispose();
-                }
-            }
+                var stawki = (List<ClE_RealisationRate>)Pole<BindingSource>(frm, "bsRealisationRate").DataSource;
+                Assert.Equal(new[] { "J" + d.Sym, "S" + d.Sym }, stawki.Select(s => s.Symbol).OrderBy(s => s));
+                Assert.Equal(10m, stawki.Single(s => s.TypeId == 1).Price);
+                Assert.Equal("Stawka_za_jedn_technologiczna", stawki.Single(s => s.TypeId == 2).Type);
+                Assert.Equal(10m.ToString("f2"), Pole<LabelControl>(frm, "lblStawkaStala").Text);
+                Assert.Equal(10m.ToString("f2"), Pole<LabelControl>(frm, "lblStawkaRazem").Text);
+            });
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using elmeTia.Utilities;
 using Produkcja.Administracja.Uzytkownik;
@@ -13,6 +12,7 @@ using Produkcja.Slownik.Stawka;
 using Produkcja.Slownik.Typ;
 using Produkcja.Uwaga;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -21,16 +21,6 @@ namespace Produkcja.Tests
     public class SlownikiTests
     {
         private static string Unikalny(string vrpPrefiks) { return vrpPrefiks + DateTime.Now.Ticks.ToString().Substring(8); }
-
-        private static T Pole<T>(object vrpObiekt, string vrpNazwa)
-        {
-            return (T)vrpObiekt.GetType().GetField(vrpNazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vrpObiekt);
-        }
-
-        private static object Wywolaj(object vrpObiekt, string vrpNazwa, params object[] vrpArgumenty)
-        {
-            return vrpObiekt.GetType().GetMethod(vrpNazwa, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vrpObiekt, vrpArgumenty);
-        }
 
         [Fact]
         public void Typ_zapisany_z_okna_Frm_Typ_i_odczytany_ponownie()

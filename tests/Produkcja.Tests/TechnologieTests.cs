@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using elmeTia.Utilities;
@@ -11,6 +10,7 @@ using Produkcja.Technologia;
 using Produkcja.Technologia.Skladnik;
 using Produkcja.Zlecenie;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -23,43 +23,9 @@ namespace Produkcja.Tests
 
         private static string Unikalny(string vrpPrefiks) { return vrpPrefiks + DateTime.Now.Ticks.ToString().Substring(8); }
 
-        private static T Pole<T>(object vrpObiekt, string vrpNazwa)
-        {
-            for (Type t = vrpObiekt.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(vrpNazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(vrpObiekt);
-            }
-            throw new MissingFieldException(vrpNazwa);
-        }
-
-        private static object Wywolaj(object vrpObiekt, string vrpNazwa, params object[] vrpArgumenty)
-        {
-            for (Type t = vrpObiekt.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).FirstOrDefault(x => x.Name == vrpNazwa && x.GetParameters().Length == vrpArgumenty.Length);
-                if (m != null) return m.Invoke(vrpObiekt, vrpArgumenty);
-            }
-            throw new MissingMethodException(vrpNazwa);
-        }
-
-        private static void Klik(object vrpForma, string vrpPrzycisk) { Pole<Control>(vrpForma, vrpPrzycisk).GetType().GetMethod("PerformClick").Invoke(Pole<Control>(vrpForma, vrpPrzycisk), null); }
-
-        private static object Sql(string vrpSql)
-        {
-            using (SqlConnection cn = new SqlConnection(Cl_Connection.ConnectionString))
-            using (SqlCommand cmd = new SqlCommand(vrpSql, cn))
-            {
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static int Id(string vrpSql) { return Convert.ToInt32(Sql(vrpSql + "; SELECT CAST(LAST_INSERT_ID() AS INT);")); }
-
         private static int Produkt(string vrpSymbol) { return Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_xjm_id, pd_jm, pd_xor_id) VALUES ('{vrpSymbol}', 'Wyrób {vrpSymbol}', 1, 'szt', 1)"); }
 
-        private static int TowarBlacha() { return Convert.ToInt32(Sql("SELECT tw_Id FROM tw__Towar WHERE tw_Symbol = 'BLACHA-1'")); }
+        private static int TowarBlacha() { return Convert.ToInt32(Wartosc("SELECT tw_Id FROM tw__Towar WHERE tw_Symbol = 'BLACHA-1'")); }
 
         /// <summary>Technologia zapisana kodem programu: jedna operacja i materiał w niej.</summary>
         private static Cl_Technologia NowaTechnologia(int vrpPdId, string vrpNazwa)
@@ -98,82 +64,10 @@ namespace Produkcja.Tests
             return l;
         }
 
-        /// <summary>
-        /// Answers the modal windows the job opens, in order: each step waits for its window, then acts on it
-        /// (posted, so the window it opens gets its own loop). A message box no step expects is closed and kept.
-        /// </summary>
-        private sealed class Okna : IDisposable
-        {
-            private readonly Queue<Func<Form, bool>> vrcKroki;
-            private readonly Timer vrcTimer = new Timer { Interval = 150 };
-            private bool vrcWToku;
-            public readonly List<string> Komunikaty = new List<string>();
-
-            public Okna(params Func<Form, bool>[] vrpKroki)
-            {
-                vrcKroki = new Queue<Func<Form, bool>>(vrpKroki);
-                vrcTimer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
-                    if (f == null || vrcWToku) return;
-                    if (f.GetType().Name == "MessageBoxForm")
-                        Komunikaty.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    if (vrcKroki.Count > 0 && vrcKroki.Peek()(f))
-                    {
-                        vrcKroki.Dequeue();
-                    }
-                    else if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        Komunikaty.Add("nieoczekiwany");
-                        Odpowiedz(f, DialogResult.OK);
-                    }
-                };
-                vrcTimer.Start();
-            }
-
-            public int Pozostalo { get { return vrcKroki.Count; } }
-
-            public void Dispose() { vrcTimer.Stop(); vrcTimer.Dispose(); }
-
-            /// <summary>Krok na oknie typu T: akcja wysłana do kolejki okna.</summary>
-            public static Func<Form, bool> Na<T>(Action<T> vrpAkcja) where T : Form
-            {
-                return f =>
-                {
-                    if (!(f is T)) return false;
-                    f.BeginInvoke((Action)(() => vrpAkcja((T)f)));
-                    return true;
-                };
-            }
-
-            public static Func<Form, bool> Komunikat(DialogResult vrpOdpowiedz)
-            {
-                return f =>
-                {
-                    if (f.GetType().Name != "MessageBoxForm") return false;
-                    Odpowiedz(f, vrpOdpowiedz);
-                    return true;
-                };
-            }
-
-            private static void Odpowiedz(Form f, DialogResult r)
-            {
-                Button b = Wszystkie(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == r) ?? Wszystkie(f).OfType<Button>().First();
-                f.BeginInvoke((Action)(() => b.PerformClick()));
-            }
-
-            private static IEnumerable<Control> Wszystkie(Control c)
-            {
-                foreach (Control x in c.Controls) { yield return x; foreach (Control y in Wszystkie(x)) yield return y; }
-            }
-        }
-
         /// <summary>Zmiana statusu: pytanie (Tak), okno zmiany statusu z uwagą (Zapisz), komunikat (OK).</summary>
-        private static Okna ZmianaStatusu(string vrpUwaga)
+        private static Cl_Okna ZmianaStatusu(string vrpUwaga)
         {
-            return new Okna(Okna.Komunikat(DialogResult.Yes),
-                Okna.Na<Produkcja.Slownik.Status.Frm_StatusZmien>(f => { Pole<MemoEdit>(f, "frmemUwaga").Text = vrpUwaga; Klik(f, "btnSave"); }),
-                Okna.Komunikat(DialogResult.OK));
+            return new Cl_Okna(Cl_Okna.Na<Produkcja.Slownik.Status.Frm_StatusZmien>(f => { Pole<MemoEdit>(f, "frmemUwaga").Text = vrpUwaga; Klik(f, "btnSave"); }));
         }
 
         #endregion
@@ -199,22 +93,35 @@ namespace Produkcja.Tests
                 Pole<BindingSource>(frm, "sptchOperacjaListaBindingSource").Position = 0;
 
                 // materiał z ilością i produkt procentowo, wybrane w liście składników i opisane w oknie składnika
-                using (Okna o = new Okna(
-                    Okna.Na<Frm_SkladnikLista>(f => { var g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvSurowiec"); g.FocusedRowHandle = g.LocateByValue("sk_symbol", "BLACHA-1"); Klik(f, "btnSave"); }),
-                    Okna.Na<Frm_Skladnik>(f => { Pole<CalcEdit>(f, "frdecIlosc").EditValue = 2.5m; Klik(f, "simpleButton1"); }),
-                    Okna.Na<Frm_SkladnikLista>(f =>
+                // the list stays open: each "Zapisz" in it opens the component window, answered by the next step
+                var kroki = new Queue<Action<Frm_Skladnik>>(new Action<Frm_Skladnik>[] {
+                    f => { Pole<CalcEdit>(f, "frdecIlosc").EditValue = 2.5m; Klik(f, "simpleButton1"); },
+                    f => { Pole<RadioGroup>(f, "frintZapotrzebowanieRodzaj").SelectedIndex = 0; Pole<CalcEdit>(f, "frdecWagaProcent").EditValue = 10m; Klik(f, "simpleButton1"); } });
+                bool vrlLista = false;
+                using (Cl_Okna o = new Cl_Okna(f =>
+                {
+                    if (f is Frm_Skladnik vrlSkladnik)
+                        kroki.Dequeue()(vrlSkladnik);
+                    else if (f is Frm_SkladnikLista)
                     {
-                        var z = Pole<DevExpress.XtraTab.XtraTabControl>(f, "frmZakladki");
-                        z.SelectedTabPage = Pole<DevExpress.XtraTab.XtraTabPage>(f, "tabProdukt");
-                        var g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvProdukt");
+                        vrlLista = true;
+                        var g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvSurowiec");
+                        g.FocusedRowHandle = g.LocateByValue("sk_symbol", "BLACHA-1");
+                        Klik(f, "btnSave");
+                        Pole<DevExpress.XtraTab.XtraTabControl>(f, "frmZakladki").SelectedTabPage = Pole<DevExpress.XtraTab.XtraTabPage>(f, "tabProdukt");
+                        g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvProdukt");
                         g.FocusedRowHandle = g.LocateByValue("sk_symbol", s + "S");
                         Klik(f, "btnSave");
-                    }),
-                    Okna.Na<Frm_Skladnik>(f => { Pole<RadioGroup>(f, "frintZapotrzebowanieRodzaj").SelectedIndex = 0; Pole<CalcEdit>(f, "frdecWagaProcent").EditValue = 10m; Klik(f, "simpleButton1"); }),
-                    Okna.Na<Frm_SkladnikLista>(f => Klik(f, "btnCancel"))))
+                        Klik(f, "btnCancel");
+                    }
+                    else
+                        return false;
+                    return true;
+                }))
                 {
                     Wywolaj(frm, "btnSkladnikDodaj_Click", null, EventArgs.Empty);
-                    Assert.Equal(0, o.Pozostalo);
+                    Assert.True(vrlLista);
+                    Assert.Empty(kroki);
                     komunikaty = o.Komunikaty;
                 }
                 Assert.Empty(komunikaty);
@@ -262,7 +169,7 @@ namespace Produkcja.Tests
             using (ZmianaStatusu("zatwierdzona " + s))
                 Assert.Equal((int)E_TechnologiaStatus.Aktywna, t.Zatwierdz());
             Assert.Equal((int)E_TechnologiaStatus.Aktywna, new Cl_Technologia(t.ID).Status.ID);
-            Assert.Equal("zatwierdzona " + s, Sql($"SELECT hxst_uwaga FROM hxst_statushistoria WHERE hxst_obid = {t.ID} AND hxst_obtyp = 3 AND hxst_xst_id = 2"));
+            Assert.Equal("zatwierdzona " + s, Wartosc($"SELECT hxst_uwaga FROM hxst_statushistoria WHERE hxst_obid = {t.ID} AND hxst_obtyp = 3 AND hxst_xst_id = 2"));
             Assert.Throws<Exception>(() => t.Zatwierdz());
 
             using (ZmianaStatusu(""))
@@ -288,7 +195,7 @@ namespace Produkcja.Tests
             new Produkcja.Slownik.Stawka.Cl_ObiektStawka(t.ID, sw) { Wartosc = 15m, StawkaID = sw }.ZapiszStawkeTechnologii(true, false);
 
             int wersjaId;
-            using (Okna o = new Okna(Okna.Na<Frm_Technologia>(f => { Klik(f, "btnSave"); Klik(f, "btnCancel"); })))
+            using (new Cl_Okna(Cl_Okna.Na<Frm_Technologia>(f => { Klik(f, "btnSave"); Klik(f, "btnCancel"); })))
                 wersjaId = new Cl_Technologia(t.ID).UtworzWersje();
             Cl_Technologia w = new Cl_Technologia(wersjaId);
             Assert.NotEqual(t.ID, wersjaId);
@@ -324,10 +231,10 @@ namespace Produkcja.Tests
                 t.Zatwierdz();
 
             int zpId;
-            using (Okna o = new Okna(Okna.Na<Produkcja.Zlecenie.Realizacja.Frm_RealizacjaZlecenie>(f => Klik(f, "btnZapisz")), Okna.Komunikat(DialogResult.OK)))
+            using (new Cl_Okna(Cl_Okna.Na<Produkcja.Zlecenie.Realizacja.Frm_RealizacjaZlecenie>(f => Klik(f, "btnZapisz"))))
                 zpId = t.UtworzZlecenie();
             Assert.True(zpId > 0);
-            Assert.Equal(2m, Convert.ToDecimal(Sql($"SELECT ze_ilosc FROM ze_zlecenieelement WHERE ze_zp_id = {zpId} AND ze_tc_id = {t.ID}")));
+            Assert.Equal(2m, Convert.ToDecimal(Wartosc($"SELECT ze_ilosc FROM ze_zlecenieelement WHERE ze_zp_id = {zpId} AND ze_tc_id = {t.ID}")));
 
             ex = Assert.Throws<Exception>(() => t.Archiwizuj());
             Assert.Contains("niezakończonych zleceniach", ex.Message);
@@ -397,12 +304,12 @@ namespace Produkcja.Tests
             Assert.Equal("Do archiwum można przenieść jedynie technologię aktywną.", Assert.Throws<Exception>(() => t.Archiwizuj()).Message);
             t.vrcOperacja.UsunOperacje(t.OperacjaDT[0].id);
             t.Zapisz();
-            Assert.Equal(0L, Convert.ToInt64(Sql($"SELECT COUNT(*) FROM op_operacja WHERE op_tc_id = {t.ID}")));
+            Assert.Equal(0L, Convert.ToInt64(Wartosc($"SELECT COUNT(*) FROM op_operacja WHERE op_tc_id = {t.ID}")));
             Assert.Contains("nie ma operacji", Assert.Throws<Exception>(() => t.Zatwierdz()).Message);
 
             Assert.True(t.SprawdzCzyMoznaUsunac());
             t.Usun();
-            Assert.Equal(0L, Convert.ToInt64(Sql($"SELECT COUNT(*) FROM tc_technologia WHERE tc_id = {t.ID}")));
+            Assert.Equal(0L, Convert.ToInt64(Wartosc($"SELECT COUNT(*) FROM tc_technologia WHERE tc_id = {t.ID}")));
         }
 
         [Fact]

@@ -232,20 +232,11 @@ namespace Produkcja.Tests
                 Cl_Common.Parameters["pa_GroupOrderImport"] = false;
                 Cl_Common.Parameters.Save();
                 using (Frm_ModulesForm vrlOkno = new Frm_ModulesForm())
-                using (Timer vrlZegar = new Timer { Interval = 200 })
+                using (new Cl_Okna(Cl_Okna.Na<Frm_Ustawienia>(f => { Edytor<CheckEdit>(f, "frbitGroupImport").Checked = true; Zapisz(f); })))
                 {
                     UC_OrderList vrlLista = new UC_OrderList(false);
                     vrlOkno.DodajModul(vrlLista);
                     vrlOkno.Show();
-                    vrlZegar.Tick += (s, e) =>
-                    {
-                        Frm_Ustawienia vrlUstawienia = Application.OpenForms.OfType<Frm_Ustawienia>().FirstOrDefault(x => x.Visible);
-                        if (vrlUstawienia == null) return;
-                        vrlZegar.Stop();
-                        Edytor<CheckEdit>(vrlUstawienia, "frbitGroupImport").Checked = true;
-                        Zapisz(vrlUstawienia);
-                    };
-                    vrlZegar.Start();
                     Cl_Start.PokazUstawienia(vrlOkno);
 
                     Assert.True(Convert.ToBoolean(ClM_Parameter.LoadParameter(Cl_Connection.ConnectionString, Cl_Common.ProgramId, "pa_GroupOrderImport").Value));

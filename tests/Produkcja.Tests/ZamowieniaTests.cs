@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using elmeTia.Utilities;
@@ -12,6 +11,7 @@ using ProductionCommon;
 using ProductionOrders.Orders.Entity;
 using ProductionOrders.Orders.View;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -80,9 +80,11 @@ namespace Produkcja.Tests
             {
                 Ustaw(vrlPanel.Kontrolka, vrlDane.Dok);
                 List<string> vrlOkna = new List<string>();
-                Okna.Obsluz(() => Wywolaj(vrlPanel.Kontrolka, "ttbShowOrderItems_ItemClick", null, null),
-                    f => { vrlOkna.Add(f.GetType().Name + ": " + Okna.Teksty(f)); f.Close(); });
-                Assert.Single(vrlOkna);
+                using (Cl_Okna vrlOdpowiedzi = new Cl_Okna(f => { vrlOkna.Add(f.GetType().Name + ": " + Cl_Okna.Tresc(f)); f.Close(); return true; }))
+                {
+                    Wywolaj(vrlPanel.Kontrolka, "ttbShowOrderItems_ItemClick", null, null);
+                    Assert.Single(vrlOdpowiedzi.Teksty);
+                }
                 Assert.Contains("ZK " + vrlDane.S, vrlOkna[0]);
                 Assert.Contains("Meble Kowalski", vrlOkna[0]);
             }
@@ -105,7 +107,7 @@ namespace Produkcja.Tests
                 Assert.Equal("szt", vrlPozycja.TechMeasure);
                 Assert.Equal(6m, vrlPozycja.ProductOrderedQuantity);       // 3 kpl = 6 szt
 
-                List<string> vrlKomunikaty = Okna.Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), DialogResult.Yes);
+                List<string> vrlKomunikaty = Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), DialogResult.Yes);
                 Assert.Equal(new[] { "Czy na pewno wygenerować zlecenia produkcyjne?", "Wygenerowano zlecenia produkcyjne." }, vrlKomunikaty);
             }
 
@@ -157,7 +159,8 @@ namespace Produkcja.Tests
                 Application.DoEvents();
                 Assert.True(vrlOkno.OrderItems.DataSourceOrderItems.Single().InProduction);
                 List<ClE_OrderItemDetails> vrlSzczegoly = null;
-                Okna.Obsluz(() => vrlOkno.OrderItems.ShowDetails(), f => { vrlSzczegoly = ((Frm_OrderItemDetails)f).Szczegoly; f.Close(); });
+                using (new Cl_Okna(f => { vrlSzczegoly = ((Frm_OrderItemDetails)f).Szczegoly; f.Close(); return true; }))
+                    vrlOkno.OrderItems.ShowDetails();
                 ClE_OrderItemDetails vrlMagazyn = vrlSzczegoly.Single(x => x.WarehouseSymbol == "WYR");
                 Assert.Equal(6m, vrlMagazyn.QuantityInProduction);
                 Assert.Equal("szt", vrlMagazyn.Measure);
@@ -168,7 +171,7 @@ namespace Produkcja.Tests
                 Ustaw(vrlPanel.Kontrolka, vrlDane.Dok);
                 List<ClE_GeneratedOrderDetails> vrlWygenerowane = null;
                 List<ClE_LinkedOrder> vrlPowiazane = null;
-                Okna.Obsluz(() => Wywolaj(vrlPanel.Kontrolka, "ttbShowProductionOrders_ItemClick", null, null), f =>
+                using (new Cl_Okna(f =>
                 {
                     if (f is Frm_GeneratedOrdersList vrlLista)
                     {
@@ -182,7 +185,11 @@ namespace Produkcja.Tests
                         vrlPowiazane = vrlSzczegoly.LinkedOrdersDataSource;
                         vrlSzczegoly.Close();
                     }
-                });
+                    else
+                        return false;
+                    return true;
+                }))
+                    Wywolaj(vrlPanel.Kontrolka, "ttbShowProductionOrders_ItemClick", null, null);
                 ClE_GeneratedOrderDetails vrlZlecenie = vrlWygenerowane.Single();
                 Assert.Equal(vrlZpId, vrlZlecenie.ProductionOrderID);
                 Assert.Equal(6m, vrlZlecenie.ProductionQuantity);
@@ -240,7 +247,7 @@ namespace Produkcja.Tests
                 Assert.Equal(6m, vrlPozycja.ProductOrderedQuantity);
                 Wywolaj(vrlOkno.OrderItems, "repositoryItemTextEdit1_EditValueChanging", null, new ChangingEventArgs(vrlDane.Tc, vrlKomplety));
                 vrlPozycja.Generate = true;
-                Okna.Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), DialogResult.Yes);
+                Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), DialogResult.Yes);
             }
             DataRow vrlElement = Baza.Wiersz("SELECT e.ze_ilosc, e.ze_jm, e.ze_tc_id, g.go_TechnologyId FROM go_generatedorder g JOIN ze_zlecenieelement e ON e.ze_zp_id = g.go_ProductionOrderId WHERE g.go_ItemId = @id", ("@id", vrlDane.Pozycja));
             Assert.Equal(3m, Convert.ToDecimal(vrlElement["ze_ilosc"]));
@@ -316,20 +323,16 @@ namespace Produkcja.Tests
             {
                 foreach (ClE_Order vrlZamowienie in vrlPanel.Kontrolka.DataSourceOrderList)
                     vrlZamowienie.Generate = vrlZamowienie.OrderId == vrlDane.Dok || vrlZamowienie.OrderId == vrlDrugie;
-                Okna.Obsluz(() => Wywolaj(vrlPanel.Kontrolka, "ttbGenerateProductionOrders_ItemClick", null, null), f =>
+                using (Cl_Okna vrlOdpowiedzi = new Cl_Okna(Cl_Okna.Na<Frm_OrderItems>(vrlOkno =>
                 {
-                    if (f is Frm_OrderItems vrlOkno)
-                    {
-                        vrlPozycji = vrlOkno.OrderItems.DataSourceOrderItems.Count;
-                        vrlOkno.OrderItems.GenerateProductionOrders();
-                        vrlOkno.Close();
-                    }
-                    else
-                    {
-                        vrlKomunikaty.Add(Okna.Tekst(f));
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                });
+                    vrlPozycji = vrlOkno.OrderItems.DataSourceOrderItems.Count;
+                    vrlOkno.OrderItems.GenerateProductionOrders();
+                    vrlOkno.Close();
+                })))
+                {
+                    Wywolaj(vrlPanel.Kontrolka, "ttbGenerateProductionOrders_ItemClick", null, null);
+                    vrlKomunikaty = vrlOdpowiedzi.Komunikaty;
+                }
             }
             Assert.Equal(2, vrlPozycji);
             Assert.Equal(new[] { "Czy na pewno wygenerować zlecenia produkcyjne?", "Wygenerowano zlecenia produkcyjne." }, vrlKomunikaty);
@@ -393,7 +396,7 @@ namespace Produkcja.Tests
             {
                 vrlOkno.Show();
                 Application.DoEvents();
-                return Okna.Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), vrpOdpowiedz);
+                return Komunikaty(() => vrlOkno.OrderItems.GenerateProductionOrders(), vrpOdpowiedz);
             }
         }
 
@@ -409,23 +412,6 @@ namespace Produkcja.Tests
                 }
             }
             throw new InvalidOperationException("Brak zamówienia " + vrpDokId);
-        }
-
-        private static T Pole<T>(object vrpObiekt, string vrpNazwa)
-        {
-            return (T)vrpObiekt.GetType().GetField(vrpNazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(vrpObiekt);
-        }
-
-        private static object Wywolaj(object vrpObiekt, string vrpMetoda, params object[] vrpArgumenty)
-        {
-            try
-            {
-                return vrpObiekt.GetType().GetMethod(vrpMetoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(vrpObiekt, vrpArgumenty);
-            }
-            catch (TargetInvocationException vrlExc)
-            {
-                throw vrlExc.InnerException;
-            }
         }
 
         /// <summary>A module panel shown in a window of its own (its Load and first Paint run), closed on Dispose.</summary>
@@ -448,63 +434,14 @@ namespace Produkcja.Tests
             public void Dispose() { vrcOkno.Dispose(); }
         }
 
-        /// <summary>Windows opened by an action (modal dialogs, message boxes) handed to a handler as they show.</summary>
-        private static class Okna
+        /// <summary>Texts of the message boxes shown by the action, its questions answered with vrpOdpowiedz; no other window may show.</summary>
+        private static List<string> Komunikaty(Action vrpAkcja, DialogResult vrpOdpowiedz)
         {
-            public static void Obsluz(Action vrpAkcja, Action<Form> vrpObsluga)
+            using (Cl_Okna vrlOkna = new Cl_Okna { Pytanie = vrpOdpowiedz })
             {
-                HashSet<Form> vrlByly = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-                HashSet<Form> vrlObsluzone = new HashSet<Form>();
-                Timer vrlZegar = null;
-                EventHandler vrlTik = null;
-                vrlTik = (s, e) =>
-                {
-                    ((Timer)s).Stop();
-                    // a new timer each time: a handler may open the next dialog and the running one would not tick inside it
-                    vrlZegar = new Timer { Interval = 100 };
-                    vrlZegar.Tick += vrlTik;
-                    vrlZegar.Start();
-                    Form vrlOkno = Application.OpenForms.Cast<Form>().LastOrDefault(x => !vrlByly.Contains(x) && !vrlObsluzone.Contains(x) && x.Visible);
-                    if (vrlOkno != null)
-                    {
-                        vrlObsluzone.Add(vrlOkno);
-                        vrpObsluga(vrlOkno);
-                    }
-                };
-                vrlZegar = new Timer { Interval = 100 };
-                vrlZegar.Tick += vrlTik;
-                vrlZegar.Start();
-                try { vrpAkcja(); }
-                finally { vrlZegar.Stop(); }
-            }
-
-            /// <summary>Texts of the message boxes shown by the action; each is answered with vrpOdpowiedz (OK when it has no such button).</summary>
-            public static List<string> Komunikaty(Action vrpAkcja, DialogResult vrpOdpowiedz)
-            {
-                List<string> vrlTeksty = new List<string>();
-                Obsluz(vrpAkcja, f =>
-                {
-                    if (f.GetType().Name != "MessageBoxForm")
-                        throw new InvalidOperationException("Nieoczekiwane okno " + f.GetType().Name);
-                    string vrlTekst = Tekst(f);
-                    vrlTeksty.Add(vrlTekst);
-                    bool vrlPytanie = vrlTekst != null && vrlTekst.EndsWith("?");
-                    f.DialogResult = vrlPytanie ? vrpOdpowiedz : DialogResult.OK;
-                });
-                return vrlTeksty;
-            }
-
-            /// <summary>The text of a message box.</summary>
-            public static string Tekst(Form vrpOkno)
-            {
-                return vrpOkno.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(vrpOkno))
-                    .Where(x => x != null && x != vrpOkno.Text).OrderByDescending(x => x.Length).FirstOrDefault();
-            }
-
-            public static string Teksty(Control vrpKontrolka)
-            {
-                return vrpKontrolka.Text + " / " + string.Join(" / ", vrpKontrolka.Controls.Cast<Control>().Select(Teksty));
+                vrpAkcja();
+                Assert.Empty(vrlOkna.Okna);
+                return vrlOkna.Komunikaty;
             }
         }
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
@@ -14,6 +13,7 @@ using ProductionCommon;
 using ProductionWrapper;
 using Produkcja.Zlecenie;
 using Xunit;
+using static Produkcja.Tests.Cl_Pomoc;
 
 namespace Produkcja.Tests
 {
@@ -79,32 +79,6 @@ namespace Produkcja.Tests
             return zpId;
         }
 
-        private static int Id(string vrpSql)
-        {
-            return Convert.ToInt32(Wartosc(vrpSql + "; SELECT CAST(LAST_INSERT_ID() AS INT);"));
-        }
-
-        private static object Wartosc(string vrpSql)
-        {
-            using (var cn = new SqlConnection(Cl_Connection.ConnectionString))
-            using (var cmd = new SqlCommand(vrpSql, cn))
-            {
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static T Pole<T>(object o, string n)
-        {
-            return (T)o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static object Wywolaj(object o, string n, params object[] a)
-        {
-            return o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(x => x.Name == n && x.GetParameters().Length == a.Length).Invoke(o, a);
-        }
-
         /// <summary>The panel as the main window shows it, loaded, with the rows of the given orders selected.</summary>
         private static UC_Zlecenie Panel(Form vrpOkno, params int[] vrpZpId)
         {
@@ -123,49 +97,6 @@ namespace Produkcja.Tests
         private static int Status(int vrpReId)
         {
             return Convert.ToInt32(Wartosc($"SELECT re_xst_id FROM re_realizacja WHERE re_id = {vrpReId}"));
-        }
-
-        /// <summary>Answers the dialogs (message boxes Yes/OK, others OK unless Odpowiedz handles them) and keeps their texts.</summary>
-        private sealed class Odpowiadacz : IDisposable
-        {
-            private readonly Timer vrcTimer = new Timer { Interval = 50 };
-            private readonly HashSet<Form> vrcObsluzone = new HashSet<Form>();
-            public readonly List<string> Teksty = new List<string>();
-            public readonly List<string> Okna = new List<string>();
-            public Func<Form, bool> Odpowiedz = f => false;
-
-            public Odpowiadacz()
-            {
-                vrcTimer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Modal || !f.Visible || vrcObsluzone.Contains(f)) continue;
-                        vrcObsluzone.Add(f);
-                        Okna.Add(f.GetType().Name);
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            var t = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            string vrlTekst = t != null ? (string)t.GetValue(f) : f.Text;
-                            Teksty.Add(vrlTekst);
-                            f.DialogResult = vrlTekst.TrimEnd().EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
-                        }
-                        else
-                        {
-                            Teksty.Add(f.Text + Etykiety(f));
-                            if (!Odpowiedz(f)) f.DialogResult = DialogResult.OK;
-                        }
-                    }
-                };
-                vrcTimer.Start();
-            }
-
-            private static string Etykiety(Control c)
-            {
-                return string.Concat(c.Controls.Cast<Control>().Select(x => (x is Label ? "|" + x.Text : "") + Etykiety(x)));
-            }
-
-            public void Dispose() { vrcTimer.Dispose(); }
         }
 
         private static IEnumerable<string> Komorki(Control c)
@@ -264,16 +195,18 @@ namespace Produkcja.Tests
             int re1, re2;
             int zp1 = Zlecenie(d, 2, out re1), zp2 = Zlecenie(d, 3, out re2);
             using (var okno = new Form())
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
+                var vrlOkna = new List<string>();
+                o.Odpowiedz = f => { vrlOkna.Add(Cl_Okna.Tresc(f)); return false; };
                 UC_Zlecenie uc = Panel(okno, zp1, zp2);
                 Wywolaj(uc, "nviZatwierdz_ItemClick", null, null);
                 Assert.True(Status(re1) == 2 && Status(re2) == 2, string.Join(" / ", o.Teksty));
-                Assert.Contains(o.Teksty, t => t.StartsWith("Podsumowanie") && t.Contains("Pomyślnie: 2   Błędy: 0"));
+                Assert.Contains(vrlOkna, t => t.StartsWith("Podsumowanie") && t.Contains("Pomyślnie: 2   Błędy: 0"));
 
             }
             using (var okno = new Form())
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 UC_Zlecenie uc = Panel(okno, zp1, zp2);
                 Wywolaj(uc, "nviRozpocznij_ItemClick", null, null);
@@ -290,7 +223,7 @@ namespace Produkcja.Tests
             int reId;
             int zpId = Zlecenie(d, 2, out reId);
             using (var okno = new Form())
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 UC_Zlecenie uc = Panel(okno, zpId);
                 Wywolaj(uc, "nviZakoncz_ItemClick", null, null);
@@ -314,7 +247,7 @@ namespace Produkcja.Tests
             int reId;
             int zpId = Zlecenie(d, 2, out reId);
             using (var okno = new Form())
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 var vrlKomorki = new List<string>();
                 o.Odpowiedz = f => { vrlKomorki.AddRange(Komorki(f)); return false; };
@@ -334,7 +267,7 @@ namespace Produkcja.Tests
             string vrlNr = new Cl_Zlecenie(zp1).NrPelny;
             var vrlTabele = new Dictionary<string, DataTable>();
             using (var okno = new Form())
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 o.Odpowiedz = f =>
                 {
@@ -353,7 +286,7 @@ namespace Produkcja.Tests
 
             }
             using (var okno = new Form())
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 UC_Zlecenie uc = Panel(okno, zp1, zp2);
                 Wywolaj(uc, "barButtonItem1_ItemClick", null, null);
@@ -366,7 +299,7 @@ namespace Produkcja.Tests
         {
             object vrlDok = Wartosc("SELECT MIN(dok_Id) FROM dok__Dokument WHERE dok_Typ = 16");
             string vrlNr = Convert.ToString(Wartosc($"SELECT dok_NrPelny FROM dok__Dokument WHERE dok_Id = {vrlDok}"));
-            using (var o = new Odpowiadacz())
+            using (var o = new Cl_Okna())
             {
                 Cl_ProductionOrder.ShowOrder(Convert.ToInt32(vrlDok));
                 Assert.Contains(o.Teksty, t => t.Contains(vrlNr));
