@@ -6,6 +6,6 @@ ROOT=$(cd "$(dirname "$0")/.." && pwd)
 cd "$ROOT"
 dotnet build Produkcja.sln -nologo -v q -clp:ErrorsOnly || exit 1
 bash scripts/db.sh start || exit 1
-trap 'bash scripts/db.sh stop' EXIT
+trap 'bash "$ROOT/scripts/db.sh" stop' EXIT
 cd Start/bin/Debug
 if [ -n "${DISPLAY:-}" ]; then mono ProdukcjaStart.exe "$@"; else xvfb-run -a mono ProdukcjaStart.exe "$@"; fi

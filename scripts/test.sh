@@ -7,7 +7,7 @@ cd "$ROOT"
 mkdir -p out
 dotnet build Produkcja.sln -nologo -v q -clp:ErrorsOnly || exit 1
 bash scripts/db.sh start || exit 1
-trap 'bash scripts/db.sh stop' EXIT
+trap 'bash "$ROOT/scripts/db.sh" stop' EXIT
 xvfb-run -a dotnet test tests/Produkcja.Tests/Produkcja.Tests.csproj --no-build -nologo "$@" 2>&1 | tee out/test.log
 rc=${PIPESTATUS[0]}
 passed=$(grep -oE 'Passed: +[0-9]+' out/test.log | tail -1 | grep -oE '[0-9]+' || echo 0)
