@@ -1,3 +1,5 @@
+using DevExpress.XtraGrid.Columns;
+
 namespace ProductionOrders.Orders.Utilities
 {
     public static class Cl_OrdersUtilities
@@ -10,5 +12,12 @@ namespace ProductionOrders.Orders.Utilities
         /// Nagłówek przycisku do odznaczania wszystkich kontrahentów na liście odbiorców.
         /// </summary>
         public const string cncDeselectAll = "Odznacz wszystkie";
+        /// <summary>
+        /// Widoczna kolumna listy tylko do odczytu, na pozycji vrpIndeks.
+        /// </summary>
+        public static GridColumn Kolumna(string vrpPole, string vrpNaglowek, int vrpIndeks)
+        {
+            return new GridColumn { FieldName = vrpPole, Caption = vrpNaglowek, Name = "col" + vrpPole, Visible = true, VisibleIndex = vrpIndeks };
+        }
     }
 }

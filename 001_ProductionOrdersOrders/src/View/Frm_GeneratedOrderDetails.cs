@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using ProductionOrders.Orders.Entity;
 using ProductionOrders.Orders.Interface;
 using ProductionOrders.Orders.Presenter;
+using ProductionOrders.Orders.Utilities;
 
 namespace ProductionOrders.Orders.View
 {
@@ -44,20 +45,15 @@ namespace ProductionOrders.Orders.View
             grvLinkedOrders.OptionsBehavior.Editable = false;
             grvLinkedOrders.OptionsView.ShowGroupPanel = false;
             grvLinkedOrders.Columns.AddRange(new GridColumn[] {
-                Kolumna("Number", "Numer zamówienia", 0),
-                Kolumna("Customer", "Kontrahent", 1),
-                Kolumna("Date", "Data wystawienia", 2),
-                Kolumna("Quantity", "Ilość", 3),
-                Kolumna("Measure", "J.m.", 4) });
+                Cl_OrdersUtilities.Kolumna("Number", "Numer zamówienia", 0),
+                Cl_OrdersUtilities.Kolumna("Customer", "Kontrahent", 1),
+                Cl_OrdersUtilities.Kolumna("Date", "Data wystawienia", 2),
+                Cl_OrdersUtilities.Kolumna("Quantity", "Ilość", 3),
+                Cl_OrdersUtilities.Kolumna("Measure", "J.m.", 4) });
             ClientSize = new System.Drawing.Size(622, 369);
             Controls.Add(grcLinkedOrders);
             Name = "Frm_GeneratedOrderDetails";
             ResumeLayout(false);
-        }
-
-        private static GridColumn Kolumna(string vrpPole, string vrpNaglowek, int vrpIndeks)
-        {
-            return new GridColumn { FieldName = vrpPole, Caption = vrpNaglowek, Name = "col" + vrpPole, Visible = true, VisibleIndex = vrpIndeks };
         }
 
         protected override elmeTia.Controls.BaseForms.Presenter.ClP_BaseForm CreatePresenter()

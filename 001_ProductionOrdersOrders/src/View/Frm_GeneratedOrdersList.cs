@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using ProductionOrders.Orders.Entity;
 using ProductionOrders.Orders.Interface;
 using ProductionOrders.Orders.Presenter;
+using ProductionOrders.Orders.Utilities;
 
 namespace ProductionOrders.Orders.View
 {
@@ -56,38 +57,33 @@ namespace ProductionOrders.Orders.View
             grvGeneratedOrders.OptionsView.ShowGroupPanel = false;
             grvGeneratedOrders.DoubleClick += new EventHandler(btnLinkedOrders_Click);
             grvGeneratedOrders.Columns.AddRange(new GridColumn[] {
-                Kolumna("ProductionOrderNumber", "Numer zlecenia", 0),
-                Kolumna("ProductionOrderDate", "Data zlecenia", 1),
-                Kolumna("ProductionOrderStatus", "Status", 2),
-                Kolumna("ProductSymbol", "Symbol produktu", 3),
-                Kolumna("ProductName", "Produkt", 4),
-                Kolumna("TechnologyNumber", "Numer technologii", 5),
-                Kolumna("TechnologyName", "Technologia", 6),
-                Kolumna("TechnologyVersion", "Wersja", 7),
-                Kolumna("ProductionQuantity", "Ilość do produkcji", 8),
-                Kolumna("ProducedQuantity", "Ilość wyprodukowana", 9),
-                Kolumna("TechMeasure", "J.m. technologii", 10),
-                Kolumna("RealisationStartDate", "Data rozpoczęcia", 11),
-                Kolumna("RealisationEndDate", "Data zakończenia", 12),
-                Kolumna("RealisationDeadline", "Termin zakończenia", 13),
-                Kolumna("CustomerName", "Kontrahent zlecenia", 14),
-                Kolumna("OrderNumber", "Numer zamówienia", 15),
-                Kolumna("OrderDate", "Data zamówienia", 16),
-                Kolumna("OrderProductSymbol", "Symbol towaru", 17),
-                Kolumna("OrderProductName", "Towar", 18),
-                Kolumna("OrderQuantity", "Ilość zamówiona", 19),
-                Kolumna("OrderMeasure", "J.m.", 20),
-                Kolumna("OrderCusomer", "Kontrahent zamówienia", 21) });
+                Cl_OrdersUtilities.Kolumna("ProductionOrderNumber", "Numer zlecenia", 0),
+                Cl_OrdersUtilities.Kolumna("ProductionOrderDate", "Data zlecenia", 1),
+                Cl_OrdersUtilities.Kolumna("ProductionOrderStatus", "Status", 2),
+                Cl_OrdersUtilities.Kolumna("ProductSymbol", "Symbol produktu", 3),
+                Cl_OrdersUtilities.Kolumna("ProductName", "Produkt", 4),
+                Cl_OrdersUtilities.Kolumna("TechnologyNumber", "Numer technologii", 5),
+                Cl_OrdersUtilities.Kolumna("TechnologyName", "Technologia", 6),
+                Cl_OrdersUtilities.Kolumna("TechnologyVersion", "Wersja", 7),
+                Cl_OrdersUtilities.Kolumna("ProductionQuantity", "Ilość do produkcji", 8),
+                Cl_OrdersUtilities.Kolumna("ProducedQuantity", "Ilość wyprodukowana", 9),
+                Cl_OrdersUtilities.Kolumna("TechMeasure", "J.m. technologii", 10),
+                Cl_OrdersUtilities.Kolumna("RealisationStartDate", "Data rozpoczęcia", 11),
+                Cl_OrdersUtilities.Kolumna("RealisationEndDate", "Data zakończenia", 12),
+                Cl_OrdersUtilities.Kolumna("RealisationDeadline", "Termin zakończenia", 13),
+                Cl_OrdersUtilities.Kolumna("CustomerName", "Kontrahent zlecenia", 14),
+                Cl_OrdersUtilities.Kolumna("OrderNumber", "Numer zamówienia", 15),
+                Cl_OrdersUtilities.Kolumna("OrderDate", "Data zamówienia", 16),
+                Cl_OrdersUtilities.Kolumna("OrderProductSymbol", "Symbol towaru", 17),
+                Cl_OrdersUtilities.Kolumna("OrderProductName", "Towar", 18),
+                Cl_OrdersUtilities.Kolumna("OrderQuantity", "Ilość zamówiona", 19),
+                Cl_OrdersUtilities.Kolumna("OrderMeasure", "J.m.", 20),
+                Cl_OrdersUtilities.Kolumna("OrderCusomer", "Kontrahent zamówienia", 21) });
             ClientSize = new System.Drawing.Size(990, 569);
             Controls.Add(grcGeneratedOrders);
             Controls.Add(btnLinkedOrders);
             Name = "Frm_GeneratedOrdersList";
             ResumeLayout(false);
-        }
-
-        private static GridColumn Kolumna(string vrpPole, string vrpNaglowek, int vrpIndeks)
-        {
-            return new GridColumn { FieldName = vrpPole, Caption = vrpNaglowek, Name = "col" + vrpPole, Visible = true, VisibleIndex = vrpIndeks };
         }
 
         protected override elmeTia.Controls.BaseForms.Presenter.ClP_BaseForm CreatePresenter()

@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using ProductionOrders.Orders.Entity;
 using ProductionOrders.Orders.Interface;
 using ProductionOrders.Orders.Presenter;
+using ProductionOrders.Orders.Utilities;
 
 namespace ProductionOrders.Orders.View
 {
@@ -46,20 +47,15 @@ namespace ProductionOrders.Orders.View
             grvDetails.OptionsBehavior.Editable = false;
             grvDetails.OptionsView.ShowGroupPanel = false;
             grvDetails.Columns.AddRange(new GridColumn[] {
-                Kolumna("WarehouseSymbol", "Symbol magazynu", 0),
-                Kolumna("WarehouseName", "Magazyn", 1),
-                Kolumna("Quantity", "Stan", 2),
-                Kolumna("Measure", "J.m.", 3),
-                Kolumna("QuantityInProduction", "Ilość w produkcji", 4) });
+                Cl_OrdersUtilities.Kolumna("WarehouseSymbol", "Symbol magazynu", 0),
+                Cl_OrdersUtilities.Kolumna("WarehouseName", "Magazyn", 1),
+                Cl_OrdersUtilities.Kolumna("Quantity", "Stan", 2),
+                Cl_OrdersUtilities.Kolumna("Measure", "J.m.", 3),
+                Cl_OrdersUtilities.Kolumna("QuantityInProduction", "Ilość w produkcji", 4) });
             ClientSize = new System.Drawing.Size(622, 369);
             Controls.Add(grcDetails);
             Name = "Frm_OrderItemDetails";
             ResumeLayout(false);
-        }
-
-        private static GridColumn Kolumna(string vrpPole, string vrpNaglowek, int vrpIndeks)
-        {
-            return new GridColumn { FieldName = vrpPole, Caption = vrpNaglowek, Name = "col" + vrpPole, Visible = true, VisibleIndex = vrpIndeks };
         }
 
         protected override elmeTia.Controls.BaseForms.Presenter.ClP_BaseForm CreatePresenter()
