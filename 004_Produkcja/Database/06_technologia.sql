@@ -174,8 +174,8 @@ CREATE OR REPLACE PROCEDURE sp_tch_OperacjaSkladnikLista(IN ops_op_id int, IN tc
 BEGIN
   SELECT s.ops_op_id AS obid, s.ops_id, s.ops_op_id, s.ops_ops_idojc, s.ops_obid AS sk_id, s.ops_obtyp AS sk_obtyp,
          IFNULL(r.xor_nazwa, '') AS sk_obtypnaz,
-         IFNULL(IF(s.ops_obtyp = 5, p.pd_symbol, t.tw_Symbol), '') AS sk_symbol,
-         IFNULL(IF(s.ops_obtyp = 5, p.pd_nazwa, t.tw_Nazwa), '') AS sk_nazwa,
+         IFNULL(CASE s.ops_obtyp WHEN 5 THEN p.pd_symbol WHEN 23 THEN 'PRODUKT' ELSE t.tw_Symbol END, '') AS sk_symbol,
+         IFNULL(CASE s.ops_obtyp WHEN 5 THEN p.pd_nazwa WHEN 23 THEN 'Złożenie: produkt zlecenia' ELSE t.tw_Nazwa END, '') AS sk_nazwa,
          IFNULL(IF(s.ops_obtyp = 5, p.pd_tw_id, t.tw_Id), 0) AS sk_tw_id,
          s.ops_ilosctyp, s.ops_ilosc, s.ops_procentilos, s.ops_iloscmin, s.ops_iloscmax, s.ops_glowny, s.ops_xjm_id, s.ops_jm,
          s.ops_waga, s.ops_xjm_idwag, s.ops_jmwag, s.ops_xor_id, s.ops_zamienniki, s.ops_obidzam, s.ops_obtypzam, s.ops_mg_id,
@@ -183,7 +183,7 @@ BEGIN
   FROM ops_operacjaskladnik s
   JOIN op_operacja o ON o.op_id = s.ops_op_id
   LEFT JOIN pd_produkt p ON s.ops_obtyp = 5 AND p.pd_id = s.ops_obid
-  LEFT JOIN tw__Towar t ON s.ops_obtyp <> 5 AND t.tw_Id = s.ops_obid
+  LEFT JOIN tw__Towar t ON s.ops_obtyp NOT IN (5, 23) AND t.tw_Id = s.ops_obid
   LEFT JOIN xor_obiektrodzaj r ON r.xor_obtyp = 15 AND r.xor_id = s.ops_obtyp
   WHERE (IFNULL(ops_op_id, 0) = 0 OR s.ops_op_id = ops_op_id) AND (IFNULL(tc_id, 0) = 0 OR o.op_tc_id = tc_id)
   ORDER BY o.op_lp, s.ops_op_id, s.ops_glowny DESC, s.ops_id;

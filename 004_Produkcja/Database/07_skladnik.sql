@@ -2,7 +2,8 @@
 
 DELIMITER //
 
--- sk_obtyp = 0: products and materials; 5: products; 18: materials.
+-- sk_obtyp = 0: products and materials; 5: products with the złożenie (parameter 1 of kind 23: the product that the
+-- order element makes, E_ParametrRodzaj.Produkt); 18: materials.
 CREATE OR REPLACE PROCEDURE sp_skl_SkladnikLista(IN sk_id int, IN sk_obtyp int, IN xor_id int)
 BEGIN
   SELECT s.sk_id, s.sk_obtyp, s.sk_obtypnaz, s.sk_symbol, s.sk_nazwa, s.sk_tw_id, s.sk_jm
@@ -10,10 +11,13 @@ BEGIN
                p.pd_tw_id AS sk_tw_id, p.pd_jm AS sk_jm
         FROM pd_produkt p WHERE p.pd_aktywny = 1 AND (IFNULL(xor_id, 0) = 0 OR p.pd_xor_id = xor_id)
         UNION ALL
+        SELECT 1, 23, r.xor_nazwa, 'PRODUKT', 'Złożenie: produkt zlecenia', 0, '' FROM xor_obiektrodzaj r
+        WHERE r.xor_obtyp = 15 AND r.xor_id = 23 AND IFNULL(sk_obtyp, 0) IN (0, 5, 23)
+        UNION ALL
         SELECT t.tw_Id, 18, 'Materiał', t.tw_Symbol, t.tw_Nazwa, t.tw_Id, t.tw_JednMiary
         FROM tw__Towar t WHERE t.tw_Zablokowany = 0 AND t.tw_Rodzaj = 1
           AND NOT EXISTS (SELECT 1 FROM pd_produkt p WHERE p.pd_tw_id = t.tw_Id)) s
-  WHERE (IFNULL(sk_obtyp, 0) = 0 OR s.sk_obtyp = sk_obtyp) AND (IFNULL(sk_id, 0) = 0 OR s.sk_id = sk_id)
+  WHERE (IFNULL(sk_obtyp, 0) = 0 OR s.sk_obtyp IN (sk_obtyp, 23)) AND (IFNULL(sk_id, 0) = 0 OR s.sk_id = sk_id)
   ORDER BY s.sk_obtyp, s.sk_symbol;
 END //
 

@@ -97,7 +97,7 @@ namespace Produkcja.Tests
 
         /// <summary>The receipt/issue window: quantity set as the user types it, then "Zatwierdź"; the shortage windows save,
         /// Subiekt's document window saves ("Zapisz").</summary>
-        private static void Okna(Form f, decimal vrpIlosc)
+        internal static void Okna(Form f, decimal vrpIlosc)
         {
             switch (f.GetType().Name)
             {

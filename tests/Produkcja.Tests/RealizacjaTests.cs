@@ -356,5 +356,80 @@ namespace Produkcja.Tests
                 Assert.Equal(10m.ToString("f2"), Pole<LabelControl>(frm, "lblStawkaRazem").Text);
             });
         }
+
+        [Fact]
+        public void Zlecenie_z_technologii_ze_zlozeniem_z_karty_technologii_konczy_sie_przyjeciem_produkcji()
+        {
+            // the technology made on its card: a material and, from the products, the złożenie (the order's own product)
+            var d = new Dane { Sym = "RZ" + (DateTime.Now.Ticks % 100000000).ToString() };
+            d.MatId = Id($"INSERT INTO tw__Towar (tw_Symbol, tw_Nazwa, tw_Rodzaj, tw_JednMiary, tw_CenaKartotekowa) VALUES ('M{d.Sym}', 'Materiał {d.Sym}', 1, 'kg', 5)");
+            Id($"INSERT INTO tw_Stan (st_TowId, st_MagId, st_Stan, st_CenaMag) VALUES ({d.MatId}, 1, 100, 5)");
+            int twP = Id($"INSERT INTO tw__Towar (tw_Symbol, tw_Nazwa, tw_Rodzaj, tw_JednMiary) VALUES ('P{d.Sym}', 'Wyrób {d.Sym}', 1, 'szt')");
+            d.PdId = Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_tw_id, pd_xjm_id, pd_jm, pd_xor_id) VALUES ('P{d.Sym}', 'Wyrób {d.Sym}', {twP}, 1, 'szt', 1)");
+            d.KhId = Kontrahent("K" + d.Sym);
+            var t = new Produkcja.Technologia.Cl_Technologia();
+            t.WybierzProdukt(d.PdId);
+            using (var frm = new Produkcja.Technologia.Frm_Technologia(t, true))
+            {
+                frm.Show();
+                Pole<TextEdit>(frm, "frstrNazwa").EditValue = "Złożenie " + d.Sym;
+                Pole<CalcEdit>(frm, "frdecIlosc").EditValue = 1m;
+                Pole<LookUpEdit>(frm, "frintMagazynSur").EditValue = 1;
+                Pole<LookUpEdit>(frm, "frintMagazynProd").EditValue = 2;
+                var kroki = new Queue<Action<Form>>(new Action<Form>[] {
+                    f => { Pole<CalcEdit>(f, "frdecIlosc").EditValue = 2m; Klik(f, "simpleButton1"); },
+                    f => { Pole<CalcEdit>(f, "frdecIlosc").EditValue = 1m; Pole<LookUpEdit>(f, "frintMagazyn").EditValue = 2; Klik(f, "simpleButton1"); } });
+                using (new Cl_Okna(f =>
+                {
+                    if (f is Produkcja.Technologia.Skladnik.Frm_SkladnikLista)
+                    {
+                        var g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvSurowiec");
+                        g.FocusedRowHandle = g.LocateByValue("sk_symbol", "M" + d.Sym);
+                        Klik(f, "btnSave");
+                        Pole<DevExpress.XtraTab.XtraTabControl>(f, "frmZakladki").SelectedTabPage = Pole<DevExpress.XtraTab.XtraTabPage>(f, "tabProdukt");
+                        g = Pole<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grvProdukt");
+                        g.FocusedRowHandle = g.LocateByValue("sk_symbol", "PRODUKT");
+                        Klik(f, "btnSave");
+                        Klik(f, "btnCancel");
+                    }
+                    else kroki.Dequeue()(f);
+                    return true;
+                }))
+                    Wywolaj(frm, "btnSkladnikDodaj_Click", null, EventArgs.Empty);
+                Assert.True((bool)Wywolaj(frm, "Zapisz"));
+            }
+            using (new Cl_Okna(Cl_Okna.Na<Produkcja.Slownik.Status.Frm_StatusZmien>(f => Klik(f, "btnSave"))))
+                t.Zatwierdz();
+
+            using (var o = new Cl_Okna(f =>
+            {
+                if (f is Produkcja.Zlecenie.Realizacja.Operacja.Frm_OperacjaPodsumowanie) Wywolaj(f, "btnZapisz_Click", null, EventArgs.Empty);
+                else if (f.GetType().Name.StartsWith("Frm_Status")) return false;
+                else DokumentyTests.Okna(f, 5m);
+                return true;
+            }))
+            {
+                var zl = new Cl_Zlecenie(E_ZlecenieTyp.Pojedyncze);
+                using (var frm = NowaKarta(d, zl))
+                {
+                    Pole<LookUpEdit>(frm, "frintTechnologia").EditValue = t.ID;
+                    Pole<CalcEdit>(frm, "frdecIloscDoProdukcji").EditValue = 5m;
+                    Pole<DateEdit>(frm, "frdatDataPlanowana").EditValue = DateTime.Today.AddDays(7);
+                    Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
+                }
+                using (var frm = Otworz(zl.ID))
+                {
+                    var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
+                    Assert.Equal(twP, rea.SkladnikDT.Single(r => r.sk_obtyp == 5).sk_tw_id);
+                    Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);
+                    Wywolaj(frm, "mmiRealizacjaRozpocznij_ItemClick", null, null);
+                    Wywolaj(frm, "mmiRealizacjaZakoncz_ItemClick", null, null);
+                    Assert.Equal(6, rea.Status.ID);
+                    Assert.Equal("MM,RW,PW", Convert.ToString(Wartosc($"SELECT GROUP_CONCAT(CASE rd_typdok WHEN 12 THEN 'PW' WHEN 13 THEN 'RW' WHEN 9 THEN 'MM' END ORDER BY rd_id) FROM rd_realizacjadokument WHERE rd_re_id = {rea.ID}")));
+                }
+            }
+            Assert.Equal(90m, Convert.ToDecimal(Wartosc($"SELECT SUM(st_Stan) FROM tw_Stan WHERE st_TowId = {d.MatId}")));
+            Assert.Equal(5m, Convert.ToDecimal(Wartosc($"SELECT SUM(st_Stan) FROM tw_Stan WHERE st_TowId = {twP}")));
+        }
     }
 }

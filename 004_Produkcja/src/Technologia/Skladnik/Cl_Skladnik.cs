@@ -108,6 +108,19 @@ namespace Produkcja.Technologia.Skladnik
                         vrcSkladnikRodzajNazwa = "Produkt";
                         break;
                     }
+                case E_SkladnikRodzaj.Parametr:
+                    {
+                        // złożenie: parametr z listy składników (produkt elementu zlecenia)
+                        using (var vrlTA = new DS_SkladnikTableAdapters.sp_skl_SkladnikListaTableAdapter())
+                        using (var vrlDT = new DS_Skladnik.sp_skl_SkladnikListaDataTable())
+                        {
+                            vrlTA.Connection.ConnectionString = elmeTia.Utilities.Cl_Connection.Connection.ConnectionString;
+                            vrlTA.Fill(vrlDT, vrcId, vrcSkObTyp, 0);
+                            vrlSkladnik = new Cl_Skladnik { Symbol = vrlDT[0].sk_symbol, Nazwa = vrlDT[0].sk_nazwa };
+                            vrcSkladnikRodzajNazwa = vrlDT[0].sk_obtypnaz;
+                        }
+                        break;
+                    }
             }
 
             return vrlSkladnik;

@@ -1286,7 +1286,7 @@ namespace Produkcja.Zlecenie.Realizacja
 							this.vrcZlecenie.Zapisz();
 							this.vrcRealizacja.Obid = this.vrcZlecenie.Element.ID;
 							this.vrcRealizacja.ObTyp = E_ObiektTyp.ZlecenieElement;
-							if (vrpId == 0 && this.vrcRealizacja.SkladnikDT.Select("rs_status <> 3").Length == 0)
+							if (vrpId == 0 && !this.vrcZmienionoSkladnik)
 							{
 								this.WypelnijSkladniki();
 							}
