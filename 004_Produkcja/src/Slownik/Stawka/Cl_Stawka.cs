@@ -356,6 +356,8 @@ namespace Produkcja.Slownik.Stawka
         /// <returns></returns>
         public int Zapisz(bool vrpHistoria)
         {
+            if (vrpHistoria)
+                DataOd = DateTime.Today;
             return Zapisz(false, vrpHistoria);
         }
 
