@@ -356,7 +356,8 @@ CREATE TABLE IF NOT EXISTS sh_stawkahistoria (
   KEY ix_sh_sw (sh_sw_id)
 );
 
--- Rate of an object for a period (Cl_ObiektStawka).
+-- Rate of an object for a period (Cl_ObiektStawka): the rates used by a technology (sos_obtyp 3, sos_obid = tc_id),
+-- sos_edytowany = value changed by hand.
 CREATE TABLE IF NOT EXISTS sos_obiektstawka (
   sos_id int NOT NULL AUTO_INCREMENT PRIMARY KEY,
   sos_obid int NOT NULL,
@@ -377,24 +378,6 @@ CREATE TABLE IF NOT EXISTS sos_obiektstawka (
   sos_uznazwaupd varchar(100) NULL,
   sos_dataupd datetime NULL,
   KEY ix_sos_ob (sos_obtyp, sos_obid)
-);
-
--- Rates used by a technology (st_obid = tc_id), st_edytowana = value changed by hand.
-CREATE TABLE IF NOT EXISTS st_stawkatechnologia (
-  st_id int NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  st_obid int NOT NULL,
-  st_obtyp tinyint unsigned NOT NULL DEFAULT 3,
-  st_swid int NOT NULL,
-  st_wartosc decimal(19,4) NOT NULL DEFAULT 0,
-  st_aktywna tinyint(1) NOT NULL DEFAULT 1,
-  st_edytowana tinyint(1) NOT NULL DEFAULT 0,
-  st_uz_idins int NOT NULL DEFAULT 0,
-  st_uznazwains varchar(100) NOT NULL DEFAULT '',
-  st_datains datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  st_uz_idupd int NULL,
-  st_uznazwaupd varchar(100) NULL,
-  st_dataupd datetime NULL,
-  KEY ix_st_ob (st_obtyp, st_obid)
 );
 
 -- Attachments (Cl_Plik): the file and its link to an object.

@@ -46,7 +46,7 @@ BEGIN
     DELETE s FROM ops_operacjaskladnik s JOIN op_operacja o ON o.op_id = s.ops_op_id WHERE o.op_tc_id = tc_id;
     DELETE r FROM or_operacjarelacja r JOIN op_operacja o ON o.op_id = r.or_op_id WHERE o.op_tc_id = tc_id;
     DELETE FROM op_operacja WHERE op_operacja.op_tc_id = tc_id;
-    DELETE FROM st_stawkatechnologia WHERE st_stawkatechnologia.st_obid = tc_id AND st_stawkatechnologia.st_obtyp = 3;
+    DELETE FROM sos_obiektstawka WHERE sos_obiektstawka.sos_obid = tc_id AND sos_obiektstawka.sos_obtyp = 3;
     DELETE FROM tc_technologia WHERE tc_technologia.tc_id = tc_id;
   ELSE
     IF edycja = 1 THEN

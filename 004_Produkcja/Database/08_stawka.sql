@@ -1,4 +1,4 @@
--- Produkcja: rates (sw_stawka), their history (sh_stawkahistoria), rates of objects (sos_obiektstawka) and of technologies (st_stawkatechnologia).
+-- Produkcja: rates (sw_stawka), their history (sh_stawkahistoria) and rates of objects (sos_obiektstawka), technologies' too.
 
 DELIMITER //
 
@@ -41,7 +41,7 @@ CREATE OR REPLACE PROCEDURE sp_stw_StawkaZapisz(INOUT sw_id int, IN sw_symbol va
   IN edycja tinyint(1), IN usun tinyint(1))
 BEGIN
   IF usun = 1 THEN
-    IF EXISTS (SELECT 1 FROM st_stawkatechnologia t WHERE t.st_swid = sw_id) OR EXISTS (SELECT 1 FROM sos_obiektstawka o WHERE o.sos_sw_id = sw_id) THEN
+    IF EXISTS (SELECT 1 FROM sos_obiektstawka o WHERE o.sos_sw_id = sw_id) THEN
       SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Stawka jest używana i nie może zostać usunięta.';
     END IF;
     DELETE FROM sh_stawkahistoria WHERE sh_stawkahistoria.sh_sw_id = sw_id;
@@ -117,32 +117,36 @@ BEGIN
   END IF;
 END //
 
--- Rates of technologies: of one technology (st_obid), or the technologies using one rate (sw_id).
+-- Rates of technologies (sos_obiektstawka under the st_ names): of one technology (st_obid), or the technologies using one rate (sw_id).
 CREATE OR REPLACE PROCEDURE sp_stw_StawkaTechnologiaPobierz(IN st_obid int, IN sw_id int)
 BEGIN
-  SELECT t.st_id, t.st_obid, t.st_obtyp, s.sw_id, s.sw_symbol, s.sw_nazwa, s.sw_typ, t.st_wartosc, t.st_aktywna, t.st_edytowana,
-         IFNULL(c.tc_nazwa, '') AS tc_nazwa, t.st_datains
-  FROM st_stawkatechnologia t JOIN sw_stawka s ON s.sw_id = t.st_swid LEFT JOIN tc_technologia c ON c.tc_id = t.st_obid
-  WHERE (IFNULL(st_obid, 0) = 0 OR t.st_obid = st_obid) AND (IFNULL(sw_id, 0) = 0 OR t.st_swid = sw_id)
+  SELECT t.sos_id AS st_id, t.sos_obid AS st_obid, t.sos_obtyp AS st_obtyp, s.sw_id, s.sw_symbol, s.sw_nazwa, s.sw_typ,
+         t.sos_wartosc AS st_wartosc, CAST(NOW() BETWEEN t.sos_dataod AND t.sos_datado AS INT) AS st_aktywna,
+         t.sos_edytowany AS st_edytowana, IFNULL(c.tc_nazwa, '') AS tc_nazwa, t.sos_datains AS st_datains
+  FROM sos_obiektstawka t JOIN sw_stawka s ON s.sw_id = t.sos_sw_id LEFT JOIN tc_technologia c ON c.tc_id = t.sos_obid
+  WHERE (IFNULL(st_obid, 0) = 0 OR t.sos_obid = st_obid) AND (IFNULL(sw_id, 0) = 0 OR t.sos_sw_id = sw_id)
   ORDER BY s.sw_symbol, c.tc_nazwa;
 END //
 
+-- A new one takes the period and time of the rate (Cl_ObiektStawka.PrzepiszZeStawki).
 CREATE OR REPLACE PROCEDURE sp_stw_StawkaTechnologiaZapisz(INOUT st_id int, IN st_obid int, IN st_obtyp tinyint unsigned, IN st_swid int,
   IN st_wartosc decimal(19,4), IN st_aktywna tinyint(1), IN st_edytowana tinyint(1), IN uz_id int, IN uznazwa varchar(100),
   IN edycja tinyint(1), IN usun tinyint(1))
 BEGIN
   IF IFNULL(st_id, 0) = 0 THEN
-    SET st_id = IFNULL((SELECT t.st_id FROM st_stawkatechnologia t WHERE t.st_obid = st_obid AND t.st_obtyp = st_obtyp AND t.st_swid = st_swid LIMIT 1), 0);
+    SET st_id = IFNULL((SELECT t.sos_id FROM sos_obiektstawka t WHERE t.sos_obid = st_obid AND t.sos_obtyp = st_obtyp AND t.sos_sw_id = st_swid LIMIT 1), 0);
   END IF;
   IF usun = 1 THEN
-    DELETE FROM st_stawkatechnologia WHERE st_stawkatechnologia.st_id = st_id;
+    DELETE FROM sos_obiektstawka WHERE sos_obiektstawka.sos_id = st_id;
   ELSEIF st_id > 0 THEN
-    UPDATE st_stawkatechnologia t SET t.st_wartosc = st_wartosc, t.st_aktywna = st_aktywna, t.st_edytowana = st_edytowana,
-      t.st_uz_idupd = uz_id, t.st_uznazwaupd = uznazwa, t.st_dataupd = NOW()
-    WHERE t.st_id = st_id;
+    UPDATE sos_obiektstawka t SET t.sos_wartosc = st_wartosc, t.sos_edytowany = st_edytowana,
+      t.sos_uz_idupd = uz_id, t.sos_uznazwaupd = uznazwa, t.sos_dataupd = NOW()
+    WHERE t.sos_id = st_id;
   ELSE
-    INSERT INTO st_stawkatechnologia (st_obid, st_obtyp, st_swid, st_wartosc, st_aktywna, st_edytowana, st_uz_idins, st_uznazwains)
-    VALUES (st_obid, st_obtyp, st_swid, st_wartosc, st_aktywna, st_edytowana, uz_id, uznazwa);
+    INSERT INTO sos_obiektstawka (sos_obid, sos_obtyp, sos_sw_id, sos_wartosc, sos_dataod, sos_datado, sos_czas, sos_czasjedn,
+      sos_edytowany, sos_uz_idins, sos_uznazwains)
+    SELECT st_obid, st_obtyp, st_swid, st_wartosc, s.sw_dataod, s.sw_datado, s.sw_czas, s.sw_czasjedn, st_edytowana, uz_id, uznazwa
+    FROM sw_stawka s WHERE s.sw_id = st_swid;
     SET st_id = LAST_INSERT_ID();
   END IF;
 END //

@@ -83,10 +83,10 @@ CREATE OR REPLACE PROCEDURE sp_rea_RealisationRatesGet(IN re_id int)
 BEGIN
   SELECT s.sw_symbol AS Symbol, s.sw_nazwa AS Name,
          CASE s.sw_typ WHEN 1 THEN 'Stawka_stala' WHEN 2 THEN 'Stawka_za_jedn_technologiczna' WHEN 3 THEN 'ZaCzas' ELSE 'Brak' END AS Type,
-         CAST(s.sw_typ AS INT) AS TypeId, t.st_wartosc AS Price
+         CAST(s.sw_typ AS INT) AS TypeId, t.sos_wartosc AS Price
   FROM re_realizacja r
-  JOIN st_stawkatechnologia t ON t.st_obid = r.re_tc_id AND t.st_obtyp = 3
-  JOIN sw_stawka s ON s.sw_id = t.st_swid
+  JOIN sos_obiektstawka t ON t.sos_obid = r.re_tc_id AND t.sos_obtyp = 3
+  JOIN sw_stawka s ON s.sw_id = t.sos_sw_id
   WHERE r.re_id = re_id AND r.re_tc_id > 0
   ORDER BY s.sw_symbol;
 END //

@@ -42,8 +42,8 @@ namespace Produkcja.Tests
             d.TcDekId = Technologia(d, 2, 0);
             int sw1 = Id($"INSERT INTO sw_stawka (sw_symbol, sw_nazwa, sw_typ, sw_dataod) VALUES ('S{d.Sym}', 'Stała {d.Sym}', 1, NOW())");
             int sw2 = Id($"INSERT INTO sw_stawka (sw_symbol, sw_nazwa, sw_typ, sw_dataod) VALUES ('J{d.Sym}', 'Jedn {d.Sym}', 2, NOW())");
-            Id($"INSERT INTO st_stawkatechnologia (st_obid, st_obtyp, st_swid, st_wartosc) VALUES ({d.TcId}, 3, {sw1}, 10)");
-            Id($"INSERT INTO st_stawkatechnologia (st_obid, st_obtyp, st_swid, st_wartosc) VALUES ({d.TcId}, 3, {sw2}, 2.5)");
+            Id($"INSERT INTO sos_obiektstawka (sos_obid, sos_obtyp, sos_sw_id, sos_wartosc, sos_dataod) VALUES ({d.TcId}, 3, {sw1}, 10, NOW())");
+            Id($"INSERT INTO sos_obiektstawka (sos_obid, sos_obtyp, sos_sw_id, sos_wartosc, sos_dataod) VALUES ({d.TcId}, 3, {sw2}, 2.5, NOW())");
             return d;
         }
 

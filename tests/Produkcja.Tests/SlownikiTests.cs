@@ -89,6 +89,40 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Zmiana_stawki_w_oknie_po_pytaniu_przechodzi_na_technologie_ktora_ja_ma_z_karty()
+        {
+            Cl_Stawka vrlStawka = new Cl_Stawka();
+            using (Frm_Stawka vrlOkno = new Frm_Stawka(vrlStawka, true))
+            {
+                vrlOkno.Show();
+                Pole<DevExpress.XtraEditors.TextEdit>(vrlOkno, "frtxtSymbol").Text = Unikalny("SPAW");
+                Pole<DevExpress.XtraEditors.TextEdit>(vrlOkno, "frtxtNazwa").Text = "Spawanie";
+                Pole<DevExpress.XtraEditors.CalcEdit>(vrlOkno, "frdecWartosc").EditValue = 45.5m;
+                Pole<DevExpress.XtraEditors.ComboBoxEdit>(vrlOkno, "frintRodzaj").SelectedIndex = 0;
+                Wywolaj(vrlOkno, "btnZapisz_Click", null, EventArgs.Empty);
+            }
+            Produkcja.Technologia.Cl_Technologia vrlTechnologia = TechnologieTests.NowaTechnologia(TechnologieTests.Produkt(Unikalny("PS")), "Spawana");
+            using (var vrlKarta = new Produkcja.Technologia.Frm_Technologia(vrlTechnologia, true))
+            {
+                vrlKarta.Show();
+                Pole<DevExpress.XtraEditors.LookUpEdit>(vrlKarta, "frintStawka").EditValue = vrlStawka.ID;
+                Wywolaj(vrlKarta, "btnStawkaDodaj_Click", null, EventArgs.Empty);
+                Assert.True((bool)Wywolaj(vrlKarta, "Zapisz"));
+            }
+
+            using (Frm_Stawka vrlOkno = new Frm_Stawka(new Cl_Stawka(vrlStawka.ID), true))
+            using (Cl_Okna vrlOkna = new Cl_Okna())
+            {
+                vrlOkno.Show();
+                Pole<DevExpress.XtraEditors.CalcEdit>(vrlOkno, "frdecWartosc").EditValue = 52m;
+                Wywolaj(vrlOkno, "btnZapisz_Click", null, EventArgs.Empty);
+                Assert.Contains(vrlOkna.Komunikaty, k => k.StartsWith("Wartość jednego lub więcej powiązanych obiektów"));
+            }
+            Assert.Equal(52m, new Cl_ObiektStawka(vrlTechnologia.ID, vrlStawka.ID).Wartosc);
+            Assert.Equal(DateTime.Today, new Cl_Stawka(vrlStawka.ID).DataOd);
+        }
+
+        [Fact]
         public void Zmiana_statusu_trafia_do_historii_pokazanej_przez_UC_Status()
         {
             int vrlObId = (int)(DateTime.Now.Ticks % 100000000) + 1000000;

@@ -23,12 +23,12 @@ namespace Produkcja.Tests
 
         private static string Unikalny(string vrpPrefiks) { return vrpPrefiks + DateTime.Now.Ticks.ToString().Substring(8); }
 
-        private static int Produkt(string vrpSymbol) { return Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_xjm_id, pd_jm, pd_xor_id) VALUES ('{vrpSymbol}', 'Wyrób {vrpSymbol}', 1, 'szt', 1)"); }
+        internal static int Produkt(string vrpSymbol) { return Id($"INSERT INTO pd_produkt (pd_symbol, pd_nazwa, pd_xjm_id, pd_jm, pd_xor_id) VALUES ('{vrpSymbol}', 'Wyrób {vrpSymbol}', 1, 'szt', 1)"); }
 
         private static int TowarBlacha() { return Convert.ToInt32(Wartosc("SELECT tw_Id FROM tw__Towar WHERE tw_Symbol = 'BLACHA-1'")); }
 
         /// <summary>Technologia zapisana kodem programu: jedna operacja i materiał w niej.</summary>
-        private static Cl_Technologia NowaTechnologia(int vrpPdId, string vrpNazwa)
+        internal static Cl_Technologia NowaTechnologia(int vrpPdId, string vrpNazwa)
         {
             Cl_Technologia t = new Cl_Technologia();
             t.WybierzProdukt(vrpPdId);
