@@ -69,8 +69,8 @@ END //
 CREATE OR REPLACE PROCEDURE sp_slw_TypPobierz(IN xt_id int, IN xt_obtyp int)
 BEGIN
   SELECT t.xt_id, t.xt_obtyp, t.xt_symbol, t.xt_nazwa, t.xt_opis, t.xt_uz_idins, t.xt_uznazwains, t.xt_datains,
-         t.xt_uz_idupd, t.xt_uznazwaupd, t.xt_dataupd
-  FROM xt_typ t
+         t.xt_uz_idupd, t.xt_uznazwaupd, t.xt_dataupd, IFNULL(o.xot_nazwa, '') AS xot_nazwa
+  FROM xt_typ t LEFT JOIN xot_obiekttyp o ON o.xot_obtyp = t.xt_obtyp
   WHERE (IFNULL(xt_id, 0) = 0 OR t.xt_id = xt_id) AND (IFNULL(xt_obtyp, 0) = 0 OR t.xt_obtyp = xt_obtyp)
   ORDER BY t.xt_symbol;
 END //

@@ -119,7 +119,7 @@ namespace Produkcja.Slownik
         public static void PokazTypy()
         {
             using (Frm_SlownikLista vrlFrm = new Frm_SlownikLista("Typy obiektów", "sp_slw_TypPobierz", new object[] { "@xt_id", 0, "@xt_obtyp", 0 }, "xt_id",
-                new[] { new[] { "xt_symbol", "Symbol" }, new[] { "xt_nazwa", "Nazwa" }, new[] { "xt_obtyp", "Typ obiektu" }, new[] { "xt_opis", "Opis" } },
+                new[] { new[] { "xt_symbol", "Symbol" }, new[] { "xt_nazwa", "Nazwa" }, new[] { "xot_nazwa", "Typ obiektu" }, new[] { "xt_opis", "Opis" } },
                 () => new Typ.Cl_Typ().Dodaj(), vrpId => new Typ.Cl_Typ(vrpId).Edytuj()))
             {
                 vrlFrm.ShowDialog();
