@@ -68,11 +68,13 @@ namespace Produkcja.Technologia
             this.dS_Stawka = new Produkcja.Slownik.Stawka.DS_Stawka();
             this.dS_Historia = new Produkcja.Historia.DS_Historia();
             this.dS_Kontrahent = new Produkcja.Kontrahent.DS_Kontrahent();
+            this.dS_Towar = new Produkcja.Towar.DS_Towar();
             this.sp_slw_MagazynListaTableAdapter = new Produkcja.Slownik.Magazyn.DS_MagazynTableAdapters.sp_slw_MagazynListaTableAdapter();
             this.sp_slw_JednMiaryListaTableAdapter = new Produkcja.Slownik.DS_SlownikTableAdapters.sp_slw_JednMiaryListaTableAdapter();
             this.sp_stw_StawkaTechnologiaPobierzTableAdapter = new Produkcja.Slownik.Stawka.DS_StawkaTableAdapters.sp_stw_StawkaTechnologiaPobierzTableAdapter();
             this.sp_his_StatusListaTableAdapter = new Produkcja.Historia.DS_HistoriaTableAdapters.sp_his_StatusListaTableAdapter();
             this.sp_knt_KontrahentPobierzTableAdapter = new Produkcja.Kontrahent.DS_KontrahentTableAdapters.sp_knt_KontrahentPobierzTableAdapter();
+            this.sp_twr_PoziomCenPobierzTableAdapter = new Produkcja.Towar.DS_TowarTableAdapters.sp_twr_PoziomCenPobierzTableAdapter();
             this.sptchOperacjaListaBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.sptchOperacjaSkladnikListaBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.sptwStawkaTechnologiaBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -218,8 +220,8 @@ namespace Produkcja.Technologia
             Kolumna(this.grvSkladnik, "ops_ilosc", "Ilość", 70, false);
             Kolumna(this.grvSkladnik, "ops_procentilos", "Procent", 60, false);
             Kolumna(this.grvSkladnik, "ops_jm", "Jm", 50, false);
-            Kolumna(this.grvSkladnik, "ops_mg_id", "Magazyn", 60, false);
-            Kolumna(this.grvSkladnik, "ops_cenapoz", "Poziom cen", 70, false);
+            Kolumna(this.grvSkladnik, "ops_mg_id", "Magazyn", 110, false).ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit { DataSource = this.dS_Magazyn.sp_slw_MagazynLista, DisplayMember = "mg_nazwa", ValueMember = "mg_id" };
+            Kolumna(this.grvSkladnik, "ops_cenapoz", "Poziom cen", 70, false).ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit { DataSource = this.dS_Towar.sp_twr_PoziomCenPobierz, DisplayMember = "twp_NazwaCeny", ValueMember = "twp_id" };
             this.grcSkladnik.DataSource = this.sptchOperacjaSkladnikListaBindingSource;
             vrlPodzial.Panel2.Controls.Add(this.grcSkladnik);
             vrlPodzial.Panel2.Controls.Add(vrlSkPrzyciski);
@@ -305,11 +307,13 @@ namespace Produkcja.Technologia
         private Produkcja.Slownik.Stawka.DS_Stawka dS_Stawka;
         private Produkcja.Historia.DS_Historia dS_Historia;
         private Produkcja.Kontrahent.DS_Kontrahent dS_Kontrahent;
+        private Produkcja.Towar.DS_Towar dS_Towar;
         private Produkcja.Slownik.Magazyn.DS_MagazynTableAdapters.sp_slw_MagazynListaTableAdapter sp_slw_MagazynListaTableAdapter;
         private Produkcja.Slownik.DS_SlownikTableAdapters.sp_slw_JednMiaryListaTableAdapter sp_slw_JednMiaryListaTableAdapter;
         private Produkcja.Slownik.Stawka.DS_StawkaTableAdapters.sp_stw_StawkaTechnologiaPobierzTableAdapter sp_stw_StawkaTechnologiaPobierzTableAdapter;
         private Produkcja.Historia.DS_HistoriaTableAdapters.sp_his_StatusListaTableAdapter sp_his_StatusListaTableAdapter;
         private Produkcja.Kontrahent.DS_KontrahentTableAdapters.sp_knt_KontrahentPobierzTableAdapter sp_knt_KontrahentPobierzTableAdapter;
+        private Produkcja.Towar.DS_TowarTableAdapters.sp_twr_PoziomCenPobierzTableAdapter sp_twr_PoziomCenPobierzTableAdapter;
         private System.Windows.Forms.BindingSource sptchOperacjaListaBindingSource;
         private System.Windows.Forms.BindingSource sptchOperacjaSkladnikListaBindingSource;
         private System.Windows.Forms.BindingSource sptwStawkaTechnologiaBindingSource;

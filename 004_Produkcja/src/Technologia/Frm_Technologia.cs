@@ -32,6 +32,7 @@ namespace Produkcja.Technologia
             sp_stw_StawkaTechnologiaPobierzTableAdapter.Connection.ConnectionString = vrlConn;
             sp_his_StatusListaTableAdapter.Connection.ConnectionString = vrlConn;
             sp_knt_KontrahentPobierzTableAdapter.Connection.ConnectionString = vrlConn;
+            sp_twr_PoziomCenPobierzTableAdapter.Connection.ConnectionString = vrlConn;
         }
 
         #region Ładowanie
@@ -42,6 +43,7 @@ namespace Produkcja.Technologia
             try
             {
                 sp_slw_MagazynListaTableAdapter.Fill(dS_Magazyn.sp_slw_MagazynLista);
+                sp_twr_PoziomCenPobierzTableAdapter.Fill(dS_Towar.sp_twr_PoziomCenPobierz);
                 using (System.Data.SqlClient.SqlConnection vrlCn = new System.Data.SqlClient.SqlConnection(elmeTia.Utilities.Cl_Connection.Connection.ConnectionString))
                 using (System.Data.SqlClient.SqlDataAdapter vrlDA = new System.Data.SqlClient.SqlDataAdapter("sp_stw_StawkaLista", vrlCn))
                 {
