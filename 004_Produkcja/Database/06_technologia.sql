@@ -32,7 +32,7 @@ BEGIN
 END //
 
 -- Save: a new technology gets the next number of the year (TC/nr/yyyy); a new version (tc_tc_idtec > 0) keeps the
--- family's number and gets the next version. One default technology per product.
+-- family's number and gets the next version. One default technology per product, kind of order and customer (the order card's choice).
 CREATE OR REPLACE PROCEDURE sp_tch_TechnologiaZapisz(INOUT tc_id int, IN tc_tc_idtec int, IN tc_tc_idwar int, IN tc_tc_idwer int,
   IN tc_nazwa varchar(100), INOUT tc_nr int, IN tc_nrroz varchar(5), INOUT tc_nrpel varchar(50), INOUT tc_wersja tinyint unsigned,
   INOUT tc_nrwer varchar(50), IN tc_parametr tinyint(1), IN tc_pd_id int, IN tc_waga decimal(19,4), IN tc_wagamin decimal(19,4),
@@ -84,7 +84,8 @@ BEGIN
       END IF;
     END IF;
     IF tc_domyslna = 1 THEN
-      UPDATE tc_technologia t SET t.tc_domyslna = 0 WHERE t.tc_pd_id = tc_pd_id AND t.tc_id <> tc_id;
+      UPDATE tc_technologia t SET t.tc_domyslna = 0
+      WHERE t.tc_pd_id = tc_pd_id AND t.tc_xor_idzlec = tc_xor_idzlec AND t.tc_kh_id = tc_kh_id AND t.tc_id <> tc_id;
     END IF;
   END IF;
 END //

@@ -221,6 +221,24 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Lustrzana_domyslnej_zapisana_z_karty_zostawia_domyslna_kompletacje()
+        {
+            string s = Unikalny("TD");
+            Cl_Technologia t = NowaTechnologia(Produkt(s), "Domyślna " + s);
+            t.Domyslna = true;
+            t.Zapisz();
+            using (Frm_Technologia frm = new Frm_Technologia(t, true))
+            using (new Cl_Okna(Cl_Okna.Na<Frm_Technologia>(f => { Pole<TextEdit>(f, "frstrNazwa").EditValue = "Lustro " + s; Klik(f, "btnSave"); Klik(f, "btnCancel"); })))
+            {
+                frm.Show();
+                Wywolaj(frm, "btnLustrzana_Click", null, EventArgs.Empty);
+            }
+            int lustroId = Convert.ToInt32(Wartosc($"SELECT MAX(tc_id) FROM tc_technologia WHERE tc_pd_id = {t.ProduktID} AND tc_xor_idzlec = 2"));
+            Assert.True(new Cl_Technologia(lustroId).Domyslna);
+            Assert.True(new Cl_Technologia(t.ID).Domyslna);
+        }
+
+        [Fact]
         public void Zlecenie_produkcyjne_utworzone_z_technologii_blokuje_jej_archiwizacje()
         {
             string s = Unikalny("TZ");
