@@ -131,6 +131,7 @@ namespace Produkcja.Technologia
                 NrRoz = "";
             }
             DataUtw = DateTime.Now;
+            UtworzylID = Cl_ProgramProperties.SystemUser.Id;
             NrWersji = "";
         }
 
