@@ -11,7 +11,8 @@ BEGIN
   FROM zp_zlecenie z WHERE z.zp_id = zp_id;
 END //
 
--- Orders with their elements and realisations: of one order (zp_id > 0), or all orders dated dataod..datado.
+-- Orders with their elements and realisations: of one order (zp_id > 0), or all orders dated dataod..datado;
+-- dok_NrPelny = numbers of the customer orders (ZK) the order was generated from (go_generatedorder of the orders module 001).
 CREATE OR REPLACE PROCEDURE sp_zlp_ZlecenieLista(IN zp_id int, IN dataod datetime, IN datado datetime)
 BEGIN
   SELECT z.zp_id, e.ze_id, IFNULL(r.re_id, 0) AS re_id, z.zp_data, z.zp_nrpel, IFNULL(p.pd_id, 0) AS pd_id,
@@ -23,7 +24,10 @@ BEGIN
          IFNULL(r.re_xst_id, e.ze_xst_id) AS xst_id, IFNULL(s.xst_nazwa, '') AS xst_nazwa,
          e.ze_xor_id AS xor_id, IFNULL(k.xor_nazwa, '') AS xor_nazwa,
          IFNULL(t.tc_id, 0) AS tc_id, IFNULL(t.tc_nazwa, '') AS tc_nazwa, IFNULL(t.tc_nrpel, '') AS tc_nrpel,
-         IFNULL(a.adr_Nazwa, '') AS adr_Nazwa, '' AS dok_NrPelny
+         IFNULL(a.adr_Nazwa, '') AS adr_Nazwa,
+         IFNULL((SELECT GROUP_CONCAT(DISTINCT d.dok_NrPelny SEPARATOR ', ') FROM go_generatedorder g
+                 JOIN dok_Pozycja o ON o.ob_Id = g.go_ItemId JOIN dok__Dokument d ON d.dok_Id = o.ob_DokHanId
+                 WHERE g.go_ProductionOrderId = z.zp_id), '') AS dok_NrPelny
   FROM zp_zlecenie z
   JOIN ze_zlecenieelement e ON e.ze_zp_id = z.zp_id
   LEFT JOIN re_realizacja r ON r.re_obid = e.ze_id AND r.re_obtyp = 24

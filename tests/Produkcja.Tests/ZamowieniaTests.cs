@@ -203,6 +203,20 @@ namespace Produkcja.Tests
             }
         }
 
+        [Fact]
+        public void Lista_zlecen_pokazuje_numer_zamowienia_z_ktorego_wygenerowano_zlecenie()
+        {
+            Dane vrlDane = Dane.Utworz();
+            Generuj(vrlDane.Dok, DialogResult.Yes);
+            int vrlZpId = Convert.ToInt32(Baza.Wartosc("SELECT go_ProductionOrderId FROM go_generatedorder WHERE go_ItemId = @id", ("@id", vrlDane.Pozycja)));
+            using (Panel<Produkcja.Zlecenie.UC_Zlecenie> vrlPanel = Panel<Produkcja.Zlecenie.UC_Zlecenie>.Pokaz(new Produkcja.Zlecenie.UC_Zlecenie()))
+            {
+                DataSet vrlDs = Pole<DataSet>(vrlPanel.Kontrolka, "dS_Zlecenie");
+                DataRow vrlWiersz = vrlDs.Tables["sp_zlp_ZlecenieLista"].Rows.Cast<DataRow>().Single(x => Convert.ToInt32(x["zp_id"]) == vrlZpId);
+                Assert.Equal("ZK " + vrlDane.S, vrlWiersz["dok_NrPelny"]);
+            }
+        }
+
         // ---------------------------------------------------------------- rules
 
         [Fact]
