@@ -59,7 +59,7 @@ namespace Produkcja.Start
             return vrlOkno;
         }
 
-        /// <summary>The settings, modal; after a save the open panels whose settings changed reload.</summary>
+        /// <summary>The settings, modal; after a save the open panels whose settings changed reload (a panel not shown yet loads them when first shown).</summary>
         public static void PokazUstawienia(Frm_ModulesForm vrpOkno)
         {
             using (Produkcja.Administracja.Frm_Ustawienia vrlUstawienia = new Produkcja.Administracja.Frm_Ustawienia())
@@ -70,7 +70,7 @@ namespace Produkcja.Start
             foreach (elmeTia.UC_Obiekt vrlModul in vrpOkno.Moduly)
             {
                 I_ReloadForm vrlPanel = vrlModul as I_ReloadForm;
-                if (vrlPanel != null && vrlPanel.ParameterChanged())
+                if (vrlPanel != null && vrlModul.Created && vrlPanel.ParameterChanged())
                     vrlPanel.ReloadPanel();
             }
         }

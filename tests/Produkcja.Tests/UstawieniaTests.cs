@@ -245,5 +245,29 @@ namespace Produkcja.Tests
                 }
             });
         }
+
+        [Fact]
+        public void Zapis_ustawien_z_menu_przed_pokazaniem_zakladki_zamowien_nie_daje_bledu_a_zakladka_wczytuje_je_przy_pokazaniu()
+        {
+            NaParametrach(() =>
+            {
+                Cl_Common.Parameters["pa_GroupOrderImport"] = false;
+                Cl_Common.Parameters.Save();
+                using (Frm_ModulesForm vrlOkno = Cl_Start.UtworzOknoGlowne())
+                using (Cl_Okna vrlOkna = new Cl_Okna(Cl_Okna.Na<Frm_Ustawienia>(f => { Edytor<CheckEdit>(f, "frbitGroupImport").Checked = true; Zapisz(f); })))
+                {
+                    vrlOkno.Show();
+                    Cl_Start.PokazUstawienia(vrlOkno);
+                    Assert.Empty(vrlOkna.Komunikaty);
+
+                    ((TabControl)Pole(vrlOkno, typeof(Frm_ModulesForm), "tabModuly")).SelectedIndex = 1;
+                    vrlOkno.Refresh();
+                    Application.DoEvents();
+                    UC_OrderList vrlLista = vrlOkno.Moduly.OfType<UC_OrderList>().Single();
+                    Assert.True(((DevExpress.XtraGrid.Columns.GridColumn)Pole(vrlLista, typeof(UC_OrderList), "colGenerateOrd")).Visible);
+                    Assert.Empty(vrlOkna.Komunikaty);
+                }
+            });
+        }
     }
 }
