@@ -14,7 +14,7 @@ namespace elmeTia.Utilities
     {
         /// <summary>
         /// Writes the rows and visible columns of the grid, as shown, to a CSV file the user names;
-        /// vrpOpen opens the file afterwards.
+        /// vrpOpen opens the file afterwards, when a program for it can be had.
         /// </summary>
         public static void Export(GridControl vrpGrid, bool vrpOpen)
         {
@@ -39,7 +39,14 @@ namespace elmeTia.Utilities
                 File.WriteAllText(vrlDialog.FileName, vrlText.ToString(), Encoding.UTF8);
                 if (vrpOpen)
                 {
-                    Process.Start(vrlDialog.FileName);
+                    try
+                    {
+                        Process.Start(vrlDialog.FileName);
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                        // no program opens the file here: it stays written, unopened
+                    }
                 }
             }
         }
