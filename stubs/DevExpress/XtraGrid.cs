@@ -170,6 +170,17 @@ namespace DevExpress.XtraGrid
             if (GridView != null) GridView.RaiseClick();
         }
 
+        /// <summary>A right click on a selected row keeps the selection, as in DevExpress (the DataGridView selects the clicked row alone).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            int vrlRow = HitTest(e.X, e.Y).RowIndex;
+            List<DataGridViewRow> vrlSelected = new List<DataGridViewRow>();
+            if (e.Button == MouseButtons.Right && vrlRow >= 0 && Rows[vrlRow].Selected)
+                foreach (DataGridViewRow vrlSelectedRow in SelectedRows) vrlSelected.Add(vrlSelectedRow);
+            base.OnMouseDown(e);
+            foreach (DataGridViewRow vrlSelectedRow in vrlSelected) vrlSelectedRow.Selected = true;
+        }
+
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
