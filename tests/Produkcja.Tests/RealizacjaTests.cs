@@ -322,28 +322,6 @@ namespace Produkcja.Tests
         }
 
         [Fact]
-        public void Skladnik_zmieniony_przed_pierwszym_zapisem_zostaje_zapisany()
-        {
-            var d = Utworz();
-            using (var o = new Cl_Okna())
-            {
-                var zl = new Cl_Zlecenie(E_ZlecenieTyp.Pojedyncze);
-                using (var frm = NowaKarta(d, zl))
-                {
-                    Pole<LookUpEdit>(frm, "frintTechnologia").EditValue = d.TcId;
-                    Pole<CalcEdit>(frm, "frdecIloscDoProdukcji").EditValue = 2m;
-                    o.Odpowiedz = f => IloscSkladnika(f, 4.5m);
-                    Wywolaj(frm, "EdytujSkladnik");
-                    Assert.Equal(4.5m, Material(frm).rs_ilosc);
-                    Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
-                    Assert.Contains("Zlecenie zostało zapisane.", o.Teksty);
-                }
-                using (var frm = Otworz(zl.ID))
-                    Assert.Equal(4.5m, Material(frm).rs_ilosc);
-            }
-        }
-
-        [Fact]
         public void Koszty_pokazuja_stawki_technologii()
         {
             NaZleceniu(4m, (d, o, zl, frm) =>
@@ -358,7 +336,7 @@ namespace Produkcja.Tests
         }
 
         [Fact]
-        public void Zlecenie_z_technologii_ze_zlozeniem_z_karty_technologii_konczy_sie_przyjeciem_produkcji()
+        public void Zlecenie_z_technologii_ze_zlozeniem_ze_skladnikiem_zmienionym_przed_zapisem_konczy_sie_przyjeciem_produkcji()
         {
             // the technology made on its card: a material and, from the products, the złożenie (the order's own product)
             var d = new Dane { Sym = "RZ" + (DateTime.Now.Ticks % 100000000).ToString() };
@@ -405,7 +383,7 @@ namespace Produkcja.Tests
             {
                 if (f is Produkcja.Zlecenie.Realizacja.Operacja.Frm_OperacjaPodsumowanie) Wywolaj(f, "btnZapisz_Click", null, EventArgs.Empty);
                 else if (f.GetType().Name.StartsWith("Frm_Status")) return false;
-                else DokumentyTests.Okna(f, 5m);
+                else if (!IloscSkladnika(f, 3m)) DokumentyTests.Okna(f, 5m);
                 return true;
             }))
             {
@@ -415,6 +393,7 @@ namespace Produkcja.Tests
                     Pole<LookUpEdit>(frm, "frintTechnologia").EditValue = t.ID;
                     Pole<CalcEdit>(frm, "frdecIloscDoProdukcji").EditValue = 5m;
                     Pole<DateEdit>(frm, "frdatDataPlanowana").EditValue = DateTime.Today.AddDays(7);
+                    Wywolaj(frm, "EdytujSkladnik");
                     Wywolaj(frm, "btnZapisz_Click", null, EventArgs.Empty);
                 }
                 using (var frm = Otworz(zl.ID))

@@ -1286,7 +1286,7 @@ namespace Produkcja.Zlecenie.Realizacja
 							this.vrcZlecenie.Zapisz();
 							this.vrcRealizacja.Obid = this.vrcZlecenie.Element.ID;
 							this.vrcRealizacja.ObTyp = E_ObiektTyp.ZlecenieElement;
-							if (vrpId == 0 && !this.vrcZmienionoSkladnik)
+							if (vrpId == 0)
 							{
 								this.WypelnijSkladniki();
 							}
