@@ -170,15 +170,19 @@ namespace DevExpress.XtraGrid
             if (GridView != null) GridView.RaiseClick();
         }
 
-        /// <summary>A right click on a selected row keeps the selection, as in DevExpress (the DataGridView selects the clicked row alone).</summary>
+        /// <summary>A right click on a selected row keeps the selection, and a Ctrl+click adds the row to it or takes it out,
+        /// as in DevExpress (the DataGridView selects the clicked row alone).</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             int vrlRow = HitTest(e.X, e.Y).RowIndex;
+            bool vrlCtrl = e.Button == MouseButtons.Left && MultiSelect && vrlRow >= 0 && (ModifierKeys & Keys.Control) != 0;
+            bool vrlWasSelected = vrlRow >= 0 && Rows[vrlRow].Selected;
             List<DataGridViewRow> vrlSelected = new List<DataGridViewRow>();
-            if (e.Button == MouseButtons.Right && vrlRow >= 0 && Rows[vrlRow].Selected)
+            if (vrlCtrl || e.Button == MouseButtons.Right && vrlWasSelected)
                 foreach (DataGridViewRow vrlSelectedRow in SelectedRows) vrlSelected.Add(vrlSelectedRow);
             base.OnMouseDown(e);
             foreach (DataGridViewRow vrlSelectedRow in vrlSelected) vrlSelectedRow.Selected = true;
+            if (vrlCtrl) Rows[vrlRow].Selected = !vrlWasSelected;
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
