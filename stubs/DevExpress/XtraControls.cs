@@ -80,6 +80,8 @@ namespace DevExpress.XtraEditors
             LookAndFeel = new UserLookAndFeel();
             vrcAppearance.Changed += (s, e) => ApplyAppearance();
             UseVisualStyleBackColor = true;
+            // Mono's Button draws the caption only from 22 px up unless laid out beside an image; scaled-down buttons keep it so.
+            TextImageRelation = TextImageRelation.ImageBeforeText;
         }
 
         public SimpleButtonImageOptions ImageOptions { get; private set; }
