@@ -168,9 +168,9 @@ namespace ProductionOrders.Orders.View
         {
             grvOrderItems.CloseEditor();
             grvOrderItems.UpdateCurrentRow();
-            for (int i = 0; i < grvOrderItems.RowCount; i++)
+            for (int i = 0; i < grvOrderItems.DataRowCount; i++)
             {
-                ClE_OrderItem vrlItem = (ClE_OrderItem)grvOrderItems.GetRow(grvOrderItems.GetVisibleRowHandle(i));
+                ClE_OrderItem vrlItem = (ClE_OrderItem)grvOrderItems.GetRow(i);
                 if (vrlItem != null && vrlItem.ProductTechnologyCount > 0) vrlItem.Generate = vrpSelect;
             }
 
@@ -188,8 +188,8 @@ namespace ProductionOrders.Orders.View
         private void UpdateTechnologyData(int vrpNewTechnologyId, ClE_OrderItem vrpOrderItem)
         {
             //Uaktualniamy dane grida dla dodatkowych kolumn (np. miara technologii)
-            ClE_Technology vrlTechnology = vrcTechnologyList.First(x => x.TechnonogyID == vrpNewTechnologyId);
-            vrpOrderItem.TechMeasure = vrlTechnology.Measure;
+            ClE_Technology vrlTechnology = vrcTechnologyList.FirstOrDefault(x => x.TechnonogyID == vrpNewTechnologyId);
+            if (vrlTechnology != null) vrpOrderItem.TechMeasure = vrlTechnology.Measure;
             vrcPresenter.UpdateTechnologyData(vrpOrderItem);
             grvOrderItems.RefreshData();
         }
