@@ -277,7 +277,11 @@ namespace ProductionOrders.Orders.View
             grvOrderList.UpdateCurrentRow();
             for (int i = 0; i < grvOrderList.RowCount; i++)
             {
-                ((ClE_Order) grvOrderList.GetRow(grvOrderList.GetVisibleRowHandle(i))).Generate = vrpSelect;
+                ClE_Order vrlOrder = grvOrderList.GetRow(grvOrderList.GetVisibleRowHandle(i)) as ClE_Order;
+                if (vrlOrder != null)
+                {
+                    vrlOrder.Generate = vrpSelect;
+                }
             }
             grvOrderList.RefreshData();
         }
