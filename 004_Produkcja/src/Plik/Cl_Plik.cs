@@ -30,6 +30,7 @@ namespace Produkcja.Plik
         {
             vrcPlId = vrpPlId;
             vrcEdytowalny = true;
+            Inicjuj();
         }
 
         /// <summary>
