@@ -223,6 +223,7 @@ namespace Produkcja.Slownik.Stawka
                         vrlCommand.Parameters["@usun"].Value = vrpUsun;
 
                         vrlCommand.ExecuteNonQuery();
+                        StawkaTechnologiId = (int)vrlCommand.Parameters["@st_id"].Value;
                     }
                     vrlTransaction.Complete();
                 }
