@@ -46,7 +46,7 @@ namespace Produkcja.Slownik.Stawka
         {
             vrcId = vrpId;
             vrcObiektTyp = E_ObiektTyp.Stawka;
-            Historia = true;
+            Historia = vrpZHistorii;
 
             if (vrcId > 0)
             {
