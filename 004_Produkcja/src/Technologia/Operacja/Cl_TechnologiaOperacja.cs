@@ -159,6 +159,7 @@ namespace Produkcja.Technologia.Operacja
         public void PrzygotujDoPowielenia()
         {
             vrcEdytowalny = true;
+            int[] vrlUsunieteId = vrcOperacjaDT.Where(r => r.op_status == 3 || r.op_status == 6).Select(r => r.id).ToArray();
             foreach (DS_Technologia.sp_tch_OperacjaListaRow vrlRow in vrcOperacjaDT.Where(r => r.op_status == 3 || r.op_status == 6).ToList())
             {
                 vrlRow.Delete();
@@ -180,6 +181,12 @@ namespace Produkcja.Technologia.Operacja
                 vrlRow.ops_id = 0;
                 vrlRow.ops_status = 1;
             }
+            foreach (DataRow vrlRow in vrcOperacjaRelacjaDT.Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["or_status"]) == 3 || Convert.ToInt32(r["or_status"]) == 6
+                || vrlUsunieteId.Contains(Convert.ToInt32(r["obid"])) || vrlUsunieteId.Contains(Convert.ToInt32(r["obidpop"]))).ToList())
+            {
+                vrlRow.Delete();
+            }
+            vrcOperacjaRelacjaDT.AcceptChanges();
             foreach (DataRow vrlRow in vrcOperacjaRelacjaDT.Rows)
             {
                 vrlRow["or_id"] = 0;
