@@ -346,6 +346,7 @@ namespace Produkcja.Technologia.Skladnik
                 if (vrlWagaProcent > 100)
                 {
                     frdecWagaProcent.EditValue = 100;
+                    vrlWagaProcent = 100;
                 }
                 
                 if (vrcPdWaga > 0)
