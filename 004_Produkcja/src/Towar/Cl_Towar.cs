@@ -66,6 +66,7 @@ namespace Produkcja.Towar
         public Cl_Towar(InsERT.Towar vrpTowar)
         {
             vrcId = System.Convert.ToInt32(vrpTowar.Identyfikator);
+            vrcTwId = vrcId;
             vrcObiektTyp = E_ObiektTyp.TowarMaterial;
             vrcSymbol = vrpTowar.Symbol.ToString();
             vrcNazwa = vrpTowar.Nazwa.ToString();
