@@ -87,6 +87,8 @@ namespace Produkcja.Zlecenie
 
                 if (vrcElement == null)
                     vrcElement = new List<Cl_ZlecenieElement>();
+                else
+                    vrcElement.Clear();
 
                 DS_Zlecenie.sp_zlp_ZlecenieListaDataTable dt1 = new DS_Zlecenie.sp_zlp_ZlecenieListaDataTable();
                 Zlecenie.DS_ZlecenieTableAdapters.sp_zlp_ZlecenieListaTableAdapter ta1 = new Zlecenie.DS_ZlecenieTableAdapters.sp_zlp_ZlecenieListaTableAdapter();
