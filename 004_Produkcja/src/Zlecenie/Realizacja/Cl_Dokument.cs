@@ -84,7 +84,7 @@ public class Cl_Dokument : Cl_Obiekt
 
                     vrcId = (int)lcComm.Parameters["@rd_id"].Value;
 
-                    if (this.DokumentuTyp == E_DokumentTyp.RW)
+                    if (this.DokumentuTyp == E_DokumentTyp.RW && !vrpUsun)
                     {
                         this.PositionList.ForEach(x => x.DocumentId = vrcId);
 
