@@ -242,9 +242,13 @@ namespace Produkcja.Tests
             NaZleceniu(4m, (d, o, zl, frm) =>
             {
                 var rea = Pole<Cl_Realizacja>(frm, "vrcRealizacja");
+                o.Odpowiedz = Cl_Okna.Na<Produkcja.Slownik.Status.Frm_StatusZmien>(f => { Pole<MemoEdit>(f, "frmemUwaga").Text = "Zatwierdzone " + d.Sym; Klik(f, "btnSave"); });
                 Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);
+                o.Odpowiedz = f => false;
                 Assert.Equal(2, rea.Status.ID);
                 Assert.Contains("Zlecenie zostało zatwierdzone.", o.Teksty);
+                // the note of the status change belongs to the realisation (21), also on a card opened again
+                Assert.Equal(rea.ID + "/21", Wartosc($"SELECT CONCAT(uw_obid, '/', uw_obtyp) FROM uw_uwaga WHERE uw_tresc = 'Zatwierdzone {d.Sym}'"));
                 Wywolaj(frm, "mmiRealizacjaCofnijZatwierdzenie_ItemClick", null, null);
                 Assert.Equal(1, rea.Status.ID);
                 Wywolaj(frm, "mmiRealizacjaZatwierdz_ItemClick", null, null);

@@ -99,7 +99,7 @@ namespace Produkcja.Zlecenie.Realizacja
                     _zlecenieID = plan.ZlecenieID;
                 }
 
-                vrcUwaga = new Uwaga.Cl_Uwaga(_zlecenieID, E_ObiektTyp.Zlecenie);
+                vrcUwaga = new Uwaga.Cl_Uwaga(vrcId, vrcObiektTyp);
                 vrcOperacjaDT = new DS_Realizacja.sp_rea_OperacjaListaDataTable();
                 vrcSkladnikDT = new DS_Realizacja.sp_rea_SkladnikListaDataTable();
                 WypelnijMagazyny();
@@ -775,8 +775,8 @@ namespace Produkcja.Zlecenie.Realizacja
                                 else
                                 {
                                     var rowProdukt = (DS_Realizacja.sp_rea_SkladnikListaRow)skladnikRows[0];
-                                    var quantity = new Cl_MeasureHelper().GetMeasureRatio(rowProdukt.sk_id, rowProdukt.rs_jm);
-                                    rowProdukt.rs_cenanet = Cl_Towar.PobierzCeneNetto(rowProdukt.sk_id, rowProdukt.rs_cenapoz) * quantity;
+                                    var quantity = new Cl_MeasureHelper().GetMeasureRatio(rowProdukt.sk_tw_id, rowProdukt.rs_jm);
+                                    rowProdukt.rs_cenanet = Cl_Towar.PobierzCeneNetto(rowProdukt.sk_tw_id, rowProdukt.rs_cenapoz) * quantity;
                                 }
 
                                 int katIdPW = formPrzyjmij.KategoriaIDPW;
