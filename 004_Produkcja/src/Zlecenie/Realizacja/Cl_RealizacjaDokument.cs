@@ -48,6 +48,8 @@ namespace Produkcja.Zlecenie.Realizacja
         private decimal vrcCenaMagazynowa;
         private List<ClE_DocumentPosition> vrcAvaliablePositions;
         private Cl_Sphere vrcSphere;
+        private List<int> vrcZapisaneMM = new List<int>();
+        private List<Cl_Dokument> vrcZapisaneMMBaza = new List<Cl_Dokument>();
 
         #endregion
 
@@ -121,6 +123,8 @@ namespace Produkcja.Zlecenie.Realizacja
                 Exception exc = null;
                 vrcDokumenty.Clear();
                 vrcDokumentyBaza.Clear();
+                vrcZapisaneMM.Clear();
+                vrcZapisaneMMBaza.Clear();
                 PobierzIloscProduktu();
 
                 try
@@ -184,7 +188,7 @@ namespace Produkcja.Zlecenie.Realizacja
                 finally
                 {
                     // jeżeli wystąpił jakikolwiek błąd to dokumenty mm (i inne) trzeba usunąć
-                    if (exc != null) { ZamknijDokumenty(false); }
+                    if (exc != null) { ZamknijDokumenty(false); UsunZapisaneMM(); }
                     ZamknijSfere();
                 }
             }
@@ -1186,7 +1190,9 @@ namespace Produkcja.Zlecenie.Realizacja
                                             SetPrices(dokSuMM);
                                             dokSuMM.Zapisz();
                                             dokMM.DokumentID = Convert.ToInt32(Convert.ToInt32(dokSuMM.Identyfikator));
+                                            vrcZapisaneMM.Add(dokMM.DokumentID);
                                             dokMM.Zapisz();
+                                            vrcZapisaneMMBaza.Add(dokMM);
                                         }
                                     }
                                 }
@@ -1510,6 +1516,22 @@ namespace Produkcja.Zlecenie.Realizacja
             }
 
             return isFixed;
+        }
+
+        private void UsunZapisaneMM()
+        {
+            foreach (int vrlId in vrcZapisaneMM)
+            {
+                SuDokument dokument = vrcSphere.SuDokumentyManager.WczytajDokument(vrlId);
+                dokument.Usun(false);
+                Cl_ComObjectManager.ReleaseObject(dokument);
+            }
+            foreach (Cl_Dokument dokument in vrcZapisaneMMBaza)
+            {
+                dokument.Usun();
+            }
+            vrcZapisaneMM.Clear();
+            vrcZapisaneMMBaza.Clear();
         }
 
         private void InicjujSfere()
