@@ -222,6 +222,7 @@ namespace Produkcja.Zlecenie.Realizacja
                         com.Parameters["@err_id"].Value = 0;
                         com.Parameters["@err_opis"].Value = 0;
                         com.ExecuteNonQuery();
+                        vrcRoznicaRWPW = Convert.ToDecimal(com.Parameters["@re_roznicarwpw"].Value);
                     }
 
                     if (vrcRoznicaRWPW > 0)
@@ -679,6 +680,10 @@ namespace Produkcja.Zlecenie.Realizacja
         private void frdecIloscDoProdukcji_EditValueChanging(object sender, ChangingEventArgs e)
         {
             string s = Convert.ToString(e.NewValue, CultureInfo.InvariantCulture);
+            if (string.IsNullOrEmpty(s))
+            {
+                return;
+            }
             if (Convert.ToDecimal(s, CultureInfo.InvariantCulture) < decimal.Zero)
             {
                 e.Cancel = true;
