@@ -291,17 +291,20 @@ namespace Produkcja.Tests
         }
 
         [Fact]
-        public void Cena_produktu_to_wartosc_materialow_na_przyjmowana_ilosc()
+        public void Cena_produktu_to_wartosc_materialow_na_przyjmowana_ilosc_i_stawka_technologii()
         {
             Dane d = Utworz(3, 10);
+            int sw = Id($"INSERT INTO sw_stawka (sw_symbol, sw_nazwa, sw_typ, sw_dataod) VALUES ('S{d.Sym}', 'Stała {d.Sym}', 1, NOW())");
+            Id($"INSERT INTO sos_obiektstawka (sos_obid, sos_obtyp, sos_sw_id, sos_wartosc, sos_dataod) SELECT re_tc_id, 3, {sw}, 10, NOW() FROM re_realizacja WHERE re_id = {d.ReId}");
             Cl_Realizacja rea = Realizacja(d.ReId);
             // what the receipt window sets for 2 products: 4 kg of the material
             rea.SkladnikDT.Cast<DS_Realizacja.sp_rea_SkladnikListaRow>().Single(x => x.sk_obtyp == 18).rs_iloscpom = 4;
             using (var dlg = new Frm_ProduktCena(rea, rea.OperacjaDT[0].ro_id, rea.SkladnikDT, 0, rea.MagazynIDMat))
             {
                 dlg.PdIlosc = 2;
+                dlg.UwzgledniajStawke = true;
                 dlg.ObliczCene();
-                Assert.Equal(24m, dlg.Cena);    // 2 products x 2 kg x 6
+                Assert.Equal(34m, dlg.Cena);    // 2 products x 2 kg x 6, and the fixed rate 10
             }
         }
     }

@@ -177,6 +177,7 @@ namespace Produkcja.Zlecenie.Realizacja
             // stawki
 
             this.vrcKosztStawki = 0;
+            this.vrcKosztZaleglegoPW = 0;
             decimal ilosc;
 
             sp_stw_StawkaTechnologiaPobierzTableAdapter stawkaTechnologiaPobierzTableAdapter = new sp_stw_StawkaTechnologiaPobierzTableAdapter();
@@ -216,10 +217,6 @@ namespace Produkcja.Zlecenie.Realizacja
                         break;
                 }
             }
-
-            this.vrcKosztZaleglegoPW = 0;
-
-            this.vrcKosztStawki = 0;
 
             this.lblKosztStawki.Text = this.vrcKosztStawki.ToString("n2");
         }
