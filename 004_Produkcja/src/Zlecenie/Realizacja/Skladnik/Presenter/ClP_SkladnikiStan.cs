@@ -35,7 +35,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik.Presenter
             {
                 var componentDemandQuantity = default(decimal);
 
-                if (orderProduct.TechnologyComponentQuantity != decimal.Zero)
+                if (orderProduct.TechnologyProductQuantity != decimal.Zero)
                     componentDemandQuantity = (vrpOrderQuantity / orderProduct.TechnologyProductQuantity) * orderProduct.TechnologyComponentQuantity;
                 else
                     componentDemandQuantity = vrpOrderQuantity;
