@@ -442,7 +442,7 @@ namespace Produkcja.Zlecenie
                     {
                         if (vrlRealizacjaId > 0)
                         {
-                            E_ZlecenieRodzaj vrlZlecenieRodzaj = (E_ZlecenieRodzaj)((DS_Zlecenie.sp_zlp_ZlecenieListaRow)((DataRowView)(spzlpZlecenieListaBindingSource.Current)).Row).xor_id;
+                            E_ZlecenieRodzaj vrlZlecenieRodzaj = (E_ZlecenieRodzaj)((DS_Zlecenie.sp_zlp_ZlecenieListaRow)dS_Zlecenie.sp_zlp_ZlecenieLista.Select("re_id = " + vrlRealizacjaId.ToString())[0]).xor_id;
 
                             Cl_Realizacja vrlRealizacja = new Cl_Realizacja(vrlRealizacjaId, 0, E_ObiektTyp.Brak);
 
