@@ -15,7 +15,7 @@ ME=$(whoami)
 sql() { mariadb --no-defaults --socket="$SOCK" -u root "$@"; }
 
 # Schema folders, in loading order: the host's tables first, then the libraries, then the program.
-SCHEMA_DIRS="stubs/InsERT elmeTia/Database ProductionCommon/Database 004_Produkcja/Database 001_ProductionOrdersOrders/Database"
+SCHEMA_DIRS="stubs/InsERT elmeTia/Database ProductionCommon/Database Produkcja/Database ProductionOrders/Database"
 
 start() {
   mkdir -p "$OUT"

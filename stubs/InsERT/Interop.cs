@@ -1,5 +1,5 @@
 // Stands in for InsERT's interop assembly of Subiekt GT's COM API (Sfera): the InsERT types the program
-// uses that the first commit's interop files (004_Produkcja/src/InsERT/InsERT.cs, 003_InsERT/src/InsERT/
+// uses that the first commit's interop files (Produkcja/src/InsERT/InsERT.cs, ProductionWrapper/src/InsERT/
 // SuDokument.cs and SuDokumentyManager.cs, compiled here as linked files) do not hold. VARIANT members are
 // declared `dynamic`, as the callers saw them when the interop types were embedded. GT is a plain class
 // (Mono has no COM): it opens the stand-in host of Host/*.cs.
