@@ -511,7 +511,7 @@ namespace Produkcja.Technologia
 
                         if (vrcStatus.ID == (int)E_TechnologiaStatus.Przygotowana && vrcStatusUtworzenie == null)
                         {
-                            Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, DataUtw, UtworzylID, vrcId, 3, "", clSqlConnection);
+                            Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, DataUtw, UtworzylID, vrcId, (int)E_ObiektTyp.Technologia, "", clSqlConnection);
                         }
 
                         vrcUwaga.ObID = vrcId;
@@ -649,7 +649,7 @@ namespace Produkcja.Technologia
                     {
                         clSqlConnection.ConnectionString = elmeTia.Utilities.Cl_Connection.Connection.ConnectionString;
                         clSqlConnection.Open();
-                        Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, frmStstatus.Data, frmStstatus.ZmienilID, vrcId, 3, frmStstatus.Uwaga, clSqlConnection);
+                        Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, frmStstatus.Data, frmStstatus.ZmienilID, vrcId, (int)E_ObiektTyp.Technologia, frmStstatus.Uwaga, clSqlConnection);
                     }
                     return Zapisz(false);
                 }

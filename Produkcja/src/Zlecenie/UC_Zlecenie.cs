@@ -510,7 +510,7 @@ namespace Produkcja.Zlecenie
                 if (vrlIdList[0] > 0)
                 {
                     Cl_Realizacja vrlRealizacja = new Cl_Realizacja(vrlIdList[0], 0, E_ObiektTyp.Brak);
-                    if (vrlRealizacja.Status.ID == 4)
+                    if (vrlRealizacja.Status.ID == (int)E_RealizacjaStatus.Realizowana)
                     {
                         E_ZlecenieRodzaj vrlZlecenieRodzaj = (E_ZlecenieRodzaj)((DS_Zlecenie.sp_zlp_ZlecenieListaRow)((DataRowView)(spzlpZlecenieListaBindingSource.Current)).Row).xor_id;
 

@@ -26,7 +26,7 @@ namespace Produkcja.Zlecenie.Realizacja
 
         public int RozpocznijRealizacjeOperacji(Cl_Realizacja vrpRealizacja, E_ZlecenieRodzaj vrpRodzaj, bool vrpWznownienie , string vrpChangeStatusNote = "", bool vrpQustion = true, bool vrpIsBeginStatus = false)
         {
-            if (vrpRealizacja.Status.ID == 2 || vrpRealizacja.Status.ID == (int)E_OperacjaRealizacjaStatus.Wstrzymana)
+            if (vrpRealizacja.Status.ID == (int)E_RealizacjaStatus.Zatwierdzona || vrpRealizacja.Status.ID == (int)E_OperacjaRealizacjaStatus.Wstrzymana)
             {
                 if (vrpRealizacja.OperacjaDT.Count == 0)
                 {
@@ -50,7 +50,7 @@ namespace Produkcja.Zlecenie.Realizacja
                     if (!vrpWznownienie)
                        vrpRealizacja.UaktualnijCenySkladnikow(vrpRealizacja.OperacjaDT[0].id);  //rozpoczęto nie wznowiono, aktualizowane ceny
 
-                    if (vrpRealizacja.Status.ID == 2)
+                    if (vrpRealizacja.Status.ID == (int)E_RealizacjaStatus.Zatwierdzona)
                     {
                         vrpRealizacja.Rozpocznij(false, false, datastatusu, uzid);
                     }
@@ -190,7 +190,7 @@ namespace Produkcja.Zlecenie.Realizacja
                         {
                             sqlConnection.Open();
                             Cl_Status.ZapiszHistorieStatusu((int) vrpStatus, vrSDATA , ((I_Status) frmStatusZmien).ZmienilID,
-                                operacja.ro_id, 22,
+                                operacja.ro_id, (int)E_ObiektTyp.OperacjaRealizacja,
                                 VrpNote, sqlConnection);
                         }
                         if (operacja.ro_status != 1)

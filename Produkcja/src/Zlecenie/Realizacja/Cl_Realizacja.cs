@@ -536,7 +536,7 @@ namespace Produkcja.Zlecenie.Realizacja
                                 ChangeStatusNote = "-";
 
                             DateTime data = ((I_Status)zmienStatus).Data == DateTime.MinValue ? DateTime.Now.Date : ((I_Status)zmienStatus).Data;
-                            Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, data, ((I_Status)zmienStatus).ZmienilID, vrcId, 21, ((I_Status)zmienStatus).Uwaga, connection);
+                            Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, data, ((I_Status)zmienStatus).ZmienilID, vrcId, (int)E_ObiektTyp.ZlecenieRealizacja, ((I_Status)zmienStatus).Uwaga, connection);
 
                             if (vrpStatus == E_RealizacjaStatus.Realizowana)
                             {
@@ -586,7 +586,7 @@ namespace Produkcja.Zlecenie.Realizacja
                         uwaga = vrpChangeStatusNote;
                     }
                     DateTime data = vrpDataZmiany.Value == DateTime.MinValue ? DateTime.Now.Date : vrpDataZmiany.Value;
-                    Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, data, vrpZmienilId.Value, vrcId, 21, uwaga, connection);
+                    Cl_Status.ZapiszHistorieStatusu(vrcStatus.ID, data, vrpZmienilId.Value, vrcId, (int)E_ObiektTyp.ZlecenieRealizacja, uwaga, connection);
                     status = Zapisz(true, connection);
                 }
             }

@@ -870,9 +870,9 @@ namespace Produkcja.Zlecenie.Realizacja
             {
                 Skladnik.Frm_Skladnik skladnikFRM = null;
 
-                if (vrcRealizacja.Status.ID == 9 
-                    || vrcRealizacja.Status.ID == 6
-                    || vrcRealizacja.Status.ID == 5)
+                if (vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Anulowana 
+                    || vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Zakonczona
+                    || vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Zamknieta)
                 {
                     skladnikFRM = new Frm_SkladnikObiekt(skladnikDR, false);
                 }
@@ -1044,7 +1044,7 @@ namespace Produkcja.Zlecenie.Realizacja
         {
             try
             {
-                if (this.vrcRealizacja.Status.ID == 4)
+                if (this.vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Realizowana)
                 {
                     if (this.vrcOperacja.ZakonczRealizacjeOperacji(this.vrcRealizacja, (E_ZlecenieRodzaj)this.vrcZlecenie.Element.Rodzaj.ID, true) > 0)
                     {
@@ -1343,7 +1343,7 @@ namespace Produkcja.Zlecenie.Realizacja
             if (!this.vrcRealizacja.Edytowalny)
             {
                 this.mmiRealizacjaRozpocznij.Enabled = false;
-                if (this.vrcRealizacja.Status.ID == 6 || this.vrcRealizacja.Status.ID == 9) 
+                if (this.vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Zakonczona || this.vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Anulowana) 
                 {
                     this.mmiRealizacjaZakoncz.Enabled = false;
                     this.mmiRealizacjaAnuluj.Enabled = false;
@@ -1362,7 +1362,7 @@ namespace Produkcja.Zlecenie.Realizacja
                     this.mmiRealizacjaRozpocznij.Enabled = false;
                     this.mmiRealizacjaCofnijZatwierdzenie.Enabled = false;
                 }
-                if (this.vrcRealizacja.Status.ID == 6 || this.vrcRealizacja.Status.ID == 9)
+                if (this.vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Zakonczona || this.vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Anulowana)
                 {
                     this.mmiPrzyjmijProdukcje.Enabled = false;
                     this.mmiRozchodMaterialu.Enabled = false;
@@ -1582,9 +1582,9 @@ namespace Produkcja.Zlecenie.Realizacja
                     {
                         if (vrcRealizacja.ID > 0)
                         {
-                            if (vrcRealizacja.Status.ID != 2)
+                            if (vrcRealizacja.Status.ID != (int)E_RealizacjaStatus.Zatwierdzona)
                             {
-                                if (vrcRealizacja.Status.ID == 1)
+                                if (vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Przyjete)
                                 {
                                     ZatwierdzRealizacje();
                                 }
@@ -1866,7 +1866,7 @@ namespace Produkcja.Zlecenie.Realizacja
 
         private void mmiPrzyjmijProdukcje_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (vrcRealizacja.Status.ID == 4)
+            if (vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Realizowana)
             {
                 PrzyjmijProdukcje();
                 OdswiezWygenerowaneDokumenty();
@@ -2102,7 +2102,7 @@ namespace Produkcja.Zlecenie.Realizacja
             {
                 if (Cl_Common.Parameters.GetBooleanParameter("pa_GenRoz"))
                 {
-                    if (vrcRealizacja.Status.ID == 4)
+                    if (vrcRealizacja.Status.ID == (int)E_RealizacjaStatus.Realizowana)
                     {
                         RozchodMaterialu();
                         OdswiezWygenerowaneDokumenty();
