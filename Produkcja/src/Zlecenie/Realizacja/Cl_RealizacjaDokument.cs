@@ -366,14 +366,14 @@ namespace Produkcja.Zlecenie.Realizacja
                         // przypisanie pozycji RW
                         ClE_DocumentPosition vrlDocPos = new ClE_DocumentPosition();
 
-                        vrlDocPos.ProductId = Convert.ToInt32(Convert.ToInt32(poz.TowarId));
-                        vrlDocPos.Avaliable = Convert.ToDecimal(Convert.ToDecimal(poz.IloscJm));
-                        vrlDocPos.Value = Convert.ToDecimal(Convert.ToDecimal(poz.CenaMagazynowa));
+                        vrlDocPos.ProductId = Convert.ToInt32(poz.TowarId);
+                        vrlDocPos.Avaliable = Convert.ToDecimal(poz.IloscJm);
+                        vrlDocPos.Value = Convert.ToDecimal(poz.CenaMagazynowa);
 
                         dokRW.PositionList.Add(vrlDocPos);
 
                         // sumowanie wartości RW
-                        decimal vrlWartoscRW = Convert.ToDecimal(Convert.ToDecimal(poz.CenaMagazynowa) * Convert.ToDecimal(poz.IloscJm));
+                        decimal vrlWartoscRW = Convert.ToDecimal(poz.CenaMagazynowa) * Convert.ToDecimal(poz.IloscJm);
                         vrcCenaMagazynowa += vrlWartoscRW;
 
                         Cl_ComObjectManager.ReleaseObject(poz);
@@ -690,7 +690,7 @@ namespace Produkcja.Zlecenie.Realizacja
                                 poz = (SuPozycja)dokSuRW.Pozycje[i];
 
                                 // sumowanie wartości RW
-                                decimal vrlWartoscRW = Convert.ToDecimal(Convert.ToDecimal(poz.CenaMagazynowa) * Convert.ToDecimal(poz.IloscJm));
+                                decimal vrlWartoscRW = Convert.ToDecimal(poz.CenaMagazynowa) * Convert.ToDecimal(poz.IloscJm);
                                 vrcCenaMagazynowa += vrlWartoscRW;
                                 Cl_ComObjectManager.ReleaseObject(poz);
                             }
@@ -1189,7 +1189,7 @@ namespace Produkcja.Zlecenie.Realizacja
                                             dokSuMM.Zapisz();
                                             SetPrices(dokSuMM);
                                             dokSuMM.Zapisz();
-                                            dokMM.DokumentID = Convert.ToInt32(Convert.ToInt32(dokSuMM.Identyfikator));
+                                            dokMM.DokumentID = Convert.ToInt32(dokSuMM.Identyfikator);
                                             vrcZapisaneMM.Add(dokMM.DokumentID);
                                             dokMM.Zapisz();
                                             vrcZapisaneMMBaza.Add(dokMM);
