@@ -208,8 +208,8 @@ namespace ProductionOrders.Orders.View
         private void grvOrderItems_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             //Zmienia czerwony kolor ilości Zamówionej
-            GridView lrlCurrentGrid = sender as GridView;
-            if (e.Column.FieldName == "ProductOrderedQuantity" && HasProductTechnology(lrlCurrentGrid, e.RowHandle)) 
+            GridView vrlGridView = sender as GridView;
+            if (e.Column.FieldName == "ProductOrderedQuantity" && HasProductTechnology(vrlGridView, e.RowHandle)) 
             {
                 e.Appearance.ForeColor = Color.Red;
             }

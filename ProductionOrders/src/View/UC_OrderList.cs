@@ -48,12 +48,12 @@ namespace ProductionOrders.Orders.View
 
         private void SetDefaultDates()
         {
-            var vrlDictbase = Cl_Common.Parameters.GetIntegerParameter("pa_OrderListVisibleDays");
-            if (vrlDictbase == 0)
+            var vrlIloscDni = Cl_Common.Parameters.GetIntegerParameter("pa_OrderListVisibleDays");
+            if (vrlIloscDni == 0)
             {
-                vrlDictbase = 7;
+                vrlIloscDni = 7;
             }
-            frdatDateFrom.DateTime = DateTime.Now.Date.AddDays(-vrlDictbase);
+            frdatDateFrom.DateTime = DateTime.Now.Date.AddDays(-vrlIloscDni);
             frdatDateTo.DateTime = DateTime.Now;
         }
 

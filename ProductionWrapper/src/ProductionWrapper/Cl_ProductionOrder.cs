@@ -136,7 +136,7 @@ namespace ProductionWrapper
                     {
                    
                         decimal vrlCenaNetto = 0;
-                        decimal vrlCenaOdwolanias = 0;
+                        decimal vrlCenaBrutto = 0;
                         if (vrlRow.sk_obtyp == (byte)E_ObiektTyp.TowarMaterial)
                         {
                             Cl_MeasureHelper vrlHelper = new Cl_MeasureHelper();
@@ -146,7 +146,7 @@ namespace ProductionWrapper
 
                         vrpRealisation.SkladnikDT.Addsp_rea_SkladnikListaRow(vrlObId, 0, 0, 0, vrlRow.ops_id, vrlRow.ops_ilosctyp, vrpRealisation.Ilosc / vrlIloscTechnologii * vrlRow.ops_ilosc
                                                                              , vrlRow.ops_procentilos, 0, 0, 0, vrlRow.ops_xjm_id, vrlRow.ops_jm, vrlRow.ops_waga, vrlRow.ops_xjm_idwag, vrlRow.ops_jmwag
-                                              , vrlRow.ops_mg_id, vrlRow.ops_xor_id, 0, 0, "", vrlRow.ops_cenapoz, vrlCenaNetto, vrlCenaOdwolanias, 0, 0
+                                              , vrlRow.ops_mg_id, vrlRow.ops_xor_id, 0, 0, "", vrlRow.ops_cenapoz, vrlCenaNetto, vrlCenaBrutto, 0, 0
                                               , true, Cl_Stale.cngDataWzorcowa, "", 0
                                               , vrlRow.ops_glowny, vrlRow.sk_id, vrlRow.sk_obtyp, vrlRow.sk_obtypnaz, vrlRow.sk_symbol, vrlRow.sk_nazwa, vrlRow.sk_tw_id, 0, "", "", 1, vrlRow.ops_ilosc, 0,1);
                     }

@@ -119,7 +119,7 @@ namespace Produkcja.Slownik.Stawka
         {
             if (!vrcStawka.Historia)
             {
-                bool vzrPytanie = true;
+                bool vrlPytanie = true;
 
                 if (vrcStawka.ID > 0)
                 {
@@ -127,16 +127,16 @@ namespace Produkcja.Slownik.Stawka
                     if (!vrcStawka.Equals(new Cl_Stawka(vrcStawka.ID)))
                     {
                         if (!Cl_Common.Messages.Question("Stawka została zmieniona.\nNa pewno zamknąć kartotekę stawki bez jej zapisania?"))
-                            vzrPytanie = false;
+                            vrlPytanie = false;
                     }
                 }
                 else
                 {
                     if (!Cl_Common.Messages.Question("Na pewno zamknąć bez zapisania stawki?"))
-                        vzrPytanie = false;
+                        vrlPytanie = false;
                 }
 
-                if (!vzrPytanie)
+                if (!vrlPytanie)
                 {
                     e.Cancel = true;
                     return;

@@ -185,11 +185,11 @@ namespace Produkcja.Zlecenie.Realizacja
                         {
                             VrpNote = this.ChangeStatusNote;
                         }
-                        DateTime vrSDATA = ((I_Status)frmStatusZmien).Data == DateTime.MinValue ? DateTime.Now.Date : ((I_Status)frmStatusZmien).Data;
+                        DateTime vrlData = ((I_Status)frmStatusZmien).Data == DateTime.MinValue ? DateTime.Now.Date : ((I_Status)frmStatusZmien).Data;
                         using (var sqlConnection = new SqlConnection(elmeTia.Utilities.Cl_Connection.Connection.ConnectionString))
                         {
                             sqlConnection.Open();
-                            Cl_Status.ZapiszHistorieStatusu((int) vrpStatus, vrSDATA , ((I_Status) frmStatusZmien).ZmienilID,
+                            Cl_Status.ZapiszHistorieStatusu((int) vrpStatus, vrlData , ((I_Status) frmStatusZmien).ZmienilID,
                                 operacja.ro_id, (int)E_ObiektTyp.OperacjaRealizacja,
                                 VrpNote, sqlConnection);
                         }
@@ -218,8 +218,8 @@ namespace Produkcja.Zlecenie.Realizacja
             DataRow[] rows = vrpRealizacja.SkladnikDT.Select("obid = " + operacjaID);
             foreach (DataRow row in rows)
             {
-                var uu = ((DS_Realizacja.sp_rea_SkladnikListaRow)row);
-                uu.ro_xst_id = (int)vrpStatus;
+                var vrlSkladnik = ((DS_Realizacja.sp_rea_SkladnikListaRow)row);
+                vrlSkladnik.ro_xst_id = (int)vrpStatus;
             }
         }
 

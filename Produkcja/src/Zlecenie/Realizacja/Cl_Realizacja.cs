@@ -1214,28 +1214,28 @@ namespace Produkcja.Zlecenie.Realizacja
             {
                 if (obj.GetType() == typeof(Cl_Realizacja))
                 {
-                    bool zmieniony = true;
-                    Cl_Realizacja drawca = (Cl_Realizacja)obj;
+                    bool vrlRowne = true;
+                    Cl_Realizacja vrlObj = (Cl_Realizacja)obj;
 
                     // spr. zmienialne wartosci...
-                    if (vrcOpis != drawca.Opis)
-                        zmieniony = false;
-                    else if (Ilosc != drawca.Ilosc)
-                        zmieniony = false;
-                    else if (MagazynID != drawca.MagazynID)
-                        zmieniony = false;
-                    else if (TechnologiaID != drawca.TechnologiaID)
-                        zmieniony = false;
-                    else if (TerminRoz != drawca.TerminRoz)
-                        zmieniony = false;
-                    else if (TerminZak != drawca.TerminZak)
-                        zmieniony = false;
+                    if (vrcOpis != vrlObj.Opis)
+                        vrlRowne = false;
+                    else if (Ilosc != vrlObj.Ilosc)
+                        vrlRowne = false;
+                    else if (MagazynID != vrlObj.MagazynID)
+                        vrlRowne = false;
+                    else if (TechnologiaID != vrlObj.TechnologiaID)
+                        vrlRowne = false;
+                    else if (TerminRoz != vrlObj.TerminRoz)
+                        vrlRowne = false;
+                    else if (TerminZak != vrlObj.TerminZak)
+                        vrlRowne = false;
                     else if (SkladnikDT.Select("rs_status <> 0 AND rs_status <> 3").Length > 0)
-                        zmieniony = false;
+                        vrlRowne = false;
                     else if (vrcUwaga.Zmieniony || (vrcUwagaZlec != null && vrcUwagaZlec.Zmieniony))
-                        zmieniony = false;
+                        vrlRowne = false;
 
-                    return zmieniony;
+                    return vrlRowne;
                 }
                 else
                     return base.Equals(obj);

@@ -580,8 +580,8 @@ namespace Produkcja.Zlecenie.Realizacja
                     
 					if (item.ops_xor_id == 23 && item.sk_id == 1) // Wykorzystanie produktu wygenerowanego ze zlecenia dla elementu zlecenia
                     {
-                        int vrlStanMagID = 0;
-                        int vrlStanMatID = 0;
+                        int vrlProduktID = 0;
+                        int vrlProduktObTyp = 0;
                         string vrlStanSymbol = string.Empty;
                         string vrlStanNazwa = string.Empty;
                         int vrlStanTowarID = 0;
@@ -601,8 +601,8 @@ namespace Produkcja.Zlecenie.Realizacja
                             vrlJmNazwa = vrlZELement.Jm;
                             
                             var vrlProdukt = new Produkcja.Produkt.Cl_Produkt(vrlZELement.ProduktID);
-                            vrlStanMagID = vrlProdukt.ID;
-                            vrlStanMatID = 5;
+                            vrlProduktID = vrlProdukt.ID;
+                            vrlProduktObTyp = (int)E_ObiektTyp.Produkt;
                             vrlStanSymbol = vrlProdukt.Symbol;
                             vrlStanNazwa = vrlProdukt.Nazwa;
                             vrlStanTowarID = vrlProdukt.TowarID;
@@ -620,13 +620,13 @@ namespace Produkcja.Zlecenie.Realizacja
                             0M, 0M, 0M, 0M, vrlJmID, vrlJmNazwa, vrlStanProduktWaga, vrlStanProduktJmWagiID, 
                             vrlStanProduktJmWagiNaz, item.ops_mg_id, item.ops_xor_id, item.sk_id, 
                             item.sk_obtyp, string.Empty, item.ops_cenapoz, 0M, 0M, 0M, 0M, true, Cl_Stale.cngDataWzorcowa, 
-                            string.Empty, 0, true, vrlStanMagID, vrlStanMatID, "Produkt", vrlStanSymbol, 
+                            string.Empty, 0, true, vrlProduktID, vrlProduktObTyp, "Produkt", vrlStanSymbol, 
                             vrlStanNazwa, vrlStanTowarID, 0, string.Empty, string.Empty, 1, vrlIlosc, 0M, 1);
                     }
                     else
                     {
                         decimal price = 0;
-                        decimal importResidueValue = 0;
+                        decimal cenaBrutto = 0;
                        
                         if (item.sk_obtyp == 18)
                         {
@@ -639,7 +639,7 @@ namespace Produkcja.Zlecenie.Realizacja
                                         vrlOpID, 0, 0, 0, item.ops_id, item.ops_ilosctyp, vrlIloscIndeksu * item.ops_ilosc, item.ops_procentilos,
                                         0M, 0M, 0M, item.ops_xjm_id, item.ops_jm, item.ops_waga,
                                         item.ops_xjm_idwag, item.ops_jmwag, item.ops_mg_id, item.ops_xor_id,
-                                        0, 0, string.Empty, item.ops_cenapoz, price, importResidueValue, 0M, 0M, true, 
+                                        0, 0, string.Empty, item.ops_cenapoz, price, cenaBrutto, 0M, 0M, true, 
                                         Cl_Stale.cngDataWzorcowa, string.Empty, 0,
                                         item.ops_glowny, item.sk_id, item.sk_obtyp, item.sk_obtypnaz, item.sk_symbol, item.sk_nazwa,
                                         item.sk_tw_id, 0, string.Empty, string.Empty, 1,
@@ -1098,8 +1098,8 @@ namespace Produkcja.Zlecenie.Realizacja
         /// <returns>Status operacji</returns>
         private int ZwrocStatusOperacji()
         {
-            int vrpZmiennaID = this.vrcRealizacja.OperacjaDT[0].id;
-            DS_Realizacja.sp_rea_OperacjaListaRow OperacjaDR = this.vrcRealizacja.OperacjaDT.FindByid(vrpZmiennaID);
+            int vrlOperacjaID = this.vrcRealizacja.OperacjaDT[0].id;
+            DS_Realizacja.sp_rea_OperacjaListaRow OperacjaDR = this.vrcRealizacja.OperacjaDT.FindByid(vrlOperacjaID);
             if (OperacjaDR != null)
             {
                 return OperacjaDR.ro_xst_id;

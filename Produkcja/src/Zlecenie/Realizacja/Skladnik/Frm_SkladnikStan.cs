@@ -253,7 +253,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik
                 SuDokument vrlDokument = null;
                 SuPozycje vrlPozycje = null;
                 SuPozycja vrlPozycja = null;
-                bool vrlEnable = false;
+                bool vrlZapisano = false;
                 int cenaTypID = Cl_Common.Parameters.GetIntegerParameter("pa_PoziomCen");
                 using (Cl_Sphere vrlSphere = new Cl_Sphere(Cl_ProgramProperties.SystemType))
                 {
@@ -296,7 +296,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik
                                 if (!Convert.IsDBNull(vrlDokument.Identyfikator))
                                 {
                                     GeneratedOrders.Add(Convert.ToString(vrlDokument.NumerPelny));
-                                    vrlEnable = true;
+                                    vrlZapisano = true;
                                 }
                             }
                         }
@@ -314,7 +314,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik
                         Cl_ComObjectManager.ReleaseObject(vrlDokument);
                     }
                 }
-                if (vrlEnable)
+                if (vrlZapisano)
                 {
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
