@@ -148,8 +148,7 @@ namespace Produkcja.Towar
             if (vrpCena != 0)
             {
                 int cena_ewid = ProductionCommon.Cl_Common.Parameters.GetIntegerParameter("pa_CenaEwid");
-                int cena_ewid_int = Convert.ToInt32(cena_ewid);
-                if (cena_ewid_int > 0)
+                if (cena_ewid > 0)
                 {
                     InsERT.Towar towar = null;
                     InsERT.TwCena cena = null;
@@ -166,7 +165,7 @@ namespace Produkcja.Towar
 
                             towarCeny = towar.Ceny;
 
-                            cena = (InsERT.TwCena)towarCeny.Wczytaj(cena_ewid_int);
+                            cena = (InsERT.TwCena)towarCeny.Wczytaj(cena_ewid);
 
                             cena.Netto = vrpCena;
                             towar.Zapisz();

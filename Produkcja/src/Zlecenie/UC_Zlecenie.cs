@@ -90,8 +90,7 @@ namespace Produkcja.Zlecenie
 
         public override Int32 ZwrocIloscRekordow()
         {
-            GridView grdMain = (GridView)grvZlecenie;
-            return grdMain.RowCount;
+            return grvZlecenie.RowCount;
         }
 
         private void Dodaj(E_ZlecenieTyp vrpTyp)

@@ -190,8 +190,7 @@ namespace Produkcja.Technologia.Skladnik
         private void Inicjuj()
         {
             frintZapotrzebowanieRodzaj.SelectedIndex = 1;
-            int vrlPoziomCen = Cl_Common.Parameters.GetIntegerParameter("pa_PoziomCen");
-            frintPoziomCen.EditValue = Convert.ToInt32(vrlPoziomCen);
+            frintPoziomCen.EditValue = Cl_Common.Parameters.GetIntegerParameter("pa_PoziomCen");
         }
 
         private void Ustaw()

@@ -91,7 +91,7 @@ namespace Produkcja.Zlecenie.Realizacja
              {
                  using (Frm_ProduktCena dlg = new Frm_ProduktCena(vrcRealizacja, vrcRoId, vrcSkladnikDT, vrcRoznicaRWPW, vrcRealizacja.MagazynIDMat))
                  {
-                     dlg.PdIlosc = Convert.ToDecimal(vrcIloscDoProdukcji);
+                     dlg.PdIlosc = vrcIloscDoProdukcji;
                      if (vrcRodzaj == E_ZlecenieRodzaj.Kompletacja)
                      {
                          dlg.ObliczCene();
@@ -252,7 +252,7 @@ namespace Produkcja.Zlecenie.Realizacja
 
             foreach (DS_Realizacja.sp_rea_SkladnikListaRow skl in dS_Realizacja.sp_rea_SkladnikLista.Select("sk_obtyp = 18"))
             {
-                cena += Convert.ToDecimal(skl.rs_cenanet);
+                cena += skl.rs_cenanet;
             }
 
             frdecCena.Text = cena.ToString("n2");

@@ -632,7 +632,7 @@ namespace Produkcja.Zlecenie.Realizacja
                         {
                             var measureHelper = new ProductionCommon.Measures.Cl_MeasureHelper();
                             decimal ratio = measureHelper.GetMeasureRatio(item.sk_id, item.ops_jm);
-                            price = Produkcja.Towar.Cl_Towar.PobierzCeneNetto(item.sk_id, (int)item.ops_cenapoz) * ratio;
+                            price = Produkcja.Towar.Cl_Towar.PobierzCeneNetto(item.sk_id, item.ops_cenapoz) * ratio;
                         }
 
                         vrcRealizacja.SkladnikDT.Addsp_rea_SkladnikListaRow(

@@ -179,7 +179,7 @@ namespace Produkcja.Zlecenie.Realizacja.Operacja
                     }
                     else
                     {
-                        decimal vrlProcent = Convert.ToDecimal(item.rs_procentilos);
+                        decimal vrlProcent = item.rs_procentilos;
 
                         if (datarowProdukt.rs_waga > 0)
                             item.rs_iloscpom = datarowProdukt.rs_iloscpom * ((datarowProdukt.rs_waga * (vrlProcent / 100)) / 1000);

@@ -289,7 +289,7 @@ namespace Produkcja.Zlecenie.Realizacja.Skladnik
 
             if (vrlPrzelicznik > 0)
             {
-                vrcPrzelicznik = Convert.ToDecimal(vrlPrzelicznik);
+                vrcPrzelicznik = vrlPrzelicznik;
             }
             else
             {
