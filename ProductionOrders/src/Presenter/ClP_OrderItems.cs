@@ -121,7 +121,7 @@ namespace ProductionOrders.Orders.Presenter
                     productionOrder.KhID = vrpOrder.CustomerId;
                     productionOrder.TerminPos = DateTime.Now.Date.AddMonths(1);
                     productionOrder.ProductionOrderElement.ProduktID = vrlItem.ProductId;
-                    productionOrder.ProductionOrderElement.Ilosc = (decimal)vrlItem.ProductOrderedQuantity;
+                    productionOrder.ProductionOrderElement.Ilosc = vrlItem.ProductOrderedQuantity;
                     productionOrder.ProductionOrderElement.Jm = vrlItem.TechMeasure;
                     productionOrder.ProductionOrderElement.TechnologiaID = vrlItem.ProductTechnologyId;
 
@@ -289,7 +289,7 @@ namespace ProductionOrders.Orders.Presenter
         }
 
         /// <summary>
-        /// UdpateOrderItem after selection of item
+        /// Updates the technology data of the item after its selection
         /// </summary>
         /// <param name="vrpOrderItem">Summary order item</param>
         public void UpdateTechnologyData(ClE_OrderItem vrpOrderItem)
