@@ -12,7 +12,7 @@ BEGIN
 END //
 
 -- Orders with their elements and realisations: of one order (zp_id > 0), or all orders dated dataod..datado;
--- dok_NrPelny = numbers of the customer orders (ZK) the order was generated from (go_generatedorder of the orders module 001).
+-- dok_NrPelny = numbers of the customer orders (ZK) the order was generated from (go_generatedorder of the orders module ProductionOrders).
 CREATE OR REPLACE PROCEDURE sp_zlp_ZlecenieLista(IN zp_id int, IN dataod datetime, IN datado datetime)
 BEGIN
   SELECT z.zp_id, e.ze_id, IFNULL(r.re_id, 0) AS re_id, z.zp_data, z.zp_nrpel, IFNULL(p.pd_id, 0) AS pd_id,

@@ -117,7 +117,7 @@ BEGIN
 END //
 
 -- Is a production order generated from a customer order's item (ClM_ProductionOrder.IsProdOrderLinkedToOrder;
--- link rows go_generatedorder of the orders module 001).
+-- link rows go_generatedorder of the orders module ProductionOrders).
 CREATE OR REPLACE PROCEDURE sp_rea_ProdOrderLinkedToOrderGet(IN zp_id int)
 BEGIN
   SELECT EXISTS (SELECT 1 FROM go_generatedorder g WHERE g.go_ProductionOrderId = zp_id) = 1 AS IsLinked;
