@@ -48,8 +48,7 @@ namespace Produkcja.Zlecenie.Realizacja
         private decimal vrcCenaMagazynowa;
         private List<ClE_DocumentPosition> vrcAvaliablePositions;
         private Cl_Sphere vrcSphere;
-        private List<int> vrcZapisaneMM = new List<int>();
-        private List<Cl_Dokument> vrcZapisaneMMBaza = new List<Cl_Dokument>();
+        private List<Cl_Dokument> vrcZapisaneMM = new List<Cl_Dokument>();
 
         #endregion
 
@@ -124,7 +123,6 @@ namespace Produkcja.Zlecenie.Realizacja
                 vrcDokumenty.Clear();
                 vrcDokumentyBaza.Clear();
                 vrcZapisaneMM.Clear();
-                vrcZapisaneMMBaza.Clear();
                 PobierzIloscProduktu();
 
                 try
@@ -1190,9 +1188,8 @@ namespace Produkcja.Zlecenie.Realizacja
                                             SetPrices(dokSuMM);
                                             dokSuMM.Zapisz();
                                             dokMM.DokumentID = Convert.ToInt32(dokSuMM.Identyfikator);
-                                            vrcZapisaneMM.Add(dokMM.DokumentID);
+                                            vrcZapisaneMM.Add(dokMM);
                                             dokMM.Zapisz();
-                                            vrcZapisaneMMBaza.Add(dokMM);
                                         }
                                     }
                                 }
@@ -1520,18 +1517,14 @@ namespace Produkcja.Zlecenie.Realizacja
 
         private void UsunZapisaneMM()
         {
-            foreach (int vrlId in vrcZapisaneMM)
+            foreach (Cl_Dokument dokument in vrcZapisaneMM)
             {
-                SuDokument dokument = vrcSphere.SuDokumentyManager.WczytajDokument(vrlId);
-                dokument.Usun(false);
-                Cl_ComObjectManager.ReleaseObject(dokument);
-            }
-            foreach (Cl_Dokument dokument in vrcZapisaneMMBaza)
-            {
+                SuDokument dokSuMM = vrcSphere.SuDokumentyManager.WczytajDokument(dokument.DokumentID);
+                dokSuMM.Usun(false);
+                Cl_ComObjectManager.ReleaseObject(dokSuMM);
                 dokument.Usun();
             }
             vrcZapisaneMM.Clear();
-            vrcZapisaneMMBaza.Clear();
         }
 
         private void InicjujSfere()
