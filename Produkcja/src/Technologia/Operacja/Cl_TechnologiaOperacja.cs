@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -159,8 +160,9 @@ namespace Produkcja.Technologia.Operacja
         public void PrzygotujDoPowielenia()
         {
             vrcEdytowalny = true;
-            int[] vrlUsunieteId = vrcOperacjaDT.Where(r => r.op_status == 3 || r.op_status == 6).Select(r => r.id).ToArray();
-            foreach (DS_Technologia.sp_tch_OperacjaListaRow vrlRow in vrcOperacjaDT.Where(r => r.op_status == 3 || r.op_status == 6).ToList())
+            List<DS_Technologia.sp_tch_OperacjaListaRow> vrlUsuniete = vrcOperacjaDT.Where(r => r.op_status == 3 || r.op_status == 6).ToList();
+            int[] vrlUsunieteId = vrlUsuniete.Select(r => r.id).ToArray();
+            foreach (DS_Technologia.sp_tch_OperacjaListaRow vrlRow in vrlUsuniete)
             {
                 vrlRow.Delete();
             }
