@@ -275,13 +275,9 @@ namespace ProductionOrders.Orders.View
         {
             grvOrderList.CloseEditor();
             grvOrderList.UpdateCurrentRow();
-            for (int i = 0; i < grvOrderList.RowCount; i++)
+            for (int i = 0; i < grvOrderList.DataRowCount; i++)
             {
-                ClE_Order vrlOrder = grvOrderList.GetRow(grvOrderList.GetVisibleRowHandle(i)) as ClE_Order;
-                if (vrlOrder != null)
-                {
-                    vrlOrder.Generate = vrpSelect;
-                }
+                ((ClE_Order) grvOrderList.GetRow(i)).Generate = vrpSelect;
             }
             grvOrderList.RefreshData();
         }
