@@ -159,6 +159,23 @@ namespace Produkcja.Tests
                 Pole<BindingSource>(frm, "sptchOperacjaListaBindingSource").Position = 0;
                 Assert.Equal(2, Pole<BindingSource>(frm, "sptchOperacjaSkladnikListaBindingSource").Count);
             }
+
+            // a product kept as a semi-product (kind 16) and edited on the card stays a product
+            Wartosc($"UPDATE ops_operacjaskladnik SET ops_xor_id = 16 WHERE ops_obid = {pdSkladnik} AND ops_obtyp = 5");
+            Cl_Technologia z3 = new Cl_Technologia(t.ID);
+            using (Frm_Technologia frm = new Frm_Technologia(z3, true))
+            using (new Cl_Okna(Cl_Okna.Na<Frm_Skladnik>(f => Klik(f, "simpleButton1"))))
+            {
+                frm.Show();
+                Pole<BindingSource>(frm, "sptchOperacjaListaBindingSource").Position = 0;
+                var b = Pole<BindingSource>(frm, "sptchOperacjaSkladnikListaBindingSource");
+                b.Position = b.Find("sk_obtyp", 5);
+                Wywolaj(frm, "btnSkladnikEdytuj_Click", null, EventArgs.Empty);
+                Assert.True((bool)Wywolaj(frm, "Zapisz"));
+            }
+            prd = new Cl_Technologia(t.ID).vrcOperacja.SkladnikDT.Single(r => r.ops_xor_id == 16);
+            Assert.Equal(5, prd.sk_obtyp);
+            Assert.Equal(s + "S", prd.sk_symbol);
         }
 
         [Fact]

@@ -299,7 +299,7 @@ namespace Produkcja.Technologia.Skladnik
                 vrpSkladnik.ops_iloscmax = 0;
                 vrpSkladnik.ops_iloscmin = 0;
                 vrpSkladnik.sk_id = vrcSkladnik.ID;
-                vrpSkladnik.sk_obtyp = (int)vrcSkladnik.ObiektTyp;
+                vrpSkladnik.sk_obtyp = (int)vrcSkladnik.SkladnikRodzaj;
                 vrpSkladnik.ops_op_id = 0;
                 vrpSkladnik.ops_ops_idojc = 0;
                 vrpSkladnik.ops_waga = Waga;
