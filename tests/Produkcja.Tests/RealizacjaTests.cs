@@ -185,6 +185,20 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Realizacja_pokazana_z_zlecenia_pojedynczego_i_zbiorczego_otwiera_jego_karte()
+        {
+            var d = Utworz();
+            using (var o = new Cl_Okna(f => { if (f is Frm_RealizacjaZlecenie) Assert.Equal("P" + d.Sym, Pole<LabelControl>(f, "lblTowarSymbol").Text); return false; }))
+            {
+                var zl = NoweZlecenie(d, 2m);
+                new Cl_Zlecenie(zl.ID).PokazRealizacje();
+                Wartosc($"UPDATE zp_zlecenie SET zp_zbiorcze = 1 WHERE zp_id = {zl.ID}");
+                new Cl_Zlecenie(zl.ID).PokazRealizacje();
+                Assert.Equal(2, o.Okna.Count(x => x == nameof(Frm_RealizacjaZlecenie)));
+            }
+        }
+
+        [Fact]
         public void Zapis_bez_technologii_jest_odrzucony()
         {
             var d = Utworz();

@@ -189,6 +189,8 @@ namespace Produkcja.Zlecenie
                     if (vrpId > 0)
                         elem = ElementKolekcja.Find(delegate (Cl_ZlecenieElement vrlElem)
                         { return (vrlElem.ID == vrpId); });
+                    else
+                        elem = Element;
                 }
                 else
                     elem = Element;

@@ -202,6 +202,7 @@ namespace Produkcja.Zlecenie.Realizacja
         private int Pokaz(bool vrpEdycja)
         {
             vrcEdytowalny = vrpEdycja;
+            vrcZlecenie = new Cl_Zlecenie(_zlecenieID);
             using (var form = new Frm_RealizacjaZlecenie(vrcZlecenie))
             {
                 form.ShowDialog();
