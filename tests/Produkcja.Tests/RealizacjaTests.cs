@@ -188,14 +188,15 @@ namespace Produkcja.Tests
         public void Realizacja_pokazana_z_zlecenia_pojedynczego_i_zbiorczego_otwiera_jego_karte()
         {
             var d = Utworz();
-            using (var o = new Cl_Okna(f => { if (f is Frm_RealizacjaZlecenie) Assert.Equal("P" + d.Sym, Pole<LabelControl>(f, "lblTowarSymbol").Text); return false; }))
+            var symbole = new List<string>();
+            using (new Cl_Okna(f => { if (f is Frm_RealizacjaZlecenie) symbole.Add(Pole<LabelControl>(f, "lblTowarSymbol").Text); return false; }))
             {
                 var zl = NoweZlecenie(d, 2m);
                 new Cl_Zlecenie(zl.ID).PokazRealizacje();
                 Wartosc($"UPDATE zp_zlecenie SET zp_zbiorcze = 1 WHERE zp_id = {zl.ID}");
                 new Cl_Zlecenie(zl.ID).PokazRealizacje();
-                Assert.Equal(2, o.Okna.Count(x => x == nameof(Frm_RealizacjaZlecenie)));
             }
+            Assert.Equal(new[] { "P" + d.Sym, "P" + d.Sym }, symbole);
         }
 
         [Fact]

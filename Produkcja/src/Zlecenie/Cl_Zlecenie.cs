@@ -184,14 +184,9 @@ namespace Produkcja.Zlecenie
             if (vrcId > 0)
             {
                 Cl_ZlecenieElement elem = null;
-                if (Zbiorcze)
-                {
-                    if (vrpId > 0)
-                        elem = ElementKolekcja.Find(delegate (Cl_ZlecenieElement vrlElem)
-                        { return (vrlElem.ID == vrpId); });
-                    else
-                        elem = Element;
-                }
+                if (Zbiorcze && vrpId > 0)
+                    elem = ElementKolekcja.Find(delegate (Cl_ZlecenieElement vrlElem)
+                    { return (vrlElem.ID == vrpId); });
                 else
                     elem = Element;
 
